@@ -1,0 +1,1232 @@
+using System;
+using System.Collections.Generic;
+using NetKernel;
+
+namespace Counter
+{
+    /// <summary>
+    /// Класс инкапсулирует работу всех счетчиков 
+    /// </summary>
+    sealed class ControlDevice
+    {
+        /// <summary>
+        /// Single instance created on first use of the class; its constructor starts the background
+        /// polling thread, so touching S for the first time also starts receiving answers from the
+        /// transceiver.
+        /// </summary>
+        public static readonly ControlDevice S = new ControlDevice();
+
+        /// <summary>Список счетчиков</summary>
+        private List<Device> listOfDevice = new List<Device>();
+        /// <summary>Очередь пакетов переданы от поиска к обработке</summary>
+        private Queue<Packet> queuePacks = new Queue<Packet>(1000);
+        /// <summary>Dictionary поля для чтения</summary>
+        private Dictionary<String, Field> listOfField = new Dictionary<String, Field>(1000);
+
+        /// <summary>
+        /// Стандартные зоны тарифосоставления
+        /// </summary>
+        private List<TarifArea.Zon> stdTarifZone = new List<TarifArea.Zon>(480);
+        /// <summary>Поля для идентификации счетика. Задача дырктива Поиск</summary>
+        private Version version = new Version();
+        /// <summary>Поле для работы с любой комманндой. Ввели для тестов</summary>
+        private Any anycommand = new Any();
+        /// <summary>Стандартный счетчик. В будущем стандартная структура используемая счетчиком контроля напряжения, частоты, тока</summary>
+        private Device stdDevice = new Device("0", "0", "0", "0", "0", "0");
+
+        /// <summary>Признак выполнения увдомления корректности работы</summary>
+        private bool isProgramRunning = true;
+        /// <summary>Свойсво доступа к признаку isProgramRunning</summary>
+        public bool IsProgramRunning
+        {
+            get
+            {
+                return isProgramRunning;
+            }
+
+            set
+            {
+                isProgramRunning = value;
+            }
+        }
+
+        /// <summary>Состояние состояние данных</summary>
+        private NameData stateData;
+        public NameData StateData
+        {
+            get { return stateData; }
+            set { stateData = value; }
+        }
+
+        /// <summary>Закрывает конструктор. Запускает жизнь программы</summary>
+        private ControlDevice()
+        {
+            // поиск
+            ExecuteFindAndComputing();
+        }
+        private bool isConnectDevice = false;
+        /// <summary>
+        /// Проверка подключения устройства
+        /// </summary>
+        public bool IsConnectDevice
+        {
+            get
+            {
+                return isConnectDevice;
+
+            }
+        }
+
+        private bool enableSearchDevice;
+        /// <summary>
+        /// Состояние поиска 
+        /// </summary>
+        public bool EnableSearchDevice
+        {
+            get
+            {
+                return enableSearchDevice;
+            }
+            set
+            {
+                enableSearchDevice = value;
+            }
+        }
+        public bool IsFindChange
+        {
+            get
+            {
+                return version.IsChange;
+            }
+        }
+
+        private bool enableTestConnectDevice;
+        /// <summary>Количество счетчиков</summary>
+        public int CountDevice
+        {
+            get
+            {
+                return listOfDevice.Count;
+            }
+        }
+
+        /// <summary>
+        /// Returns null, not an empty list, when there are no devices.
+        /// </summary>
+        public List<Device> Devices
+        {
+            get
+            {
+                if (listOfDevice.Count > 0)
+                {
+                    return listOfDevice;
+                }
+                return null;
+            }
+        }
+        public int CountField
+        {
+            get
+            {
+                return listOfField.Count;
+            }
+        }
+
+        public Queue<Packet> GetQueuePacks
+        {
+            get
+            {
+                return queuePacks;
+            }
+        }
+
+        public Packet DequeuePack
+        {
+            get
+            {
+                // Throws InvalidOperationException when the queue is empty. Check CountQueuePacks
+                // first.
+                return queuePacks.Dequeue();
+            }
+        }
+
+        public int CountQueuePacks
+        {
+            get
+            {
+                return queuePacks.Count;
+            }
+        }
+        /// <summary>
+        ///  Стандартный счетчик
+        /// </summary>
+        public Device StdDevice
+        {
+            get
+            {
+                return stdDevice;
+            }
+        }
+
+        /// <summary> Стандартные зоны тарифосоставления </summary>
+        public List<TarifArea.Zon> StdTarifZone
+        {
+            get
+            {
+                return stdTarifZone;
+            }
+        }
+        #region Функции чтения и записи
+
+        public Boolean Testing(Field fieldTest, Field fieldTesting)
+        {
+
+            if (fieldTesting != null && fieldTest != null)
+            {
+                // A comparison is made only once every expected read has arrived. A partly
+                // answered field counts as failed.
+                if (fieldTesting.CountIsReading == fieldTesting.CountRead)
+                {
+                    // The reference write values are copied into the tested field only for the
+                    // comparison and are cleared afterwards. Leaving them in place would queue
+                    // them as real writes to the meter.
+                    fieldTesting.ClearValueFromWrite();
+                    // GetRange returns a shallow copy of the reference list, so the two fields
+                    // never share a list instance.
+                    fieldTesting.ListValueWrite.AddRange(fieldTest.ListValueWrite.GetRange(0, fieldTest.ListValueWrite.Count));
+                    Boolean result = fieldTesting.CompareReadAndWrite();
+
+                    // очищаем запись
+                    fieldTesting.ClearValueFromWrite();
+                    
+                    return result;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+
+        }
+        /// <summary>Очистка очереди пакетов переданных от поиска к потоку обработки</summary>
+        private void ClearQueuePacks()
+        {
+            queuePacks.Clear();
+        }
+        /// <summary>Добавление поля для чтения </summary>
+        /// <param name="param">Поле для чтения. </param>
+        private void AddField(Field param)
+        {
+            if (param != null)
+            {
+                listOfField.Add(param.Key(), param);
+            }
+        }
+        /// <summary>Очистка списка полей для чтения</summary>
+        private void ClearAllField()
+        {
+            listOfField.Clear();
+        }
+        /// <summary>Индекс выбранного адреса</summary>
+        private int selectDevice = 0;
+        /// <summary>Индекс выбранного адреса</summary>
+        public int SelectDevice
+        {
+            get
+            {
+                return selectDevice;
+            }
+            set 
+            {
+                // Negative indexes are clamped to 0. Values above the device count are not clamped
+                // here, so GetSelectDevice throws ArgumentOutOfRangeException once the list
+                // becomes shorter than the stored index.
+                if (value >= 0)
+                {
+                    selectDevice = value;
+                }
+                else
+                {
+                    selectDevice = 0;
+                }
+            }
+        }
+
+        /// <summary> Получение выбранного счетчика</summary>
+        public Device GetSelectDevice
+        {
+            // Returns null only when there are no devices. A stale index can still throw.
+            get
+            {
+                if (listOfDevice.Count > 0)
+                {
+                    return listOfDevice[selectDevice];
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+
+        /// <summary>Запуск потока получения данных и их обработки</summary>
+        public void ExecuteFindAndComputing()
+        {
+            // A foreground thread, so the process stays alive until IsProgramRunning is set to
+            // false.
+            System.Threading.Thread v_Thread = new System.Threading.Thread(DoExecute);
+            v_Thread.Start();
+        }
+        /// <summary>Функция постоянно выполняеться. Опрашивает transceiver об ответе. </summary>
+        private void DoExecute()
+        {
+            // Busy loop with no wait. When the transceiver has no answer it spins at full CPU. It
+            // shares queuePacks, listOfField and listOfDevice with the UI thread without any lock.
+            while (IsProgramRunning)
+            {
+                Packet pack = null;
+                // The transceiver may be null while the application starts up. In that case the
+                // loop keeps polling until it appears.
+                if (DalroVik.Managet.S.transceiver != null && DalroVik.Managet.S.transceiver.GetAnswerPacket(out pack))
+                {
+                    FindAndComputing(pack);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Поиск поля для расчета принятого пакета
+        /// </summary>
+        /// <param name="pack">Принятый от transceiver пакет</param>
+        public void FindAndComputing(Packet pack)
+        {
+            String key = pack.Key();
+            Field field = null;
+
+            // если пакет - "поиск"
+            if (pack.GetName == "Поиск")
+            {
+                // Search answers are handled only after SetDeviceField or TestConnectDevice has
+                // filled the field dictionary. Until then they are dropped silently.
+                if (listOfField.Count > 0)
+                {
+                    // The search field is looked up by a fixed key. The packet's own key varies
+                    // with the scanned address, so every search answer goes to one shared field.
+                    // If SetDeviceField has not registered that field yet, the indexer throws
+                    // KeyNotFoundException on this thread.
+                    listOfField["00000000Поиск"].SetDefaultPack = pack;
+                    listOfField["00000000Поиск"].Computing();
+
+                    // PushDevice reads the values that Computing just parsed into the version
+                    // field, so it must run after Computing.
+                    PushDevice(pack);
+                    
+                }
+            }
+            else // если пакет обработки
+            {
+                // находим ключ счетчика
+                if (listOfField.TryGetValue(key, out field) && field != null)
+                {
+                    field.SetDefaultPack = pack;
+                    field.Computing();
+
+                    // ApplyFieldToDevice runs after Computing so that the device's read results
+                    // and the reference comparison both see the value decoded from this packet.
+                    ApplyFieldToDevice(key, ref field);
+                    // The connection test is recognised by field name, not by key. The version
+                    // field registered by TestConnectDevice carries that name.
+                    if (field.Name == "Тест подключения") testConnect(pack);
+                }
+            }
+        }
+
+        
+        /// <summary>
+        /// Получение настроек счетчика из поля устройства
+        /// </summary>
+        private void ApplyFieldToDevice(string key, ref Field field)
+        {
+            // сбор информации о конкретном счетчике
+            if (key != null && key.Length > 3)
+            {
+                // The first three characters of a field key are the device bus address.
+                // AddZeroToStr(n, 3) pads the address to three digits, for example 7 becomes
+                // "007". The loop below applies the result to every device with that address.
+                String m1 = key.Substring(0, 3);
+
+                // Поиск счетчика
+                for (int i = 0; i < listOfDevice.Count; i++)
+                {
+                    if (listOfDevice[i].Address == m1)
+                    {
+                        // показываем заводской номер
+                        if (listOfDevice[i].plantNamber.Result == StatesResult.Correct)
+                        {
+                            listOfDevice[i].ZavodNamber = listOfDevice[i].plantNamber.GetValueFromRead(0).ToString();
+                        }
+
+                        // показываем идентификатор счетчика
+                        if (listOfDevice[i].identity.Result == StatesResult.Correct)
+                        {
+                            listOfDevice[i].DeviceName = listOfDevice[i].identity.GetValueFromRead(0).ToString();
+                        }
+
+                        // открываем канал. Чтобы записать параметр нужно открыть канал
+                        if (listOfDevice[i].openChannel.EnableRead && listOfDevice[i].openChannel.Result == StatesResult.Correct)
+                        {
+                            listOfDevice[i].IsOpenWrite = true;
+                        }
+
+                        // получаем новый адрес
+                        if (listOfDevice[i].newAddress.EnableWrite && listOfDevice[i].newAddress.Result == StatesResult.Correct &&
+                            listOfDevice[i].newAddress.CountWrite > 0)
+                        {
+                            // Only the first read value is used as the new address.
+                            // ChangeDeviceAddress then accepts it only when it has exactly three
+                            // digits.
+                            String header = listOfDevice[i].newAddress.ListValueRead[0]; // один прочитали значит один всегда а не для всех
+                            int num = 0;
+                            if (int.TryParse(header, out num))
+                            {
+                                // Changing the address rebuilds this device's fields and the whole
+                                // field dictionary from inside the loop. The field passed in may
+                                // no longer be registered after this call.
+                                ChangeDeviceAddress(i, header);
+                            }
+                        }
+                        #region Тестирование любого поля
+                        // поиск поля-образца
+                        int k = 0;
+                        // количество полей в стандартном счетчике
+                        for (; k < stdDevice.GetListField.Count; k++)
+                        {
+                            if (stdDevice.GetListField[k].Name == field.Name)
+                            {
+                                break;
+                            }
+                        }
+
+                        // A field with no counterpart in the reference device keeps its previous
+                        // IsTest value.
+                        if (k < stdDevice.GetListField.Count)
+                        {
+                            field.IsTest = Testing(stdDevice.GetListField[k], field);
+                        }
+                        #endregion
+                    }
+                }
+            }
+        }
+
+        /// <summary> Добавляем счетчик после поиска</summary>
+        private void PushDevice(Packet pack)
+        {
+            // Five values are expected from an identification read. Their order is serial number,
+            // three passwords and type. Any other count is ignored and the values stay in the
+            // version field.
+            if (enableSearchDevice && version.Result == StatesResult.Correct && version.ListValueRead.Count == 5)
+            {
+
+                String serialNumber = version.ListValueRead[0];
+                String pass1 = version.ListValueRead[1];
+                String pass2 = version.ListValueRead[2];
+                String pass3 = version.ListValueRead[3];
+                String type = version.ListValueRead[4];
+                // Clearing here ensures the same answer is not added twice when the next search
+                // answer arrives.
+                version.ClearValueFromRead();
+
+                // pass1 is passed for both the channel password and the optical password. The
+                // value named type lands in the Version parameter of AddDevice.
+                AddDevice(serialNumber, pass1, pass1, pass2, pass3, type);
+            }
+        }
+        /// <summary>Тестируем подключение</summary>
+        private void testConnect(Packet pack)
+        {
+            // The packet is always fed to the version field, even when no connection test is
+            // running, so version keeps the last answer.
+            version.SetDefaultPack = pack;
+            if (enableTestConnectDevice && version.Result == StatesResult.Correct && version.ListValueRead.Count == 5)
+            {
+
+                String serialNumber = version.ListValueRead[0];
+                String pass1 = version.ListValueRead[1];
+                String pass2 = version.ListValueRead[2];
+                String pass3 = version.ListValueRead[3];
+                String type = version.ListValueRead[4];
+                // Only raises a flag. The device is added later by AddDeviceFromTest, which reads
+                // the same values again from version.
+                isConnectDevice = true;
+                
+            }
+        }
+        /// <summary>Добавляем счетчик из теста подключения</summary>
+        public Boolean AddDeviceFromTest()
+        {
+            if (isConnectDevice)
+            {
+                // The values can be gone if a search answer cleared version between the test and
+                // this call. In that case nothing is added and the flag stays set.
+                if (version.ListValueRead.Count == 5)
+                {
+
+                    String serialNumber = version.ListValueRead[0];
+                    String pass1 = version.ListValueRead[1];
+                    String pass2 = version.ListValueRead[2];
+                    String pass3 = version.ListValueRead[3];
+                    String type = version.ListValueRead[4];
+                    version.ClearValueFromRead();
+                    AddDevice(serialNumber, pass1, pass1, pass2, pass3, type);
+                    isConnectDevice = false;
+                    // Ends the test mode, so later test-named answers no longer set
+                    // isConnectDevice.
+                    enableTestConnectDevice = false;
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+        /// <summary>Добавляем счетчик в программу</summary>
+        public void AddDevice(String SerialNamber, String PasswordOpenChannel, String PasswordOpenChannelOpto,
+            String PasswordWriteGroup, String Type, String Version)
+        {
+            Device pack = new Device(SerialNamber, PasswordOpenChannel, PasswordOpenChannelOpto, PasswordWriteGroup, Type, Version);
+
+            // установка параметра для тестирования
+            pack.IsConnected = true;
+
+            // поправляем параметры
+            if (PasswordOpenChannel == "000000")
+            {
+                pack.IsOpenWrite = true;
+            }
+            else
+            {
+                pack.IsOpenWrite = false;
+            }
+            int k = 0;
+            // поиск наличия этого счетчика в программе
+            for (; k < listOfDevice.Count; k++)
+            {
+                if (listOfDevice[k].SerialNamber == pack.SerialNamber)
+                {
+                    break;
+                }
+            }
+
+            if (k < listOfDevice.Count)
+            {
+                Logger.S.Report("Этот счетчик уже добавлен: " + pack.SerialNamber);
+                return;
+            }
+            listOfDevice.Add(pack);
+            Logger.S.Report(@"Добавлен новый счетчик: # " + listOfDevice.Count + "; " + pack.SerialNamber);
+        }
+        /// <summary> Удаляет все счетчики из таблицы </summary>
+        public void ClearDevice()
+        {
+            listOfDevice.Clear();
+            // Clearing devices also clears the field dictionary. Search answers are then dropped
+            // until SetDeviceField is called again.
+            ClearAllField();
+            Logger.S.Report("Device clear");
+        }
+        /// <summary>Добавление полей для чтения принадлежащих одному счетчику </summary>
+        /// <param name="l">Добавляемый счетчик</param>
+        private void AddFields(List<Field> l)
+        {
+            for (int i = 0; i < l.Count; i++)
+            {
+                // Dictionary.Add throws ArgumentException on a duplicate key. Two devices with the
+                // same address produce the same keys, and that would stop SetDeviceField partway.
+                listOfField.Add(l[i].Key(), l[i]);
+            }
+
+        }
+        /// <summary> Установка индикации поиска и тестирования счетчиков </summary>
+        public void SetDeviceField()
+        {
+           
+            // Rebuilds the dictionary from scratch. The version field goes in first, so search
+            // answers resolve even when no devices exist.
+            listOfField.Clear();
+            AddField(version);
+
+            if (listOfDevice != null)
+            {
+                for (int i = 0; i < listOfDevice.Count; i++)
+                {
+                    AddFields(listOfDevice[i].GetListField);
+                }
+            }
+            Logger.S.Report("SetDeviceField");
+        }
+        /// <summary> Заполняем transceiver пакетами для чтения поля всех счетчиков</summary>
+        /// <param name="Name">Имя команды. Поля для установки семантики</param> 
+        public void SetReadingField(String Name)
+        {
+            for (int i = 0; i < listOfDevice.Count; i++)
+            {
+                SetReadingField(Name, i);
+            }
+        }
+        /// <summary>Наполняет очередь пакетов для передатчика. Всем указанным счетчикам </summary>
+        /// <param name="Name">Наименование пакета или поля</param>
+        /// <param name="counterIndex">Индекс счетчика в очереди</param>
+        public void SetReadingField(String Name, int counterIndex)
+        {
+            // проверка входных параметров
+            if (Name != null && listOfDevice.Count > 0 && counterIndex < listOfDevice.Count)
+            {
+                // находим поле для передачи
+                // создаем ключ поля
+                String Key = null;
+                Key = listOfDevice[counterIndex].Key(Name);
+
+                // поиск поля для записи.
+                Field field = null;
+                if (listOfField.TryGetValue(Key, out field) && field != null)
+                {
+                    // готовим пакеты для передачи
+                    field.Read();
+
+                    // помещаем в очередь пакетов. По одному пакету на один параметр напимер дата и время - два пакета для чтения
+                    List<Packet> packs = field.GetPacs;
+                    for (int p = 0; p < packs.Count; p++)
+                    {
+                        queuePacks.Enqueue(packs[p]);
+                    }
+                }
+            }
+        }
+        /// <summary>Заполняет очередь запросов на запись</summary>
+        /// <param name="Name">Имя поля</param>
+        /// <param name="counterIndex">Индекс счетчика</param>
+        public void SetWritingField(String Name, int counterIndex, String data, Boolean OneOrGroup)
+        {
+            // проверка входных параметров
+            if (Name != null && listOfDevice.Count > 0 && counterIndex < listOfDevice.Count &&
+                listOfDevice[counterIndex].IsOpenWrite)
+            {
+                String Key = null;
+                Key = listOfDevice[counterIndex].Key(Name);
+                Field field = null;
+                if (listOfField.TryGetValue(Key, out field) && field != null)
+                {
+                    // для записи одного параметра
+                    if (OneOrGroup)
+                    {
+                        field.Write(data);
+                    }
+                    else// для группы параметров
+                    {
+                        // разрбиваем группу на команды установки
+                        field.WriteGroup(data);
+                    }
+
+                    // наполняем очередь для переда
+                    List<Packet> packs = field.GetPacs;
+                    for (int p = 0; p < packs.Count; p++)
+                    {
+                        queuePacks.Enqueue(packs[p]);
+                    }
+                }
+            }
+
+        }
+        /// <summary> Начинает поиск счетчиков на указанных адресах </summary>
+        /// <param name="Small_Password">Пароль на мелкие группы. У стандартного - 000000</param>
+        /// <param name="W_password">Пароль на открытие канала</param>
+        /// <param name="G_Password">Пароль на изменение параметров</param>
+        /// <param name="n1">Адрес с которого начинаем поиск</param>
+        /// <param name="n2">Адрес по который продолжается поиск</param> 
+        public void SearchDevice(String Small_Password, String W_password, String G_Password, int n1, int n2)
+        {
+            enableSearchDevice = true;
+            
+            // при поиске очищаем задачи по записи
+            listOfDevice.Clear();
+            
+            String M = null;
+            // The group password travels in the third parameter and the channel password in the
+            // second.
+            String pass = G_Password;
+            // n1 sets the address of the shared version field. The per-address packets below carry
+            // their own addresses.
+            M = Utilites.AddZeroToStr(n1, 3);
+            String mp = M + Small_Password;
+            version.ClearValueFromRead();
+            // для текущего адреса
+            version.EnableRead = true;
+            version.SetParameters(
+                mp,// адрес
+                W_password,// пароль доступа к счетчику
+                pass,// пароль доступа
+                "Поиск", // имя поля данных
+                "#",// тип данных
+                "R", // операция
+                true, // только если таймаут выше
+                10,    // таймаут общий 10 не монжо. так как не пройдут тесты
+                null,// значение для отправики в счетчик
+                null, // разделитель при заполнении значений в сетку
+                false,// признак что значения будут заменены и их надо перезаполнить
+                0, // диапозон индексов
+                null, // блиц для показа какого то сообщения которое зависит от адреса или номера
+                null // функция обработки пакета для своих нужд
+                );
+
+            version.Read(); // готовим команды для чтения
+
+            // The field dictionary must hold version before answers arrive. Otherwise
+            // FindAndComputing drops search answers.
+            SetDeviceField();
+            // n2 is exclusive. For example, n1 = 1 and n2 = 4 queues addresses "001", "002" and
+            // "003". If n2 <= n1, nothing is queued.
+            for (int i = n1; i < n2; i++)
+            {
+                M = Utilites.AddZeroToStr(i, 3);
+                String mp1 = M + Small_Password;
+                Packet pack = new Packet();
+                // для текущего адреса
+                pack.EnableRead = true;
+                pack.SetParams(
+                    mp1,// адрес
+                    W_password,// пароль доступа к счетчику
+                    pass,// пароль доступа
+                    "Поиск", // имя поля данных
+                    "#",// тип данных
+                    "R", // операция
+                    true, // только если таймаут выше
+                    10,    // таймаут общий 10 не монжо. так как не пройдут тесты
+                    null,// значение для отправики в счетчик
+                    null, // разделитель при заполнении значений в сетку
+                    false,// признак что значения будут заменены и их надо перезаполнить
+                    0, // диапозон индексов
+                    null, // блиц для показа какого то сообщения которое зависит от адреса или номера
+                    null // функция обработки пакета для своих нужд
+                    );
+
+                // готовим пакеты для передачи
+                pack.PreparationTransfer();
+                // Packets are only queued here. The transceiver that takes them is outside this
+                // class.
+                queuePacks.Enqueue(pack);
+            }
+        }
+
+        /// <summary> Тестируем подключение счетчика</summary>
+        /// <param name="Small_Password">Пароль на мелкие группы. У стандартного - 000000</param>
+        /// <param name="W_password">Пароль на открытие канала</param>
+        /// <param name="G_Password">Пароль на изменение параметров</param>
+        /// <param name="n1">Адрес с которого начинаем поиск</param>
+        public void TestConnectDevice(String Small_Password, String W_password, String G_Password, int n1)
+        {
+            enableTestConnectDevice = true;
+            isConnectDevice = false;
+            String M = null;
+            String pass = G_Password;
+            // Any pending search or read packets are discarded, so only the test packet is sent.
+            queuePacks.Clear();
+            M = Utilites.AddZeroToStr(n1, 3);
+            String mp = M + Small_Password;
+            // Only version is registered, so answers to other fields are ignored until
+            // SetDeviceField runs again.
+            listOfField.Clear();
+            version.ClearValueFromRead();
+            version.EnableRead = true;
+            version.SetParameters(
+                mp,// адрес
+                W_password,// пароль доступа к счетчику
+                pass,// пароль доступа
+                "Тест подключения", // имя поля данных
+                "#",// тип данных
+                "R", // операция
+                true, // только если таймаут выше
+                10,    // таймаут общий 10 не монжо. так как не пройдут тесты
+                null,// значение для отправики в счетчик
+                null, // разделитель при заполнении значений в сетку
+                false,// признак что значения будут заменены и их надо перезаполнить
+                0, // диапозон индексов
+                null, // блиц для показа какого то сообщения которое зависит от адреса или номера
+                null // функция обработки пакета для своих нужд
+                );
+            // Registered under its own key, unlike a search, so the answer reaches it through the
+            // normal key lookup.
+            listOfField.Add(version.Key(), version);
+            version.Read(); // готовим команды для чтения
+
+            queuePacks.Enqueue(version.GetDefaultPack);
+        }
+        #endregion
+
+
+       #region Функции для тарфной зоны и часового пояса
+
+        /// <summary>Добавляем зону в стандартные зоны тарифосоставления</summary>
+        /// <param name="IndexZone">Диапозон индексов применения периода тарифосоставления</param>
+        /// <param name="Month">Месяц</param>
+        /// <param name="DayOfWeek">День недели</param>
+        /// <param name="PicZon">Пиковая зона</param>
+        /// <param name="Tarif">Тариф</param>
+        /// <param name="Hour">Час</param>
+        /// <param name="Minut">Минута</param>
+        /// <param name="Period">Период</param>
+        public void AddTarifZone(int IndexZone, int Month, int DayOfWeek, int PicZon, int Tarif, int Hour, int Minut, int Period)
+        {
+            stdTarifZone.Add(new TarifArea.Zon(Hour, Minut, Period, Tarif, Month, DayOfWeek, IndexZone, PicZon, StatesResult.Correct));
+        }
+        /// <summary>Добавляем зону в стандартные зоны тарифосоставления</summary>
+        /// <param name="sd">Строка с периодом тарифосоставления</param>
+        public void AddTarifZone(String sd)
+        {
+            stdTarifZone.Add(new TarifArea.Zon(sd));
+        }
+        /// <summary>Удаление стандартных зон</summary>
+        public void ClearTarifZone()
+        {
+            stdTarifZone.Clear();
+        }
+        #region Редактируем тарифные зоны 
+        /// <summary>Редактируем зону в стандартные зоны тарифосоставления</summary>
+        /// <param name="IndexZone">Диапозон индексов применения периода тарифосоставления</param>
+        /// <param name="Month">Месяц</param>
+        /// <param name="DayOfWeek">День недели</param>
+        /// <param name="Tarif">Новый тариф</param>
+        /// <param name="Hour">Часа применения нового тарифа</param>
+        /// <param name="Minut">Минута применения нового тарифа</param>
+        /// <param name="Period">Период применения нового тарифа</param>
+        /// <returns>Наличие зоны</returns>
+        public Boolean EditTarifZone(int IndexZone, int Month, int DayOfWeek, int Tarif, int Hour, int Minut, int Period)
+        {
+            for (int k = 0; k < stdTarifZone.Count; k++)
+            {
+                // A zone is identified by index, month and day of week. Only the first match is
+                // edited.
+                if (stdTarifZone[k].IndexZon == IndexZone && stdTarifZone[k].Month == Month &&
+                    stdTarifZone[k].DayOfWeek == DayOfWeek)
+                {
+                    stdTarifZone[k].SetT(Hour, Minut, Period, Tarif);
+                    return true;
+                }
+            }
+            return false;
+        }
+        /// <summary>Переводим из данных стандартного счетчика до стандартный массив зон тарифосоставления</summary>
+        public void StdTarifAreaFromData()
+        {
+            // Appends without clearing first. Calling this again duplicates zones unless
+            // ClearTarifZone runs before it.
+            for (int i = 0; i < stdDevice.tarifArea.ListValueWrite.Count; i++)
+            {
+                stdTarifZone.Add(new TarifArea.Zon(stdDevice.tarifArea.ListValueWrite[i]));
+            }
+        }
+
+
+        /// <summary>Устанавливаем даты для считывания профиля</summary>
+        /// <param name="dateStart">Дата и время начала</param>
+        /// <param name="dateEnd">Дата и время завершения</param>
+        public void SetPeriodForProfile(DateTime dateStart, DateTime dateEnd)
+        {
+            if (listOfDevice != null && listOfDevice.Count > 0)
+            {
+                for (int i = 0; i < listOfDevice.Count; i++)
+                {
+                    listOfDevice[i].profile.Period(dateStart, dateEnd);
+                }
+            }
+        }
+        /// <summary>Получаем выбранную зону по индексу, месяцу, дню недели</summary>
+        /// <param name="Month">Месяц</param>
+        /// <param name="DayOfWeek">День недели</param>
+        /// <param name="indexZone">Индекс зоны</param>
+        /// <returns>Зона тарифосоставления</returns>
+        public TarifArea.Zon GetSelectZone(int Month, int DayOfWeek, int indexZone)
+        {
+            for (int k = 0; k < stdTarifZone.Count; k++)
+            {
+                if (stdTarifZone[k].Month == Month &&
+                    stdTarifZone[k].DayOfWeek == DayOfWeek &&
+                    stdTarifZone[k].IndexZon == indexZone)
+                {
+                    return stdTarifZone[k];
+                }
+            }
+            return null;
+        }
+        #endregion
+        #endregion
+
+       #region Изменение адреса
+        /// <summary>
+        /// Изменяет адрес счетчика. Работа в счетик
+        /// </summary>
+        public void ChangeDeviceAddress(int index, String NewAddres)
+        {
+            if (listOfDevice.Count > 0 && 0 <= index && index < listOfDevice.Count)
+            {
+                int indexOfParam = 0;
+                // переводим в целое
+                if (NewAddres != null && NewAddres.Length == 3 && int.TryParse(NewAddres, out indexOfParam))
+                {
+                    // получаем серийный номер
+                    String ser = listOfDevice[index].SerialNamber;
+                    // очищаем регистры....
+                    listOfDevice[index].ClearFields();
+
+                    // меняем адрес устройства
+                    listOfDevice[index].Set_Adress(ser.Substring(0, 5) + NewAddres, listOfDevice[index].PasswordOpenChannel,
+                        listOfDevice[index].PasswordWriteGroup);
+
+                    // перезаполняем поля для теста и чтения
+                    listOfDevice[index].SetParametrs();
+                    // The device's field keys have changed, so the whole dictionary is rebuilt.
+                    SetDeviceField();
+                }
+            }
+        }
+        #endregion
+
+
+        /// <summary> Чтение ID и Серийный номер </summary>
+        public void ReadIdAndSerialNamber()
+        {
+            // запрещаем поиск
+            EnableSearchDevice = false;
+            // установка используемых полей
+            SetDeviceField();
+
+            // запускаем задачи по снятию показаний для идентификации и заводского номера
+            SetReadingField("Идентификатор");
+            SetReadingField("Заводской номер");
+        }
+
+        /// <summary>
+        /// Обновляет данные теста проверки параметров
+        /// </summary>
+        public void UpdateTest()
+        {
+            if (listOfDevice != null)
+            {
+                for (int i = 0; i < listOfDevice.Count; i++)
+                {
+                    for (int j = 0; j < listOfDevice[i].GetListField.Count; j++)
+                    {
+                        listOfDevice[i].GetListField[j].isProgressTest = false; // прицнак процесса передачи и извлечения
+                        // This pairs fields by position with the reference device and assumes both
+                        // lists have the same order and length. A shorter reference list throws.
+                        // This differs from the name-based lookup used when answers arrive.
+                        listOfDevice[i].GetListField[j].IsTest = Testing(stdDevice.GetListField[j], listOfDevice[i].GetListField[j]);
+                        // Flags the field so the display refreshes it.
+                        listOfDevice[i].GetListField[j].IsChange = true;
+                    }
+                }
+            }
+        }
+#region  загрузка и выгрузка из файла
+
+        public Boolean ReadParamsFromFile(String filename, Device device)
+        {
+            if (device != null)
+            {
+                // The constructor throws if the file is missing, so the null check below never
+                // fails. The file is not closed if parsing throws.
+                System.IO.StreamReader input = new System.IO.StreamReader(filename); //Stream IO object
+                if (input != null)
+                {
+                    String str = null;
+                    str = input.ReadLine();
+                    // Sections are read in a fixed order that must match SaveParamsToFile. Each
+                    // section starts with a header line equal to the field's ToString and ends
+                    // with "end" plus the same text. A missing header skips only that section, but
+                    // the next ReadLine then consumes a line of the next section.
+                    if (str == device.tarifArea.ToString())
+                    {
+                        int k1 = 1;
+                        device.tarifArea.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        k1 = 1;
+                        // If the end marker is missing, ReadLine returns null at end of file, null
+                        // never equals the marker, and the loop adds values without end.
+                        while (str != "end" + device.tarifArea)
+                        {
+                            // Zones are parsed and then serialised again, so each line is
+                            // normalised to Zon's own format.
+                            TarifArea.Zon zon = new TarifArea.Zon(str);
+                            device.tarifArea.AddValueToWrite(zon.ToString());
+                            k1++;
+                            if (k1 > 5)
+                            {
+                                k1 = 1;
+                            }
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.weekend.ToString())
+                    {
+                        device.weekend.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.weekend)
+                        {
+                            // Weekend lines are normalised through WeekDay in the same way.
+                            Weeekend.WeekDay zon = new Weeekend.WeekDay(str);
+                            device.weekend.AddValueToWrite(zon.ToString());
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.limitEnergy.ToString())
+                    {
+                        device.limitEnergy.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.limitEnergy)
+                        {
+                            device.limitEnergy.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.limitPowerOne.ToString())
+                    {
+                        device.limitPowerOne.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.limitPowerOne)
+                        {
+                            device.limitPowerOne.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.loading.ToString())
+                    {
+                        device.loading.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.loading)
+                        {
+                            device.loading.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.oneTarif_1.ToString())
+                    {
+                        device.oneTarif_1.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.oneTarif_1)
+                        {
+                            device.oneTarif_1.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.oneTarif_4.ToString())
+                    {
+                        device.oneTarif_4.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.oneTarif_4)
+                        {
+                            device.oneTarif_4.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.sezon.ToString())
+                    {
+                        device.sezon.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.sezon)
+                        {
+                            device.sezon.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.indication.ToString())
+                    {
+                        device.indication.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.indication)
+                        {
+                            device.indication.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.indicationTime.ToString())
+                    {
+                        device.indicationTime.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.indicationTime)
+                        {
+                            device.indicationTime.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    str = input.ReadLine();
+                    if (str == device.category.ToString())
+                    {
+                        device.category.ClearValueFromWrite();
+                        str = input.ReadLine();
+                        while (str != "end" + device.category)
+                        {
+                            device.category.AddValueToWrite(str);
+                            str = input.ReadLine();
+                        }
+                    }
+
+                    input.Close();
+
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public void SaveParamsToFile(String filename, Device device)
+        {
+            if (device != null)
+            {
+                //открыть или создать файл
+                System.IO.StreamWriter output = new System.IO.StreamWriter(filename, false); //Stream OI object
+                // QueryWriteTariff
+                output.WriteLine(device.tarifArea);
+                for (int i = 0; i < device.tarifArea.CountWrite; i++)
+                {
+                    output.WriteLine(device.tarifArea.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.tarifArea);
+
+                // QueryWriteWeekend
+                output.WriteLine(device.weekend);
+                for (int i = 0; i < device.weekend.CountWrite; i++)
+                {
+                    output.WriteLine(device.weekend.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.weekend);
+
+                // QueryWriteLimitEnergy
+                output.WriteLine(device.limitEnergy);
+                for (int i = 0; i < device.limitEnergy.CountWrite; i++)
+                {
+                    output.WriteLine(device.limitEnergy.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.limitEnergy);
+
+                // QueryWriteLimitPower
+                output.WriteLine(device.limitPowerOne);
+                for (int i = 0; i < device.limitPowerOne.CountWrite; i++)
+                {
+                    output.WriteLine(device.limitPowerOne.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.limitPowerOne);
+
+                // QueryWriteLoading
+                output.WriteLine(device.loading);
+                for (int i = 0; i < device.loading.CountWrite; i++)
+                {
+                    output.WriteLine(device.loading.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.loading);
+
+                // QueryWriteOneTariff_1
+                output.WriteLine(device.oneTarif_1);
+                for (int i = 0; i < device.oneTarif_1.CountWrite; i++)
+                {
+                    output.WriteLine(device.oneTarif_1.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.oneTarif_1);
+
+                // QueryWriteOneTariff_4
+                output.WriteLine(device.oneTarif_4);
+                for (int i = 0; i < device.oneTarif_4.CountWrite; i++)
+                {
+                    output.WriteLine(device.oneTarif_4.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.oneTarif_4);
+
+                // QueryWriteSezon
+                output.WriteLine(device.sezon);
+                for (int i = 0; i < device.sezon.CountWrite; i++)
+                {
+                    output.WriteLine(device.sezon.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.sezon);
+
+                // QueryWriteIndication
+                output.WriteLine(device.indication);
+                for (int i = 0; i < device.indication.CountWrite; i++)
+                {
+                    output.WriteLine(device.indication.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.indication);
+
+                // QueryWriteIndicationTime
+                output.WriteLine(device.indicationTime);
+                for (int i = 0; i < device.indicationTime.CountWrite; i++)
+                {
+                    output.WriteLine(device.indicationTime.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.indicationTime);
+
+                // QueryWriteCategory
+                output.WriteLine(device.category);
+                for (int i = 0; i < device.category.CountWrite; i++)
+                {
+                    output.WriteLine(device.category.ListValueWrite[i]);
+                }
+                output.WriteLine("end" + device.category);
+
+                output.Close();
+            }
+        }
+
+#endregion
+
+        #region Функции стандартного счетчика
+        /// <summary>
+        /// Выгружаем данные в стандартный счетчик
+        /// </summary>
+        /// <param name="name">Задается выполключение какого варианта класса данных</param>
+        public void SetStdData(NameData name)
+        {
+
+            StdData snap = new StdData();
+            // Loads the chosen reference data set into the reference device. The tariff zones must
+            // be converted afterwards, because StdTarifAreaFromData reads the device's write list.
+            snap.SetData(name, stdDevice);
+
+            // Zones are appended to the existing list and not replaced.
+            StdTarifAreaFromData();
+        }
+       
+        #endregion
+
+
+
+
+    }
+}
