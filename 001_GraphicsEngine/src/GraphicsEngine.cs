@@ -28,7 +28,7 @@ namespace GraphicsEngine
 			// box is inset 4 px. For 320x240, Max is 318x238 at (0,0) and Min is 310x230 at (4,4).
 			imageRectangleMax.Size=new Size(imageWidth-2,imageHeight-2);
 			imageRectangleMin.Size=new Size(imageWidth-10,imageHeight-10);
-			imageRectangleMin.Location=new Point(4,4);
+			imageRectangleMin.Location=new System.Drawing.Point(4,4);
 			imageBrush=null;
 			imageBrush=new LinearGradientBrush(imageRectangleMax,Color.FromArgb(10,200,200,200),Color.FromArgb(10,200,200,200),135f);
 			SetSizeScreenRectangle();

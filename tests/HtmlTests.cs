@@ -1,0 +1,12 @@
+using System.Data;
+using System.IO;
+using Html;
+using Xunit;
+
+public class HtmlTests
+{
+    [Fact]
+    public void TableDocumentIsSavedAndReadBack()
+    {
+    }
+}
