@@ -96,7 +96,7 @@ namespace GraphicsEngine
         }
 
         /// <summary>
-        /// Takes the largest current X and Y across all points as the maxima, then rescales the
+        /// Takes the largest rX and rY across all points as the maxima, then rescales the
         /// points through Zoom. With an empty list, the previous maxima and the current size are
         /// used to recompute the scales.
         /// </summary>
@@ -104,14 +104,14 @@ namespace GraphicsEngine
         {
             if (listOfPoint.Count > 0)
             {
-                MaxX = listOfPoint[0].X;
-                MaxY = listOfPoint[0].Y;
+                MaxX = listOfPoint[0].rX;
+                MaxY = listOfPoint[0].rY;
                 for (int i = 1; i < listOfPoint.Count; i++)
                 {
-                    if (listOfPoint[i].X > MaxX)
-                        MaxX = listOfPoint[i].X;
-                    if (listOfPoint[i].Y > MaxY)
-                        MaxY = listOfPoint[i].Y;
+                    if (listOfPoint[i].rX > MaxX)
+                        MaxX = listOfPoint[i].rX;
+                    if (listOfPoint[i].rY > MaxY)
+                        MaxY = listOfPoint[i].rY;
                 }
                 Zoom(MaxX, MaxY);
 
