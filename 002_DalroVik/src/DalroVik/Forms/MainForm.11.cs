@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using GraphicsEngine;
 using DalroVik.Reports;
 using PG.Counter;
-using GraphicsEngine.Figure;
-using PG.NetKernel.Schedule;
-using PG.Counter.Parameters;
 
 namespace DalroVik.Forms
 {

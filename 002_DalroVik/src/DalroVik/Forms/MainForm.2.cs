@@ -7,15 +7,7 @@ namespace DalroVik.Forms
     using System.IO.Ports;
     using System.Windows.Forms;
     using MyControls;
-    using NetKernel;
-    using GALMEZA.Toolkit;
-    using DalroVik.ClientProtocol;
-    using DalroVik.Archive;
-    using DalroVik.Analyzer;
-    using MarshalMemoryManager;
-    using DrawControl;
     using System.Drawing.Printing;
-    using Counter;
 
     public partial class MainForm : Form
     {

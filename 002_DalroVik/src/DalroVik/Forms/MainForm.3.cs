@@ -10,9 +10,7 @@ using System.Drawing;
 using PG.NetKernel;
 
 using DalroVik.Forms;
-using DalroVik.Util;
 using DalroVik.Properties;
-using SetupParame;
 
 namespace DalroVik.Forms
 {
