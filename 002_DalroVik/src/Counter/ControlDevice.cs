@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// Класс инкапсулирует работу всех счетчиков 

@@ -1,6 +1,6 @@
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// отвечает за текущее значение напряжения и тока, состоит из 6 значений переводит из 16х в 10ю

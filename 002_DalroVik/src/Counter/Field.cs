@@ -1,4 +1,4 @@
-namespace Counter
+namespace PG.Counter
 {
     using System.Collections.Generic;
 
@@ -53,12 +53,12 @@ namespace Counter
         /// <summary>
         /// Дефолтный пакет
         /// </summary>
-        private NetKernel.Packet defaultPack = new NetKernel.Packet();
+        private PG.NetKernel.Packet defaultPack = new PG.NetKernel.Packet();
 
         /// <summary>
         /// Список пакетов в бобросе
         /// </summary>
-        private List<NetKernel.Packet> listOfPacks = new List<NetKernel.Packet>(100);
+        private List<PG.NetKernel.Packet> listOfPacks = new List<PG.NetKernel.Packet>(100);
 
         /// <summary>
         /// Возвращаемые значения при чтении
@@ -88,7 +88,7 @@ namespace Counter
         /// Добавить пакет в шлейф
         /// </summary>
         /// <param name="pack"></param>
-        public void AddPacs(NetKernel.Packet pack)
+        public void AddPacs(PG.NetKernel.Packet pack)
         {
             this.listOfPacks.Add(pack);
         }
@@ -131,7 +131,7 @@ namespace Counter
         /// <summary>
         /// Получить Список всех пакетов
         /// </summary>
-        public List<NetKernel.Packet> GetPacs
+        public List<PG.NetKernel.Packet> GetPacs
         {
             get
             {
@@ -171,7 +171,7 @@ namespace Counter
         /// <summary>
         /// Получить дефолтный пакет
         /// </summary>
-        public NetKernel.Packet GetDefaultPack
+        public PG.NetKernel.Packet GetDefaultPack
         {
             get
             {
@@ -182,7 +182,7 @@ namespace Counter
         /// <summary>
         /// Задать дефолтный пакет
         /// </summary>
-        public NetKernel.Packet SetDefaultPack
+        public PG.NetKernel.Packet SetDefaultPack
         {
             set
             {
@@ -320,7 +320,7 @@ namespace Counter
         {
             // When the exchange did not succeed, the result state's name is returned in place of a
             // value; a missing or null value returns the Empty state's name.
-            if (this.defaultPack.Result == NetKernel.StatesResult.Correct)
+            if (this.defaultPack.Result == PG.NetKernel.StatesResult.Correct)
             {
                 if (index >= 0 && index < this.listFromRead.Count)
                 {
@@ -329,10 +329,10 @@ namespace Counter
                         return this.listFromRead[index];
                     }
                     
-                    return NetKernel.StatesResult.Empty.ToString();
+                    return PG.NetKernel.StatesResult.Empty.ToString();
                 }
                 
-                return NetKernel.StatesResult.Empty.ToString();
+                return PG.NetKernel.StatesResult.Empty.ToString();
             }
 
             return this.defaultPack.Result.ToString();
@@ -392,7 +392,7 @@ namespace Counter
         /// <summary>
         /// Статус успешности обрабщения обращения из дефолтного пакета
         /// </summary>
-        public NetKernel.StatesResult Result
+        public PG.NetKernel.StatesResult Result
         {
             get { return this.defaultPack.Result; }
             set { this.defaultPack.Result = value; }
@@ -472,7 +472,7 @@ namespace Counter
             if (this.EnableWrite)
             {
                 this.answerWrite = null;
-                if (this.Result == NetKernel.StatesResult.Correct)
+                if (this.Result == PG.NetKernel.StatesResult.Correct)
                 {
                     string s = this.Answer;
                     // Replies of two characters or fewer leave answerWrite null. If both "Y" and

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// текущие показания энергии по тарифам, состоят из активной и реактивной энергии

@@ -1,6 +1,6 @@
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// отображает положение переключателя зимнего времени

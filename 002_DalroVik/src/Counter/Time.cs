@@ -1,8 +1,8 @@
 using System;
 
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// отвечает за текущее время

@@ -1,4 +1,4 @@
-namespace Counter
+namespace PG.Counter
 {
     using System;
     public static class Utilites

@@ -1,10 +1,10 @@
 using System;
 
-using NetKernel;
+using PG.NetKernel;
 
 
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// текущие версии прошивки счетчика 

@@ -1,6 +1,6 @@
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// опрос напряжения отдельно

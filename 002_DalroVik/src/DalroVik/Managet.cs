@@ -5,8 +5,8 @@ using System.Windows.Forms;
 
 using GraphicsEngine;
 
-using NetKernel;
-using Counter;
+using PG.NetKernel;
+using PG.Counter;
 
 namespace DalroVik
 {
@@ -36,13 +36,13 @@ namespace DalroVik
             TCP = 2
         }
 
-        NetKernel.Channel channel;
-        NetKernel.TransmSerialPort serialport;
+        PG.NetKernel.Channel channel;
+        PG.NetKernel.TransmSerialPort serialport;
 
         /// <summary>
         /// Экземпляр класс для передачи пакетов
         /// </summary>
-        public NetKernel.Transceiver transceiver;
+        public PG.NetKernel.Transceiver transceiver;
 
         /// <summary>
         /// Активация порта
