@@ -1,18 +1,19 @@
 namespace PG.NetKernel
 {
     /// <summary>
-    /// Итог обмена пакетом. Names of the later API that mean "answered and valid" share Correct's value.
+    /// Итог обмена пакетом. Names of the later API that mean "answered and valid" share Correct's value;
+    /// Correct is the middle one of the five so that ToString() (a binary search over the sorted names) gives "Correct".
     /// </summary>
     public enum StatesResult
     {
-        Empty,
-        Correct,
-        NotCorrect,
-        NoAnswer,
-        Read = Correct,
-        Good = Correct,
-        Ok = Correct,
-        StatusSave = Correct
+        Empty = 0,
+        Read = 1,
+        Good = 1,
+        Correct = 1,
+        Ok = 1,
+        StatusSave = 1,
+        NotCorrect = 2,
+        NoAnswer = 3
     }
 
     /// <summary>
