@@ -7,19 +7,15 @@ namespace PG.Counter
     /// <summary>
     /// Класс инкапсулирует работу всех счетчиков 
     /// </summary>
-    sealed class ControlDevice
+    public sealed class ControlDevice
     {
-        /// <summary>
-        /// Single instance created on first use of the class; its constructor starts the background
-        /// polling thread, so touching S for the first time also starts receiving answers from the
-        /// transceiver.
-        /// </summary>
-        public static readonly ControlDevice S = new ControlDevice();
+        /// <summary>Передатчик, от которого приходят ответы (его дает Manager)</summary>
+        private readonly Transceiver transceiver;
+        /// <summary>Поток обработки ответов</summary>
+        private System.Threading.Thread worker;
 
         /// <summary>Список счетчиков</summary>
         private List<Device> listOfDevice = new List<Device>();
-        /// <summary>Очередь пакетов переданы от поиска к обработке</summary>
-        private Queue<Packet> queuePacks = new Queue<Packet>(1000);
         /// <summary>Dictionary поля для чтения</summary>
         private Dictionary<String, Field> listOfField = new Dictionary<String, Field>(1000);
 
@@ -33,6 +29,17 @@ namespace PG.Counter
         private Any anycommand = new Any();
         /// <summary>Стандартный счетчик. В будущем стандартная структура используемая счетчиком контроля напряжения, частоты, тока</summary>
         private Device stdDevice = new Device("0", "0", "0", "0", "0", "0");
+        /// <summary>Стандартный счетчик для счетчиков не ART (SEB)</summary>
+        private Device stdSebDevice = new Device("0", "0", "0", "0", "0", "0") { DeviceName = "CEO-1.15D.202" };
+
+        /// <summary>Изменилось поле счетчика (вызывается из потока обработки)</summary>
+        public event DelegatDevicePropertyChange OnDevicePropertyChange;
+
+        /// <summary>Индексы счетчиков, отмеченных для записи</summary>
+        public List<int> CustomDevice = new List<int>();
+
+        /// <summary>Чтение по выбору пользователя (журналы)</summary>
+        public bool EnableCustomReading;
 
         /// <summary>Признак выполнения увдомления корректности работы</summary>
         private bool isProgramRunning = true;
@@ -58,11 +65,10 @@ namespace PG.Counter
             set { stateData = value; }
         }
 
-        /// <summary>Закрывает конструктор. Запускает жизнь программы</summary>
-        private ControlDevice()
+        /// <summary>Счетчики и их поля; ответы берет у transceiver (поток запускает Manager.ServiceStart)</summary>
+        public ControlDevice(Transceiver transceiver)
         {
-            // поиск
-            ExecuteFindAndComputing();
+            this.transceiver = transceiver;
         }
         private bool isConnectDevice = false;
         /// <summary>
@@ -111,17 +117,13 @@ namespace PG.Counter
         }
 
         /// <summary>
-        /// Returns null, not an empty list, when there are no devices.
+        /// Список счетчиков (пустой, когда счетчиков нет)
         /// </summary>
         public List<Device> Devices
         {
             get
             {
-                if (listOfDevice.Count > 0)
-                {
-                    return listOfDevice;
-                }
-                return null;
+                return listOfDevice;
             }
         }
         public int CountField
@@ -132,29 +134,11 @@ namespace PG.Counter
             }
         }
 
-        public Queue<Packet> GetQueuePacks
-        {
-            get
-            {
-                return queuePacks;
-            }
-        }
-
-        public Packet DequeuePack
-        {
-            get
-            {
-                // Throws InvalidOperationException when the queue is empty. Check CountQueuePacks
-                // first.
-                return queuePacks.Dequeue();
-            }
-        }
-
         public int CountQueuePacks
         {
             get
             {
-                return queuePacks.Count;
+                return SendQueuePacks.Count;
             }
         }
         /// <summary>
@@ -165,6 +149,24 @@ namespace PG.Counter
             get
             {
                 return stdDevice;
+            }
+        }
+
+        /// <summary>Стандартный счетчик не ART</summary>
+        public Device StdSebDevice
+        {
+            get
+            {
+                return stdSebDevice;
+            }
+        }
+
+        /// <summary>Все стандартные счетчики</summary>
+        public List<Device> ListStdDevices
+        {
+            get
+            {
+                return new List<Device> { stdDevice, stdSebDevice };
             }
         }
 
@@ -215,7 +217,7 @@ namespace PG.Counter
         /// <summary>Очистка очереди пакетов переданных от поиска к потоку обработки</summary>
         private void ClearQueuePacks()
         {
-            queuePacks.Clear();
+            SendQueuePacks.Clear();
         }
         /// <summary>Добавление поля для чтения </summary>
         /// <param name="param">Поле для чтения. </param>
@@ -234,7 +236,7 @@ namespace PG.Counter
         /// <summary>Индекс выбранного адреса</summary>
         private int selectDevice = 0;
         /// <summary>Индекс выбранного адреса</summary>
-        public int SelectDevice
+        public int SelectDeviceIndex
         {
             get
             {
@@ -257,12 +259,12 @@ namespace PG.Counter
         }
 
         /// <summary> Получение выбранного счетчика</summary>
-        public Device GetSelectDevice
+        public Device SelectDevice
         {
-            // Returns null only when there are no devices. A stale index can still throw.
+            // Returns null when there are no devices or the index is past the end of the list.
             get
             {
-                if (listOfDevice.Count > 0)
+                if (listOfDevice.Count > selectDevice)
                 {
                     return listOfDevice[selectDevice];
                 }
@@ -280,6 +282,17 @@ namespace PG.Counter
             // false.
             System.Threading.Thread v_Thread = new System.Threading.Thread(DoExecute);
             v_Thread.Start();
+            worker = v_Thread;
+        }
+
+        /// <summary>Останавливает поток обработки и ждет его конца</summary>
+        public void StopFindAndComputing()
+        {
+            IsProgramRunning = false;
+            if (worker != null)
+            {
+                worker.Join();
+            }
         }
         /// <summary>Функция постоянно выполняеться. Опрашивает transceiver об ответе. </summary>
         private void DoExecute()
@@ -291,7 +304,7 @@ namespace PG.Counter
                 Packet pack = null;
                 // The transceiver may be null while the application starts up. In that case the
                 // loop keeps polling until it appears.
-                if (DalroVik.Managet.S.transceiver != null && DalroVik.Managet.S.transceiver.GetAnswerPacket(out pack))
+                if (transceiver != null && transceiver.GetAnswerPacket(out pack))
                 {
                     FindAndComputing(pack);
                 }
@@ -333,14 +346,23 @@ namespace PG.Counter
                 if (listOfField.TryGetValue(key, out field) && field != null)
                 {
                     field.SetDefaultPack = pack;
-                    field.Computing();
+                    try
+                    {
+                        field.Computing();
+                    }
+                    catch (Exception e)
+                    {
+                        // An answer too short or malformed for its parser.
+                        field.Result = StatesResult.NotCorrect;
+                        Log.Message(LogLevel.Warning, field.Name + ": " + e.Message);
+                    }
 
                     // ApplyFieldToDevice runs after Computing so that the device's read results
                     // and the reference comparison both see the value decoded from this packet.
                     ApplyFieldToDevice(key, ref field);
                     // The connection test is recognised by field name, not by key. The version
                     // field registered by TestConnectDevice carries that name.
-                    if (field.Name == "Тест подключения") testConnect(pack);
+                    if (pack.GetName == "Тест подключения") testConnect(pack);
                 }
             }
         }
@@ -364,6 +386,9 @@ namespace PG.Counter
                 {
                     if (listOfDevice[i].Address == m1)
                     {
+                        // Счетчик не ответил
+                        listOfDevice[i].IsConnected = field.Result != StatesResult.NoAnswer;
+
                         // показываем заводской номер
                         if (listOfDevice[i].plantNamber.Result == StatesResult.Correct)
                         {
@@ -377,13 +402,13 @@ namespace PG.Counter
                         }
 
                         // открываем канал. Чтобы записать параметр нужно открыть канал
-                        if (listOfDevice[i].openChannel.EnableRead && listOfDevice[i].openChannel.Result == StatesResult.Correct)
+                        if (field == listOfDevice[i].openChannel && listOfDevice[i].openChannel.GetValueFromRead(0) == "Y")
                         {
                             listOfDevice[i].IsOpenWrite = true;
                         }
 
                         // получаем новый адрес
-                        if (listOfDevice[i].newAddress.EnableWrite && listOfDevice[i].newAddress.Result == StatesResult.Correct &&
+                        if (field == listOfDevice[i].newAddress && listOfDevice[i].newAddress.EnableWrite && listOfDevice[i].newAddress.Result == StatesResult.Correct &&
                             listOfDevice[i].newAddress.CountWrite > 0)
                         {
                             // Only the first read value is used as the new address.
@@ -401,6 +426,7 @@ namespace PG.Counter
                         }
                         #region Тестирование любого поля
                         // поиск поля-образца
+                        Device stdDevice = listOfDevice[i].IsART() ? this.stdDevice : stdSebDevice;
                         int k = 0;
                         // количество полей в стандартном счетчике
                         for (; k < stdDevice.GetListField.Count; k++)
@@ -418,6 +444,10 @@ namespace PG.Counter
                             field.IsTest = Testing(stdDevice.GetListField[k], field);
                         }
                         #endregion
+                        if (OnDevicePropertyChange != null)
+                        {
+                            OnDevicePropertyChange(listOfDevice[i], i);
+                        }
                     }
                 }
             }
@@ -535,6 +565,45 @@ namespace PG.Counter
             listOfDevice.Add(pack);
             Logger.S.Report(@"Добавлен новый счетчик: # " + listOfDevice.Count + "; " + pack.SerialNamber);
         }
+        /// <summary>Список счетчиков в CSV: идентификатор;пароль канала;пароль группы;имя;заводской номер;тип;версия</summary>
+        public Boolean SaveDevicesToFile(String filename)
+        {
+            List<String> lines = new List<String>();
+            foreach (Device d in listOfDevice)
+            {
+                lines.Add(String.Join(";", d.PasswordAndAddress, d.PasswordOpenChannel, d.PasswordWriteGroup, d.DeviceName, d.ZavodNamber, d.CounterType, d.CounterVersionToStr));
+            }
+            System.IO.File.WriteAllLines(filename, lines);
+            return true;
+        }
+        /// <summary>Добавляет счетчики из CSV (SaveDevicesToFile); false - файл не прочитан</summary>
+        public Boolean ReadDevicesFromFile(String filename)
+        {
+            try
+            {
+                foreach (String line in System.IO.File.ReadAllLines(filename))
+                {
+                    String[] v = line.Split(';');
+                    int n = listOfDevice.Count;
+                    if (v.Length == 7 && v[0].Length == 8)
+                    {
+                        AddDevice(v[0], v[1], v[1], v[2], v[5], v[6]);
+                    }
+                    if (listOfDevice.Count > n)
+                    {
+                        listOfDevice[n].DeviceName = v[3] == "" ? null : v[3];
+                        listOfDevice[n].ZavodNamber = v[4];
+                    }
+                }
+            }
+            catch (System.IO.IOException e)
+            {
+                Log.Error(e.Message);
+                return false;
+            }
+            SetDeviceField();
+            return true;
+        }
         /// <summary> Удаляет все счетчики из таблицы </summary>
         public void ClearDevice()
         {
@@ -576,7 +645,7 @@ namespace PG.Counter
         }
         /// <summary> Заполняем transceiver пакетами для чтения поля всех счетчиков</summary>
         /// <param name="Name">Имя команды. Поля для установки семантики</param> 
-        public void SetReadingField(String Name)
+        public void SetReadingField(FieldsName Name)
         {
             for (int i = 0; i < listOfDevice.Count; i++)
             {
@@ -586,20 +655,15 @@ namespace PG.Counter
         /// <summary>Наполняет очередь пакетов для передатчика. Всем указанным счетчикам </summary>
         /// <param name="Name">Наименование пакета или поля</param>
         /// <param name="counterIndex">Индекс счетчика в очереди</param>
-        public void SetReadingField(String Name, int counterIndex)
+        public void SetReadingField(FieldsName Name, int counterIndex)
         {
             // проверка входных параметров
-            if (Name != null && listOfDevice.Count > 0 && counterIndex < listOfDevice.Count)
+            if (listOfDevice.Count > 0 && 0 <= counterIndex && counterIndex < listOfDevice.Count)
             {
-                // находим поле для передачи
-                // создаем ключ поля
-                String Key = null;
-                Key = listOfDevice[counterIndex].Key(Name);
-
-                // поиск поля для записи.
-                Field field = null;
-                if (listOfField.TryGetValue(Key, out field) && field != null)
+                // находим поля для передачи и регистрируем их ключи для ответов
+                foreach (Field field in listOfDevice[counterIndex].GetFields(Name))
                 {
+                    listOfField[field.Key()] = field;
                     // готовим пакеты для передачи
                     field.Read();
 
@@ -607,25 +671,48 @@ namespace PG.Counter
                     List<Packet> packs = field.GetPacs;
                     for (int p = 0; p < packs.Count; p++)
                     {
-                        queuePacks.Enqueue(packs[p]);
+                        SendQueuePacks.Deposit(packs[p]);
                     }
                 }
+            }
+        }
+        /// <summary>Запись значений шаблона в выделенный счетчик</summary>
+        public void SetWritingField(FieldsName Name)
+        {
+            SetWritingField(Name, selectDevice, null, true);
+        }
+        /// <summary>Запись значений шаблона в отмеченные счетчики (CustomDevice)</summary>
+        public void SetWritingFieldCustom(FieldsName Name)
+        {
+            SetWritingFieldCustom(Name, null, true);
+        }
+        public void SetWritingFieldCustom(FieldsName Name, String data, Boolean OneOrGroup)
+        {
+            foreach (int i in CustomDevice)
+            {
+                SetWritingField(Name, i, data, OneOrGroup);
             }
         }
         /// <summary>Заполняет очередь запросов на запись</summary>
         /// <param name="Name">Имя поля</param>
         /// <param name="counterIndex">Индекс счетчика</param>
-        public void SetWritingField(String Name, int counterIndex, String data, Boolean OneOrGroup)
+        public void SetWritingField(FieldsName Name, int counterIndex, String data, Boolean OneOrGroup)
         {
             // проверка входных параметров
-            if (Name != null && listOfDevice.Count > 0 && counterIndex < listOfDevice.Count &&
+            if (listOfDevice.Count > 0 && 0 <= counterIndex && counterIndex < listOfDevice.Count &&
                 listOfDevice[counterIndex].IsOpenWrite)
             {
-                String Key = null;
-                Key = listOfDevice[counterIndex].Key(Name);
-                Field field = null;
-                if (listOfField.TryGetValue(Key, out field) && field != null)
+                Device std = listOfDevice[counterIndex].IsART() ? stdDevice : stdSebDevice;
+                foreach (Field field in listOfDevice[counterIndex].GetFields(Name))
                 {
+                    listOfField[field.Key()] = field;
+                    // без данных пишутся значения шаблона
+                    Field sample = std.GetListField.Find(f => f.Name == field.Name);
+                    if (data == null && sample != null)
+                    {
+                        field.ClearValueFromWrite();
+                        field.ListValueWrite.AddRange(sample.ListValueWrite);
+                    }
                     // для записи одного параметра
                     if (OneOrGroup)
                     {
@@ -641,7 +728,7 @@ namespace PG.Counter
                     List<Packet> packs = field.GetPacs;
                     for (int p = 0; p < packs.Count; p++)
                     {
-                        queuePacks.Enqueue(packs[p]);
+                        SendQueuePacks.Deposit(packs[p]);
                     }
                 }
             }
@@ -723,7 +810,7 @@ namespace PG.Counter
                 pack.PreparationTransfer();
                 // Packets are only queued here. The transceiver that takes them is outside this
                 // class.
-                queuePacks.Enqueue(pack);
+                SendQueuePacks.Deposit(pack);
             }
         }
 
@@ -739,7 +826,7 @@ namespace PG.Counter
             String M = null;
             String pass = G_Password;
             // Any pending search or read packets are discarded, so only the test packet is sent.
-            queuePacks.Clear();
+            SendQueuePacks.Clear();
             M = Utilites.AddZeroToStr(n1, 3);
             String mp = M + Small_Password;
             // Only version is registered, so answers to other fields are ignored until
@@ -768,7 +855,7 @@ namespace PG.Counter
             listOfField.Add(version.Key(), version);
             version.Read(); // готовим команды для чтения
 
-            queuePacks.Enqueue(version.GetDefaultPack);
+            SendQueuePacks.Deposit(version.GetDefaultPack);
         }
         #endregion
 
@@ -910,8 +997,8 @@ namespace PG.Counter
             SetDeviceField();
 
             // запускаем задачи по снятию показаний для идентификации и заводского номера
-            SetReadingField("Идентификатор");
-            SetReadingField("Заводской номер");
+            SetReadingField(FieldsName.Name);
+            SetReadingField(FieldsName.SerialNumber);
         }
 
         /// <summary>
@@ -925,7 +1012,7 @@ namespace PG.Counter
                 {
                     for (int j = 0; j < listOfDevice[i].GetListField.Count; j++)
                     {
-                        listOfDevice[i].GetListField[j].isProgressTest = false; // прицнак процесса передачи и извлечения
+                        listOfDevice[i].GetListField[j].IsProgressTest = false; // прицнак процесса передачи и извлечения
                         // This pairs fields by position with the reference device and assumes both
                         // lists have the same order and length. A shorter reference list throws.
                         // This differs from the name-based lookup used when answers arrive.
@@ -936,275 +1023,7 @@ namespace PG.Counter
                 }
             }
         }
-#region  загрузка и выгрузка из файла
 
-        public Boolean ReadParamsFromFile(String filename, Device device)
-        {
-            if (device != null)
-            {
-                // The constructor throws if the file is missing, so the null check below never
-                // fails. The file is not closed if parsing throws.
-                System.IO.StreamReader input = new System.IO.StreamReader(filename); //Stream IO object
-                if (input != null)
-                {
-                    String str = null;
-                    str = input.ReadLine();
-                    // Sections are read in a fixed order that must match SaveParamsToFile. Each
-                    // section starts with a header line equal to the field's ToString and ends
-                    // with "end" plus the same text. A missing header skips only that section, but
-                    // the next ReadLine then consumes a line of the next section.
-                    if (str == device.tarifArea.ToString())
-                    {
-                        int k1 = 1;
-                        device.tarifArea.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        k1 = 1;
-                        // If the end marker is missing, ReadLine returns null at end of file, null
-                        // never equals the marker, and the loop adds values without end.
-                        while (str != "end" + device.tarifArea)
-                        {
-                            // Zones are parsed and then serialised again, so each line is
-                            // normalised to Zon's own format.
-                            TarifArea.Zon zon = new TarifArea.Zon(str);
-                            device.tarifArea.AddValueToWrite(zon.ToString());
-                            k1++;
-                            if (k1 > 5)
-                            {
-                                k1 = 1;
-                            }
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.weekend.ToString())
-                    {
-                        device.weekend.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.weekend)
-                        {
-                            // Weekend lines are normalised through WeekDay in the same way.
-                            Weeekend.WeekDay zon = new Weeekend.WeekDay(str);
-                            device.weekend.AddValueToWrite(zon.ToString());
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.limitEnergy.ToString())
-                    {
-                        device.limitEnergy.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.limitEnergy)
-                        {
-                            device.limitEnergy.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.limitPowerOne.ToString())
-                    {
-                        device.limitPowerOne.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.limitPowerOne)
-                        {
-                            device.limitPowerOne.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.loading.ToString())
-                    {
-                        device.loading.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.loading)
-                        {
-                            device.loading.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.oneTarif_1.ToString())
-                    {
-                        device.oneTarif_1.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.oneTarif_1)
-                        {
-                            device.oneTarif_1.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.oneTarif_4.ToString())
-                    {
-                        device.oneTarif_4.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.oneTarif_4)
-                        {
-                            device.oneTarif_4.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.sezon.ToString())
-                    {
-                        device.sezon.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.sezon)
-                        {
-                            device.sezon.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.indication.ToString())
-                    {
-                        device.indication.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.indication)
-                        {
-                            device.indication.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.indicationTime.ToString())
-                    {
-                        device.indicationTime.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.indicationTime)
-                        {
-                            device.indicationTime.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    str = input.ReadLine();
-                    if (str == device.category.ToString())
-                    {
-                        device.category.ClearValueFromWrite();
-                        str = input.ReadLine();
-                        while (str != "end" + device.category)
-                        {
-                            device.category.AddValueToWrite(str);
-                            str = input.ReadLine();
-                        }
-                    }
-
-                    input.Close();
-
-                    return true;
-                }
-            }
-            return false;
-        }
-
-        public void SaveParamsToFile(String filename, Device device)
-        {
-            if (device != null)
-            {
-                //открыть или создать файл
-                System.IO.StreamWriter output = new System.IO.StreamWriter(filename, false); //Stream OI object
-                // QueryWriteTariff
-                output.WriteLine(device.tarifArea);
-                for (int i = 0; i < device.tarifArea.CountWrite; i++)
-                {
-                    output.WriteLine(device.tarifArea.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.tarifArea);
-
-                // QueryWriteWeekend
-                output.WriteLine(device.weekend);
-                for (int i = 0; i < device.weekend.CountWrite; i++)
-                {
-                    output.WriteLine(device.weekend.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.weekend);
-
-                // QueryWriteLimitEnergy
-                output.WriteLine(device.limitEnergy);
-                for (int i = 0; i < device.limitEnergy.CountWrite; i++)
-                {
-                    output.WriteLine(device.limitEnergy.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.limitEnergy);
-
-                // QueryWriteLimitPower
-                output.WriteLine(device.limitPowerOne);
-                for (int i = 0; i < device.limitPowerOne.CountWrite; i++)
-                {
-                    output.WriteLine(device.limitPowerOne.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.limitPowerOne);
-
-                // QueryWriteLoading
-                output.WriteLine(device.loading);
-                for (int i = 0; i < device.loading.CountWrite; i++)
-                {
-                    output.WriteLine(device.loading.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.loading);
-
-                // QueryWriteOneTariff_1
-                output.WriteLine(device.oneTarif_1);
-                for (int i = 0; i < device.oneTarif_1.CountWrite; i++)
-                {
-                    output.WriteLine(device.oneTarif_1.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.oneTarif_1);
-
-                // QueryWriteOneTariff_4
-                output.WriteLine(device.oneTarif_4);
-                for (int i = 0; i < device.oneTarif_4.CountWrite; i++)
-                {
-                    output.WriteLine(device.oneTarif_4.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.oneTarif_4);
-
-                // QueryWriteSezon
-                output.WriteLine(device.sezon);
-                for (int i = 0; i < device.sezon.CountWrite; i++)
-                {
-                    output.WriteLine(device.sezon.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.sezon);
-
-                // QueryWriteIndication
-                output.WriteLine(device.indication);
-                for (int i = 0; i < device.indication.CountWrite; i++)
-                {
-                    output.WriteLine(device.indication.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.indication);
-
-                // QueryWriteIndicationTime
-                output.WriteLine(device.indicationTime);
-                for (int i = 0; i < device.indicationTime.CountWrite; i++)
-                {
-                    output.WriteLine(device.indicationTime.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.indicationTime);
-
-                // QueryWriteCategory
-                output.WriteLine(device.category);
-                for (int i = 0; i < device.category.CountWrite; i++)
-                {
-                    output.WriteLine(device.category.ListValueWrite[i]);
-                }
-                output.WriteLine("end" + device.category);
-
-                output.Close();
-            }
-        }
-
-#endregion
 
         #region Функции стандартного счетчика
         /// <summary>
@@ -1218,6 +1037,7 @@ namespace PG.Counter
             // Loads the chosen reference data set into the reference device. The tariff zones must
             // be converted afterwards, because StdTarifAreaFromData reads the device's write list.
             snap.SetData(name, stdDevice);
+            snap.SetData(name, stdSebDevice);
 
             // Zones are appended to the existing list and not replaced.
             StdTarifAreaFromData();

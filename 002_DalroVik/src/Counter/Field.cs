@@ -22,7 +22,7 @@ namespace PG.Counter
         /// <summary>
         /// Название коммнааты дря чтения записи
         /// </summary>
-        private string name;
+        private FieldsName name;
 
         /// <summary>
         /// Данные верны или нет
@@ -251,7 +251,7 @@ namespace PG.Counter
                                     string G_start,
                                     string G_com_symbol)
         {
-            this.name = Name;
+            System.Enum.TryParse(Name, out this.name);
             this.defaultPack.SetParams(
                    R_address,
                    W_address,
@@ -272,9 +272,17 @@ namespace PG.Counter
         /// <summary>
         /// Имя пакета
         /// </summary>
-        public string Name
+        public FieldsName Name
         {
             get { return this.name; }
+        }
+
+        /// <summary>
+        /// Данные ответа: после начала, адреса (3) и эха двухсимвольной команды
+        /// </summary>
+        protected string Data(int length, int offset = 0)
+        {
+            return this.Answer.Substring(6 + offset, length);
         }
 
         /// <summary>
@@ -418,7 +426,7 @@ namespace PG.Counter
         /// <summary>
         /// Флаг для установки была ли запись или чтение съуществующими
         /// </summary>
-        public bool isProgressTest
+        public bool IsProgressTest
         {
             get { return this.isProgress; }
             set { this.isProgress = value; }
@@ -487,6 +495,7 @@ namespace PG.Counter
                         if (s.Contains("N"))
                         {
                             this.answerWrite = "не записано";
+                            this.Result = PG.NetKernel.StatesResult.NotCorrect;
                             return;
                         }
                     }
@@ -507,6 +516,7 @@ namespace PG.Counter
         {
             this.isProgress = true;
             this.EnableRead = true;
+            this.EnableWrite = this.EnableWriteGroup = false;
             // Clears queued packets and earlier values so a new read starts empty; SetData is null
             // because a read carries no payload.
             this.listOfPacks.Clear();
@@ -525,6 +535,7 @@ namespace PG.Counter
         public virtual void Write(string data)
         {
             this.EnableWrite = true;
+            this.EnableRead = this.EnableWriteGroup = false;
             this.listOfPacks.Clear();
             this.IsChange = false;
             this.defaultPack.SetData = data;
@@ -550,6 +561,7 @@ namespace PG.Counter
         {
            // Same data choice as Write, but the group write flag is set on the default packet.
            this.EnableWriteGroup = true;
+           this.EnableRead = this.EnableWrite = false;
            this.listOfPacks.Clear();
            this.IsChange = false;
            this.defaultPack.SetData = data;

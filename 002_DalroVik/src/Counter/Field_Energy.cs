@@ -26,6 +26,11 @@ namespace PG.Counter
         private int index;
 
         /// <summary>
+        /// показания по тарифам в порядке ответов: Index 0 - текущие, 1 - предыдущие сутки (данные запроса "1")
+        /// </summary>
+        public List<PG.Counter.EnergyItem> ListEnergy = new List<PG.Counter.EnergyItem>();
+
+        /// <summary>
         /// команды для чтения энергии по тарифам
         /// </summary>
         private readonly string[] com_energy = new string[] { "18", "19", "1A", "1B" };
@@ -38,6 +43,7 @@ namespace PG.Counter
             index = 0;
             summaA = 0;
             summaR = 0;
+            ListEnergy.Clear();
         }
         
         /// <summary>
@@ -96,14 +102,22 @@ namespace PG.Counter
                 {
                     AddValueToRead(a.ToString(format));
                     AddValueToRead(r.ToString(format));
+                    AddItem(a.ToString(format), r.ToString(format));
                     return;
                 }
                 AddValueToRead(Result.ToString());
                 AddValueToRead(Result.ToString());
+                AddItem(Result.ToString(), Result.ToString());
                 return;
             }
             AddValueToRead(Result.ToString());
             AddValueToRead(Result.ToString());
+            AddItem(Result.ToString(), Result.ToString());
+        }
+
+        private void AddItem(string a, string r)
+        {
+            ListEnergy.Add(new PG.Counter.EnergyItem { Tarif = Array.IndexOf(com_energy, GetDefaultPack.GetR_com_symbol) + 1, Index = GetDefaultPack.GetData == "1" ? 1 : 0, ActiveS = a, ReactiveS = r });
         }
 
         /// <summary>
@@ -314,6 +328,19 @@ namespace PG.Counter
         public DateTime SetData{set{dt=value;}}
         private DateTime dt;
         /// <summary>
+        /// месяц, с которого читать назад (время счетчика); по умолчанию - текущий
+        /// </summary>
+        public DateTime DateTime { set { start = value; } }
+        private DateTime start;
+        /// <summary>
+        /// первая показываемая строка окна энергии
+        /// </summary>
+        public int ViewIndex;
+        public void ViewIndexToZero()
+        {
+            ViewIndex = 0;
+        }
+        /// <summary>
         /// формирует необходимые пакеты
         /// </summary>
         public override void Read()
@@ -325,7 +352,7 @@ namespace PG.Counter
             SetZeroSumm();
             CountIsReading = 0;
 
-            dt = DateTime.Now;
+            dt = start == DateTime.MinValue ? DateTime.Now : start;
             //год
             int year = 0;
             //месяц

@@ -54,12 +54,12 @@ namespace PG.Counter
             // value.
             if (CountIsReading == ListValueRead.Count)
             {
-                isProgressTest = false;
+                IsProgressTest = false;
                 if (answStr == ListValueWrite[0])
                     return true;
                 return false;
             }
-            isProgressTest = true;
+            IsProgressTest = true;
             return false;
         }
     }

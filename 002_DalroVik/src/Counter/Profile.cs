@@ -86,6 +86,59 @@ namespace PG.Counter
         /// </summary>
         public double SummaR { get { return summaR; } }
         /// <summary>
+        /// суммы для показа
+        /// </summary>
+        public string rSummaA { get { return summaA.ToString(format_I); } }
+        public string rSummaR { get { return summaR.ToString(format_I); } }
+        /// <summary>
+        /// получасовки прочитанного периода по порядку ответов
+        /// </summary>
+        public System.Collections.Generic.List<ItemProfile> List = new System.Collections.Generic.List<ItemProfile>();
+        /// <summary>
+        /// сколько раз показан профиль
+        /// </summary>
+        public int LastViewIndex { get; set; }
+
+        /// <summary>
+        /// индекс первой получасовки дня
+        /// </summary>
+        public int GetHalh(DateTime st)
+        {
+            return GetIndexOnDate(st);
+        }
+
+        /// <summary>
+        /// задает период чтения; false - конец раньше начала
+        /// </summary>
+        public bool SetDateTime(DateTime st, DateTime en)
+        {
+            Period(st, en);
+            return st.Date <= en.Date;
+        }
+
+        /// <summary>
+        /// добавляет получасовку в List: дата - день периода, которому принадлежит индекс mn
+        /// </summary>
+        private void AddItem(int mn, double a, double ia, double r, double ir, StatesResult res)
+        {
+            ItemProfile item = new ItemProfile { Index = mn, ImpulseA = a, PowerA = ia, ImpulseR = r, PowerR = ir };
+            for (DateTime d = start_Data.Date; d <= end_Data.Date; d = d.AddDays(1))
+            {
+                int first = GetIndexOnDate(d);
+                if (first <= mn && mn < first + 48)
+                {
+                    item.Lasttime = d.AddMinutes((mn - first) * 30);
+                }
+            }
+            item.Time = item.Lasttime.AddMinutes(30);
+            bool ok = res == StatesResult.Correct;
+            item.Result_ImpulseA = ok ? a.ToString(format_I) : res.ToString();
+            item.Result_PowerA = ok ? ia.ToString(format_P) : res.ToString();
+            item.Result_ImpulseR = ok ? r.ToString(format_I) : res.ToString();
+            item.Result_PowerR = ok ? ir.ToString(format_P) : res.ToString();
+            List.Add(item);
+        }
+        /// <summary>
         /// получить начальный установочный индекс 
         /// </summary>
         public int ViewIndexStart { get { return viewIndexStart; } set { viewIndexStart = value; } }
@@ -265,6 +318,7 @@ namespace PG.Counter
                     curDay = GetDayInHalf(mn) / 48;
 
                     AddValueToRead(cur.ToString());
+                    AddItem(mn, a, ia, r, ir, Result);
 
                     lastindex = mn;
 
@@ -275,6 +329,7 @@ namespace PG.Counter
                     // NotCorrect, so every packet gives one line.
                     CurProfile cur = new CurProfile(0, mn, 0, 0, 0, 0, StatesResult.NotCorrect, format_I, format_P);
                     AddValueToRead(cur.ToString());
+                    AddItem(mn, 0, 0, 0, 0, StatesResult.NotCorrect);
                 }
                
 
@@ -290,6 +345,7 @@ namespace PG.Counter
                 }
                 CurProfile cur = new CurProfile(0, mn, 0, 0, 0, 0, StatesResult.NotCorrect, format_I, format_P);
                 AddValueToRead(cur.ToString());
+                AddItem(mn, 0, 0, 0, 0, Result);
                 count++;
             }
         }
@@ -336,6 +392,8 @@ namespace PG.Counter
         {
             SetSummaToZero();
             lastindex = 0;
+            List.Clear();
+            LastViewIndex = 0;
 
             base.Read();
 
@@ -378,6 +436,7 @@ namespace PG.Counter
                     s++;
                 }
             }
+            CountIsReading = CountOfPacks;
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace PG.Counter
             // test stays in progress.
             if (CountIsReading == ListValueRead.Count && ListValueRead.Count>0)
             {
-                isProgressTest = false;
+                IsProgressTest = false;
 
                 // Only the on/off key is compared with the written Y/N. The season part does not
                 // affect the result.
@@ -98,7 +98,7 @@ namespace PG.Counter
                 // mismatch.
                 return false;
             }
-            isProgressTest = true;
+            IsProgressTest = true;
             return false;
         }
     }

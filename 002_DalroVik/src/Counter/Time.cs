@@ -68,6 +68,17 @@ namespace PG.Counter
         /// опрашиваемое компьютерное время
         /// </summary>
         public DateTime TimeComp{get{return timeComp;}}
+        public DateTime TimeComputer { get { return timeComp; } }
+
+        /// <summary>
+        /// расхождение часов счетчика с компьютером, секунд (счетчик минус компьютер)
+        /// </summary>
+        public double TotalSeconds { get { return (timeCounter - timeComp).TotalSeconds; } }
+
+        /// <summary>
+        /// расхождение для показа, например "-00:01:15"
+        /// </summary>
+        public string Difference { get { return (TotalSeconds < 0 ? "-" : "+") + (timeCounter - timeComp).Duration().ToString(@"hh\:mm\:ss"); } }
 
         /// <summary>
         /// время снятия показаний со счетчика

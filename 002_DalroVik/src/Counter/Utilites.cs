@@ -150,6 +150,37 @@ namespace PG.Counter
             "Суб.",
             "Празд."
         };
+        public static readonly string[] WeekdaySmall = WeekdayShort;
+
+        /// <summary>
+        /// Сохраняет таблицу в CSV (файл выбирается в папке Data программы)
+        /// </summary>
+        public static void ExpotDataGridToFileCsv(System.Windows.Forms.DataGridView grid)
+        {
+            System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
+            dialog.Filter = "Файл данных(csv)|*.csv";
+            dialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "Data";
+            System.IO.Directory.CreateDirectory(dialog.InitialDirectory);
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                System.Text.StringBuilder sb = new System.Text.StringBuilder();
+                foreach (System.Windows.Forms.DataGridViewColumn c in grid.Columns)
+                {
+                    sb.Append(c.HeaderText).Append(';');
+                }
+                sb.AppendLine();
+                foreach (System.Windows.Forms.DataGridViewRow r in grid.Rows)
+                {
+                    foreach (System.Windows.Forms.DataGridViewCell c in r.Cells)
+                    {
+                        sb.Append(c.Value).Append(';');
+                    }
+                    sb.AppendLine();
+                }
+                System.IO.File.WriteAllText(dialog.FileName, sb.ToString(), System.Text.Encoding.UTF8);
+            }
+        }
+
         /// <summary>
         /// True only on the last day of the month. Leap years are taken as every year divisible by
         /// 4, so 1900 and 2100 end February on the 29th here.

@@ -1,20 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
-using System.Windows.Forms;
-
-using GraphicsEngine;
 
 using PG.NetKernel;
-using PG.Counter;
 
-namespace DalroVik
+namespace PG.Counter
 {
     /// <summary>
-    /// Singleton that owns the serial channel and the transceiver, moves queued device commands
-    /// into the transceiver and closes the channel after idle time.
+    /// Owns the channel (serial port or TCP), the transceiver and the meters (Control), starts and
+    /// stops the exchange and keeps its settings in a file beside the program.
     /// </summary>
-    internal sealed class Managet
+    public sealed class Manager
     {
         #region Fields
 
@@ -42,7 +39,47 @@ namespace DalroVik
         /// <summary>
         /// Экземпляр класс для передачи пакетов
         /// </summary>
-        public PG.NetKernel.Transceiver transceiver;
+        public PG.NetKernel.EvoTransceiver transceiver = new EvoTransceiver();
+
+        /// <summary>
+        /// Счетчики и их поля
+        /// </summary>
+        private readonly ControlDevice control;
+
+        /// <summary>
+        /// Адрес и порт линии счетчиков при подключении через TCP
+        /// </summary>
+        public string TcpHost = "127.0.0.1";
+        public int TcpPort = 5055;
+
+        /// <summary>
+        /// Файл настроек рядом с программой
+        /// </summary>
+        public static string SettingsFile = AppDomain.CurrentDomain.BaseDirectory + "DalroVik.settings";
+
+        /// <summary>Версия программы</summary>
+        public readonly string Version;
+
+        /// <summary>Файл параметров (шаблон), null - нет</summary>
+        public string DataFileName;
+
+        /// <summary>Файл списка счетчиков</summary>
+        public string DevicesFileName;
+
+        /// <summary>Профиль читать у всех счетчиков</summary>
+        public bool SelectAllDevice;
+
+        /// <summary>Откуда данные для теста</summary>
+        public DataSource SelectItemsForTest;
+
+        /// <summary>Смена скорости при тесте</summary>
+        public ModSpeed ModSpeed;
+
+        /// <summary>Идет тест установок</summary>
+        public bool IsRunTest;
+
+        /// <summary>Таймаут ответа на самотестирование счетчика, мс</summary>
+        public int TestDeviceTimeOut = 3000;
 
         /// <summary>
         /// Активация порта
@@ -53,6 +90,8 @@ namespace DalroVik
         public int serialPortBoud = 9600;
 
         int timeOut = 80; //Таймаут ответа
+        /// <summary>Таймаут ответа при поиске</summary>
+        public int TimeOutFind = 40;
         int timeOutEnd = 10; //таймаут после сообщения о завершении передачи
 
         /// <summary>
@@ -63,12 +102,12 @@ namespace DalroVik
         /// <summary>
         /// Запрос на главном сервере профиля потребления с 
         /// </summary>
-        public DateTime S_DataForProfile;
+        public DateTime TimeStart;
 
         /// <summary>
         /// Запрос на главном сервере профиля потребления по
         /// </summary>
-        public DateTime E_DataForProfile;
+        public DateTime TimeEnd;
 
         TypeConnect stateConnect; //Тип подключения
 
@@ -109,16 +148,16 @@ namespace DalroVik
 
 
         /// <summary>
-        /// The only instance. The constructor is private, so all callers share one channel and one
-        /// transceiver.
+        /// Reads the settings file (if any) and prepares the channel; ServiceStart starts the work.
         /// </summary>
-        static public readonly Managet S = new Managet();
-
-        Managet()
+        public Manager(string version)
         {
               // RS485 is the default connection type until StateConnect is set.
               stateConnect = TypeConnect.RS485; 
-
+              Version = version;
+              Load();
+              control = new ControlDevice(transceiver);
+              InitNet(true);
         }
 
         #endregion
@@ -128,6 +167,30 @@ namespace DalroVik
         #endregion
 
         #region Property
+
+        /// <summary>
+        /// Счетчики: список, чтение и запись полей
+        /// </summary>
+        public ControlDevice Control
+        {
+            get { return control; }
+        }
+
+        /// <summary>
+        /// Передатчик
+        /// </summary>
+        public EvoTransceiver EvoTransceiver
+        {
+            get { return transceiver; }
+        }
+
+        /// <summary>
+        /// Канал связи
+        /// </summary>
+        public Channel Channel
+        {
+            get { return channel; }
+        }
 
         /// <summary>
         /// Таймаут ответа
@@ -270,14 +333,16 @@ namespace DalroVik
         {
             // The old port is closed before its reference is dropped. Otherwise the OS handle
             // stays held and a new port on the same name cannot open.
+            if (channel != null)
+                channel.Close();
             if (serialport != null)
                 serialport.Close();
 
             serialport = null;
-            transceiver = null;
+            channel = null;
 
 
-            if (Enable_SerialPort)
+            if (Enable_SerialPort && stateConnect != TypeConnect.TCP)
             {
                 // The port name and baud rate are read here, so set serialPortName and
                 // serialPortBoud before calling InitNet.
@@ -288,15 +353,24 @@ namespace DalroVik
                 Logger.S.Report("Подключение через последовательный порт: " + serialPortName);
             }
 
+            if (stateConnect == TypeConnect.TCP)
+            {
+                TransmTcp tcp = new TransmTcp();
+                tcp.Init(TcpHost, TcpPort);
+                channel = tcp;
+                Logger.S.Report("Подключение через TCP: " + channel.Name);
+            }
+
             if (channel != null)
             {
-                // The transceiver must exist before the next two setters, because both forward to
-                // it.
-                transceiver = new Transceiver(channel);
-                // Copies the stored timeouts into the new transceiver. A value set through TimeOut
-                // or TimeOutEnd only reaches the transceiver on the next InitNet.
+                // The one transceiver is kept; it is given the new channel.
+                transceiver.Channel = channel;
+                // Copies the stored timeouts into the transceiver and the channel. A value set
+                // through TimeOut or TimeOutEnd only reaches them on the next InitNet.
                 SetTimeOutAnswer = TimeOut;
                 TimeToWaitEnd = TimeOutEnd;
+                channel.Setting.TimeOut = TimeOut;
+                channel.Setting.TimeOutFind = TimeOutFind;
             }
         }
 
@@ -306,18 +380,12 @@ namespace DalroVik
         }
 
         /// <summary>
-        /// Drains the whole ControlDevice queue into the transceiver. maxCommands ends as the
-        /// number moved, and is 0 when the queue was empty.
+        /// The device control queues straight into the transceiver's queue; maxCommands is the
+        /// number queued at the start.
         /// </summary>
         private void SetCommands()
         {
-            maxCommands = 0;
-
-            while (ControlDevice.S.CountQueuePacks > 0)
-            {
-                transceiver.AddCommand(ControlDevice.S.DequeuePack);
-                maxCommands++;
-            }
+            maxCommands = control.CountQueuePacks;
         }
 
         /// <summary>
@@ -353,11 +421,8 @@ namespace DalroVik
         /// <summary>
         /// Начать передачу
         /// </summary>
-        public void StartTransmit()
+        public bool StartTransmit()
         {
-            // Clearing first means the transceiver holds only the batch taken from ControlDevice
-            // now, not leftovers from an earlier run.
-            transceiver.Clear();
             SetCommands();
 
             // Open writes its status text into isOpen, which IsOpenChannelStr shows.
@@ -369,7 +434,78 @@ namespace DalroVik
             if (channel.IsOpen)
                 transceiver.Start();
 
+            return channel.IsOpen;
+        }
 
+        /// <summary>
+        /// Запуск обработки ответов
+        /// </summary>
+        public void ServiceStart()
+        {
+            control.IsProgramRunning = true;
+            control.ExecuteFindAndComputing();
+        }
+
+        /// <summary>
+        /// Останов: передача, поток обработки (IsProgramRunning = false) и канал
+        /// </summary>
+        public void ServiceStop()
+        {
+            transceiver.Stop();
+            control.StopFindAndComputing();
+            if (channel != null && channel.IsOpen)
+                channel.Close(out isOpen);
+        }
+
+        /// <summary>
+        /// Сохраняет настройки в файл и применяет их к каналу
+        /// </summary>
+        public void Save()
+        {
+            File.WriteAllLines(SettingsFile, new[]
+            {
+                "TypeConnect=" + stateConnect, "SerialPort=" + serialPortName, "Baud=" + serialPortBoud,
+                "TcpHost=" + TcpHost, "TcpPort=" + TcpPort, "TimeOut=" + timeOut, "TimeOutFind=" + TimeOutFind,
+                "TimeOutEnd=" + timeOutEnd, "TestDeviceTimeOut=" + TestDeviceTimeOut
+            });
+            InitNet(true);
+        }
+
+        /// <summary>
+        /// Читает файл настроек, если он есть
+        /// </summary>
+        private void Load()
+        {
+            if (!File.Exists(SettingsFile))
+                return;
+            Dictionary<string, string> v = new Dictionary<string, string>();
+            foreach (string line in File.ReadAllLines(SettingsFile))
+            {
+                int i = line.IndexOf('=');
+                if (i > 0)
+                    v[line.Substring(0, i)] = line.Substring(i + 1);
+            }
+            string s;
+            if (v.TryGetValue("TypeConnect", out s))
+                Enum.TryParse(s, out stateConnect);
+            if (v.TryGetValue("SerialPort", out s))
+                serialPortName = s;
+            if (v.TryGetValue("TcpHost", out s))
+                TcpHost = s;
+            Get(v, "Baud", ref serialPortBoud);
+            Get(v, "TcpPort", ref TcpPort);
+            Get(v, "TimeOut", ref timeOut);
+            Get(v, "TimeOutFind", ref TimeOutFind);
+            Get(v, "TimeOutEnd", ref timeOutEnd);
+            Get(v, "TestDeviceTimeOut", ref TestDeviceTimeOut);
+        }
+
+        private static void Get(Dictionary<string, string> v, string key, ref int value)
+        {
+            string s;
+            int n;
+            if (v.TryGetValue(key, out s) && int.TryParse(s, out n))
+                value = n;
         }
         /// <summary>
         /// Необходимо остановить передачу
