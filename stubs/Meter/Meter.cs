@@ -15,7 +15,7 @@ using System.Threading;
 namespace Meter
 {
     /// <summary>One meter's state; its energy grows with its load P (W) and Q (var) split by the tariff shares</summary>
-    public class MeterState
+    public partial class MeterState
     {
         public string Address, ReadPwd, ChannelPwd, GroupPwd;
         public char Type, Speed, Mode = 'T', Dst = 'Y';
@@ -47,16 +47,17 @@ namespace Meter
     {
         public Func<MeterState, string, string> Read;  // (meter, request data) -> answer data; null = no answer
         public Func<MeterState, string, bool> Write;   // (meter, data) -> stored
+        public Func<MeterState, string> Reply;         // answer data of a stored write (null = "Y")
     }
 
     /// <summary>The line: a TCP listener; the meter with the frame's address answers</summary>
-    public class Line
+    public partial class Line
     {
         public List<MeterState> Meters = new List<MeterState>
         {
             new MeterState { Address = "001", ReadPwd = "00000", ChannelPwd = "000000", GroupPwd = "00000", Type = '1', Speed = '2', P = 1200, Q = 300, A0 = new long[] { 123456789, 45678901, 2345678, 0 }, R0 = new long[] { 23456789, 5678901, 345678, 0 } },
             new MeterState { Address = "002", ReadPwd = "00000", ChannelPwd = "222222", GroupPwd = "22222", Type = '2', Speed = '2', P = 3500, Q = 900, A0 = new long[] { 987654321, 87654321, 7654321, 654321 }, R0 = new long[] { 98765432, 8765432, 765432, 65432 } },
-            new MeterState { Address = "045", ReadPwd = "45454", ChannelPwd = "454545", GroupPwd = "45450", Type = '1', Speed = '7', P = 700, Q = 0, A0 = new long[4], R0 = new long[4], Clock = TimeSpan.FromMinutes(-3) },
+            new MeterState { TypeName = "CEO-1.15D.202", Address = "045", ReadPwd = "45454", ChannelPwd = "454545", GroupPwd = "45450", Type = '1', Speed = '7', P = 700, Q = 0, A0 = new long[4], R0 = new long[4], Clock = TimeSpan.FromMinutes(-3) },
         };
 
         public static readonly Dictionary<string, Command> Commands = new Dictionary<string, Command>
@@ -75,7 +76,7 @@ namespace Meter
 
         private static Command EnergyNow(int t)
         {
-            return new Command { Read = (m, d) => m.Registers(t, m.Now) };
+            return new Command { Read = (m, d) => m.Registers(t, d == "" ? m.Now : m.Now.Date.AddDays(-int.Parse(d))) };
         }
 
         /// <summary>Registers at the start of month "MMYY"</summary>
@@ -122,9 +123,10 @@ namespace Meter
             return (int)t.DayOfWeek + t.ToString("HHmmssddMMyy");
         }
 
-        /// <summary>Data "D"+"ddMMyyHHmmss"</summary>
+        /// <summary>Data "D"+"ddMMyyHHmmss", or the time "HHmmss" or the date "D"+"ddMMyy" alone</summary>
         private static bool SetClock(MeterState m, string d)
         {
+            d = d.Length == 6 ? Clock(m.Now).Substring(0, 1) + m.Now.ToString("ddMMyy") + d : d.Length == 7 ? d + m.Now.ToString("HHmmss") : d;
             if (d.Length != 13 || !DateTime.TryParseExact(d.Substring(1), "ddMMyyHHmmss", null, DateTimeStyles.None, out DateTime t))
             {
                 return false;
@@ -223,6 +225,7 @@ namespace Meter
                 int n = f.Length, pw = f[0] == '$' ? 6 : f[0] == '%' ? 5 : 0;
                 MeterState m = n >= 12 && Sum(f.Substring(0, n - 3)) == f.Substring(n - 3, 2) && "#$%".Contains(f[0])
                     ? Meters.Find(x => f.Substring(1, 8) == x.Address + x.ReadPwd) : null;
+                string address = m == null ? null : m.Address;
                 string rest = m != null && n >= 12 + pw ? f.Substring(9 + pw, n - 12 - pw) : "";
                 string cmd = Commands.Keys.FirstOrDefault(k => rest.StartsWith(k));
                 if (cmd != null)
@@ -231,16 +234,16 @@ namespace Meter
                     Command c = Commands[cmd];
                     if (pw == 0)
                     {
-                        a = c.Read(m, data);
+                        a = c.Read == null ? null : c.Read(m, data);
                     }
                     else
                     {
-                        bool ok = pass == (pw == 6 ? m.ChannelPwd : m.GroupPwd) && c.Write != null && c.Write(m, data);
-                        a = pw == 6 ? (ok ? "Y" : "N") : null;
+                        bool ok = (pass == (pw == 6 ? m.ChannelPwd : m.GroupPwd) || (pw == 6 && m.Open)) && c.Write != null && c.Write(m, data);
+                        a = pw == 6 ? (ok ? (c.Reply == null ? "Y" : c.Reply(m)) : "N") : null;
                     }
                 }
 
-                a = a == null ? null : ":" + m.Address + cmd + a;
+                a = a == null ? null : ":" + address + cmd + a;
                 a = a == null ? null : a + Sum(a) + "\r";
                 if (Verbose)
                 {

@@ -424,6 +424,16 @@ namespace PG.Counter
                                 ChangeDeviceAddress(i, header);
                             }
                         }
+                        // новые пароли счетчика после успешной записи
+                        Device d = listOfDevice[i];
+                        if (field.CountRead > 0 && (field == d.newPassword || field == d.changePasswordWrite || field == d.changePasswordGroup))
+                        {
+                            String v = field.ListValueRead[0];
+                            d.Set_Adress(field == d.newPassword ? v + d.Address : d.SerialNamber, field == d.changePasswordWrite ? v : d.PasswordOpenChannel,
+                                field == d.changePasswordGroup ? v : d.PasswordWriteGroup);
+                            d.SetParametrs();
+                            SetDeviceField();
+                        }
                         #region Тестирование любого поля
                         // поиск поля-образца
                         Device stdDevice = listOfDevice[i].IsART() ? this.stdDevice : stdSebDevice;

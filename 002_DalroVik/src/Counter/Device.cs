@@ -45,12 +45,12 @@ namespace PG.Counter
 
         public Time Time = new Time();
         public Identity identity = new Identity();
-        public Field TimeOpen = new TextField();
-        public Field TimeON = new TextField();
-        public Field timeOFF = new TextField();
-        public Field timeCorrect = new TextField();
+        public Field TimeOpen = new Stamp();
+        public Field TimeON = new Stamp();
+        public Field timeOFF = new Stamp();
+        public Field timeCorrect = new Stamp();
         public Field fieldSerialNumber = new TextField();
-        public Field dateCreate = new TextField();
+        public Field dateCreate = new Stamp();
         public Field locationDevice = new TextField();
         public Field softVersion = new TextField();
         public Sezon sezon = new Sezon();
@@ -64,18 +64,18 @@ namespace PG.Counter
         public Energy energy = new Energy();
         public Power power = new Power();
         public Current current = new Current();
-        public Field frequency = new TextField();
-        public Field newAddress = new TextField();
-        public Field newPassword = new TextField();
-        public Field changePasswordWrite = new TextField();
-        public Field changePasswordGroup = new TextField();
+        public Field frequency = new Frequency();
+        public Field newAddress = new Written();
+        public Field newPassword = new Written();
+        public Field changePasswordWrite = new Written();
+        public Field changePasswordGroup = new Written();
         public OpenChannel openChannel = new OpenChannel();
         public Field calibrationClock = new TextField();
         public Field testPriborа = new TextField();
         public Field resetEnergy = new TextField();
         public Field fixedEnergy = new TextField();
         public Field timeCorrecture = new TextField();
-        public Field speed = new TextField();
+        public Field speed = new Written();
         public Field oneTarif_1 = new TextField();
         public Field oneTarif_4 = new TextField();
         public Weeekend Weekend = new Weeekend();
@@ -165,43 +165,43 @@ namespace PG.Counter
 
         /// <summary>
         /// Таблица полей: имя (ключ и столбец теста), команда чтения, длина ответа на чтение (0 -
-        /// любая), команда записи и имена запросов форм. Ответ: ':' + адрес + эхо команды + данные
+        /// любая), команда записи (та же, что чтения) и имена запросов форм. Ответ: ':' + адрес + эхо команды + данные
         /// + 2 знака суммы + CR. Вызывается заново после смены адреса или паролей.
         /// </summary>
         public void SetParametrs()
         {
             listField.Clear();
             table.Clear();
-            Param(Time, FieldsName.Time, "T", 21, "t", FieldsName.DeviceTime, FieldsName.RTCDate, FieldsName.WriteTime);
-            Param(identity, FieldsName.verDIP, "20", 37, "21", FieldsName.Name, FieldsName.Numbercountnet);
-            Param(fieldSerialNumber, FieldsName.SerialNumber, "22", 17, "23", FieldsName.PlantNumber);
+            Param(Time, FieldsName.Time, "T", 21, "T", FieldsName.DeviceTime, FieldsName.RTCDate, FieldsName.WriteTime);
+            Param(identity, FieldsName.verDIP, "20", 37, "20", FieldsName.Name, FieldsName.Numbercountnet);
+            Param(fieldSerialNumber, FieldsName.SerialNumber, "22", 17, "22", FieldsName.PlantNumber);
             Param(softVersion, FieldsName.SoftVersion, "24", 0, null, FieldsName.SoftID);
-            Param(dateCreate, FieldsName.DateCreate, "25", 0, "26", FieldsName.DeviceData, FieldsName.Datetimecreateware);
-            Param(locationDevice, FieldsName.Location, "27", 29, "28", FieldsName.EnegryLineDay, FieldsName.WriteParametrs);
-            Param(TimeOpen, FieldsName.RTCTime, "29", 0, null, FieldsName.EnegyCounterLastMonth);
-            Param(TimeON, FieldsName.ActivationTime, "2A", 0, null, FieldsName.EnergyServices);
-            Param(timeOFF, FieldsName.ZeroingTime, "2B", 0, null, FieldsName.EnergyServices);
-            Param(timeCorrect, FieldsName.CorrectTime, "2C", 0, null, FieldsName.PlanTarif);
-            Param(category, FieldsName.KK, "30", 11, "31", FieldsName.CategoryOfUser, FieldsName.Devicetype, FieldsName.WriteIndication);
-            Param(limitEnergy, FieldsName.LimitEnergy, "32", 0, "33", FieldsName.LimitEnegry, FieldsName.WriteDisplay);
-            Param(limitPowerOne, FieldsName.LimitPower, "34", 0, "35", FieldsName.WriteAddress);
-            Param(timeToWait, FieldsName.TimeToWait, "36", 12, "37", FieldsName.LoadProfiles, FieldsName.Imp_Kwt);
-            Param(Indication, FieldsName.TestIndication, "38", 0, "39", FieldsName.ListIndication, FieldsName.SeasonTime, FieldsName.WriteBisector);
-            Param(indicationTime, FieldsName.IndicationTime, "3A", 11, "3B", FieldsName.Database, FieldsName.ObjectStart, FieldsName.WriteReadPiv);
-            Param(Loading, FieldsName.Profile, "L", 9, "l", FieldsName.Loading, FieldsName.TimeOnIndicator, FieldsName.WriteIntervalOfProfile);
-            Param(sezon, FieldsName.Season, "S", 10, "s", FieldsName.SezonTime, FieldsName.WorkDateTime, FieldsName.WriteReadDay);
-            Param(oneTarif_1, FieldsName.Tarif1, "40", 10, "41", FieldsName.OneTarif, FieldsName.ShedualeRegister, FieldsName.Writeweekend);
-            Param(oneTarif_4, FieldsName.Tarif2, "42", 10, "43", FieldsName.FullTarif, FieldsName.HolydayRegister, FieldsName.WriteTariff);
-            Param(Weekend, FieldsName.Weekend, "44", 0, "45", FieldsName.TarifAreaPlan, FieldsName.Weeekend, FieldsName.WriteParametrsProfilePower);
-            Param(tarifAreaPlan, FieldsName.tarifplan, "46", 11, "47", FieldsName.TarifSchRevised, FieldsName.OneTarifEnable, FieldsName.WriteExcludedays);
-            Param(tarifChange, FieldsName.TarifCurrection, "48", 11, "49", FieldsName.SeasonChange, FieldsName.MultiTarifEnable, FieldsName.WriteGrafshedules);
-            Param(shedule, FieldsName.Schedule, "4A", 331, "4B", FieldsName.TarifSchedule, FieldsName.ChangeTarif, FieldsName.WriteMaxPowerControl);
+            Param(dateCreate, FieldsName.DateCreate, "25", 22, "25", FieldsName.DeviceData, FieldsName.Datetimecreateware);
+            Param(locationDevice, FieldsName.Location, "27", 29, "27", FieldsName.EnegryLineDay, FieldsName.WriteParametrs);
+            Param(TimeOpen, FieldsName.RTCTime, "29", 22, null, FieldsName.EnegyCounterLastMonth);
+            Param(TimeON, FieldsName.ActivationTime, "2A", 22, null, FieldsName.EnergyServices);
+            Param(timeOFF, FieldsName.ZeroingTime, "2B", 22, null, FieldsName.EnergyServices);
+            Param(timeCorrect, FieldsName.CorrectTime, "2C", 22, null, FieldsName.PlanTarif);
+            Param(category, FieldsName.KK, "30", 11, "30", FieldsName.CategoryOfUser, FieldsName.Devicetype, FieldsName.WriteIndication);
+            Param(limitEnergy, FieldsName.LimitEnergy, "32", 0, "32", FieldsName.LimitEnegry, FieldsName.WriteDisplay);
+            Param(limitPowerOne, FieldsName.LimitPower, "34", 0, "34", FieldsName.WriteAddress);
+            Param(timeToWait, FieldsName.TimeToWait, "36", 12, "36", FieldsName.LoadProfiles, FieldsName.Imp_Kwt);
+            Param(Indication, FieldsName.TestIndication, "38", 0, "38", FieldsName.ListIndication, FieldsName.SeasonTime, FieldsName.WriteBisector);
+            Param(indicationTime, FieldsName.IndicationTime, "3A", 11, "3A", FieldsName.Database, FieldsName.ObjectStart, FieldsName.WriteReadPiv);
+            Param(Loading, FieldsName.Profile, "L", 9, "L", FieldsName.Loading, FieldsName.TimeOnIndicator, FieldsName.WriteIntervalOfProfile);
+            Param(sezon, FieldsName.Season, "S", 10, "S", FieldsName.SezonTime, FieldsName.WorkDateTime, FieldsName.WriteReadDay);
+            Param(oneTarif_1, FieldsName.Tarif1, "40", 10, "40", FieldsName.OneTarif, FieldsName.ShedualeRegister, FieldsName.Writeweekend);
+            Param(oneTarif_4, FieldsName.Tarif2, "42", 10, "42", FieldsName.FullTarif, FieldsName.HolydayRegister, FieldsName.WriteTariff);
+            Param(Weekend, FieldsName.Weekend, "44", 0, "44", FieldsName.TarifAreaPlan, FieldsName.Weeekend, FieldsName.WriteParametrsProfilePower);
+            Param(tarifAreaPlan, FieldsName.tarifplan, "46", 11, "46", FieldsName.TarifSchRevised, FieldsName.OneTarifEnable, FieldsName.WriteExcludedays);
+            Param(tarifChange, FieldsName.TarifCurrection, "48", 11, "48", FieldsName.SeasonChange, FieldsName.MultiTarifEnable, FieldsName.WriteGrafshedules);
+            Param(shedule, FieldsName.Schedule, "4A", 331, "4A", FieldsName.TarifSchedule, FieldsName.ChangeTarif, FieldsName.WriteMaxPowerControl);
             Param(energy, FieldsName.Energy, "18", 29, null, FieldsName.СurrentReadingsEnergy);
             Param(energyBeginDay, FieldsName.EnergyForDay, "18", 29, null);
             Param(energyForMonth, FieldsName.EnergyForMonth, "0B", 29, null, FieldsName.ProfileParametrs);
             Param(power, FieldsName.Power, "1C", 41, null, FieldsName.State);
             Param(current, FieldsName.Current, "I", 44, null, FieldsName.Voltage);
-            Param(frequency, FieldsName.Frecon, "3C", 0, null, FieldsName.EnergyForInterval);
+            Param(frequency, FieldsName.Frecon, "1E", 19, null, FieldsName.EnergyForInterval);
             Param(profile, FieldsName.LoadProfiles, "1D", 30, null, FieldsName.Profile);
             Param(EnergyPhase, FieldsName.EnergyPhase, "61", 129, null);
             Param(openChannel, FieldsName.ReadMinimal, "50", 0, null);
@@ -551,15 +551,49 @@ namespace PG.Counter
         }
     }
 
-    /// <summary>Параметр, значение которого - текст данных ответа</summary>
+    /// <summary>Параметр, значение которого - текст данных ответа (у записи - ответ "Y", "Y0" ...)</summary>
     public class TextField : Field
     {
         public override void Computing()
         {
             base.Computing();
+            if (Result == StatesResult.Correct && Answer.Length > 9)
+            {
+                ClearValueFromRead();
+                AddValueToRead(Data(Answer.Length - 9));
+            }
+        }
+    }
+
+    /// <summary>Метка времени "HHmmss" + день недели + "ddMMyy", показ "HH:mm:ss dd.MM.yyyy"</summary>
+    public class Stamp : Field
+    {
+        public override void Computing()
+        {
+            base.Computing();
+            DateTime t;
             if (EnableRead && Result == StatesResult.Correct)
             {
-                AddValueToRead(Data(Answer.Length - 9));
+                if (Answer.Length == 22 && DateTime.TryParseExact(Data(6) + Data(6, 7), "HHmmssddMMyy", null, System.Globalization.DateTimeStyles.None, out t))
+                {
+                    AddValueToRead(t.ToString("HH:mm:ss dd.MM.yyyy"));
+                    return;
+                }
+                Result = StatesResult.NotCorrect;
+            }
+        }
+    }
+
+    /// <summary>Записываемый параметр (адрес, пароль, скорость): значение - записанные данные, если счетчик ответил "Y"</summary>
+    public class Written : Field
+    {
+        public override void Computing()
+        {
+            base.Computing();
+            ClearValueFromRead();
+            if (EnableWrite && Result == StatesResult.Correct && AnswerWrite == "записано")
+            {
+                AddValueToRead(GetDefaultPack.GetData);
             }
         }
     }

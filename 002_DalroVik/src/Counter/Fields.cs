@@ -30,6 +30,19 @@ namespace PG.Counter
         }
     }
 
+    /// <summary>Частота сети: 4 цифры в сотых долях герца (за ними - напряжение)</summary>
+    public class Frequency : Field
+    {
+        public override void Computing()
+        {
+            base.Computing();
+            if (EnableRead && Result == StatesResult.Correct)
+            {
+                AddValueToRead((int.Parse(Data(4)) / 100.0).ToString("N2"));
+            }
+        }
+    }
+
     /// <summary>Лимит мощности или энергии; KK - категория потребителя</summary>
     public class Limit : Field
     {
