@@ -8,13 +8,13 @@ using PG.Counter;
 using PG.NetKernel;
 using Xunit;
 
-/// <summary>The meter model through Manager and manager.Control, as the main window drives them, against the stand-in line</summary>
-public class ModelTests : IDisposable
+/// <summary>A Manager on the stand-in line over TCP, as the main window creates and drives it</summary>
+public abstract class LineTest : IDisposable
 {
     protected readonly Line line = new Line("127.0.0.1", 0);
     protected readonly Manager manager;
 
-    public ModelTests()
+    protected LineTest()
     {
         SendQueuePacks.Clear();
         File.Delete(Manager.SettingsFile);
@@ -51,7 +51,11 @@ public class ModelTests : IDisposable
         manager.Control.AddDevice("00000" + address, "000000", "000000", "00000", "1", "2");
         return manager.Control.Devices.Last();
     }
+}
 
+/// <summary>The meter model through Manager and manager.Control: search, current values, meter list, settings, stop</summary>
+public class ModelTests : LineTest
+{
     [Fact]
     public void SearchFindsTheMetersAndReadsTheirIdentity()
     {
@@ -87,7 +91,8 @@ public class ModelTests : IDisposable
         Assert.Equal(new[] { 1, 2, 3, 4 }, dev.energy.ListEnergy.Select(e => e.Tarif));
         for (int t = 0; t < 4; t++)
         {
-            Assert.Equal(m.Energy(t, m.Now, true) * 0.00001, double.Parse(dev.energy.ListEnergy[t].ActiveS), 2);
+            // the registers grow with the load: read a moment ago, at most a Wh below now
+            Assert.InRange(m.Energy(t, m.Now, true) * 0.00001 - double.Parse(dev.energy.ListEnergy[t].ActiveS), 0, 0.001);
         }
 
         Assert.Equal(Enumerable.Repeat(1, 5), rows);

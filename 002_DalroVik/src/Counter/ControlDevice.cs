@@ -187,7 +187,7 @@ namespace PG.Counter
             {
                 // A comparison is made only once every expected read has arrived. A partly
                 // answered field counts as failed.
-                if (fieldTesting.CountIsReading == fieldTesting.CountRead)
+                if (fieldTesting.CountIsReading == fieldTesting.CountRead && fieldTest.CountWrite > 0)
                 {
                     // The reference write values are copied into the tested field only for the
                     // comparison and are cleared afterwards. Leaving them in place would queue
@@ -306,7 +306,15 @@ namespace PG.Counter
                 // loop keeps polling until it appears.
                 if (transceiver != null && transceiver.GetAnswerPacket(out pack))
                 {
-                    FindAndComputing(pack);
+                    try
+                    {
+                        FindAndComputing(pack);
+                    }
+                    catch (Exception e)
+                    {
+                        // The thread must go on with the next answers.
+                        Log.Error("FindAndComputing " + pack.GetName + ": " + e.Message);
+                    }
                 }
             }
         }

@@ -104,6 +104,7 @@ namespace PG.Counter
             this.PasswordOpenChannelOpto = PasswordOpenChannelOpto;
             Set_Adress(SerialNamber, PasswordOpenChannel, PasswordWriteGroup);
             EnergyPhase.Target = PhaseTarifEnergy;
+            tarifChange.Shedule = shedule;
             SetParametrs();
         }
 
@@ -234,6 +235,7 @@ namespace PG.Counter
         {
             f.SetParameters(Address + SerialNamber.Substring(0, 5), PasswordOpenChannel, PasswordWriteGroup, name.ToString(), "#", rCom, true, rLen, "$", wCom, true, 0, "%", wCom);
             listField.Add(f);
+            f.CountIsReading = 1;
             foreach (FieldsName n in new List<FieldsName>(names) { name })
             {
                 if (!table.ContainsKey(n))
@@ -311,12 +313,14 @@ namespace PG.Counter
                     if (str == device.weekend.ToString())
                     {
                         device.weekend.ClearValueFromWrite();
+                        device.weekend.Holidays.Clear();
                         str = input.ReadLine();
                         while (str != "end" + device.weekend)
                         {
                             // Weekend lines are normalised through WeekDay in the same way.
                             Weeekend.WeekDay zon = new Weeekend.WeekDay(str);
                             device.weekend.AddValueToWrite(zon.ToString());
+                            device.weekend.AddHoliday(zon);
                             str = input.ReadLine();
                         }
                     }
@@ -397,10 +401,15 @@ namespace PG.Counter
                     if (str == device.indication.ToString())
                     {
                         device.indication.ClearValueFromWrite();
+                        device.indication.ListResult.Clear();
                         str = input.ReadLine();
                         while (str != "end" + device.indication)
                         {
                             device.indication.AddValueToWrite(str);
+                            if (device.IsART() && str.Length == 5)
+                            {
+                                device.indication.ListResult.Add(new ItemIndication(str, StatesResult.Ok));
+                            }
                             str = input.ReadLine();
                         }
                     }
@@ -429,6 +438,23 @@ namespace PG.Counter
                         }
                     }
 
+                    // Тарифы: расписание, план, переназначение (включено, байт)
+                    List<String> lines = ReadSection(input, "shedule");
+                    if (lines != null)
+                    {
+                        lines.ForEach(device.shedule.Load);
+                        device.shedule.FillWriteData();
+                    }
+                    lines = ReadSection(input, "tarifAreaPlan");
+                    List<String> change = ReadSection(input, "tarifChange");
+                    if (lines != null && lines.Count == 1 && change != null && change.Count == 2)
+                    {
+                        device.tarifAreaPlan.ClearValueFromWrite();
+                        device.tarifAreaPlan.AddValueToWrite(lines[0]);
+                        device.tarifChange.ClearValueFromWrite();
+                        device.tarifChange.AddValueToWrite(change[0]);
+                        device.ApplyTarifsChange(change[1] == "1", change[0], (TarifPlan)int.Parse(lines[0]));
+                    }
                     input.Close();
 
                     return true;
@@ -533,8 +559,36 @@ namespace PG.Counter
                 }
                 output.WriteLine("end" + device.category);
 
+                WriteSection(output, "shedule", device.shedule.ListValueWrite);
+                WriteSection(output, "tarifAreaPlan", device.tarifAreaPlan.ListValueWrite);
+                WriteSection(output, "tarifChange", new[] { device.TarifAssignment, device.EnableTarifAssignment ? "1" : "0" });
                 output.Close();
             }
+        }
+
+        private static void WriteSection(StreamWriter output, String name, IEnumerable<String> lines)
+        {
+            output.WriteLine(name);
+            foreach (String s in lines)
+            {
+                output.WriteLine(s);
+            }
+            output.WriteLine("end" + name);
+        }
+
+        /// <summary>Строки секции name; null - нет такой секции</summary>
+        private static List<String> ReadSection(StreamReader input, String name)
+        {
+            if (input.ReadLine() != name)
+            {
+                return null;
+            }
+            List<String> lines = new List<String>();
+            for (String s = input.ReadLine(); s != null && s != "end" + name; s = input.ReadLine())
+            {
+                lines.Add(s);
+            }
+            return lines;
         }
 
         /// <summary>Профиль мощности в CSV: начало, конец получаса, A, P(A), R, P(R)</summary>

@@ -551,6 +551,11 @@ namespace PG.Counter
             }
 
             this.defaultPack.PreparationTransfer();
+            // Each write goes as its own copy, so a second write of the field queued before the
+            // first is sent (time, then date) does not change the first one.
+            PG.NetKernel.Packet copy = new PG.NetKernel.Packet(this.defaultPack);
+            copy.PreparationTransfer();
+            this.listOfPacks.Add(copy);
         }
         
         /// <summary>
@@ -576,6 +581,11 @@ namespace PG.Counter
             }
 
             this.defaultPack.PreparationTransfer();
+            // Each write goes as its own copy, so a second write of the field queued before the
+            // first is sent (time, then date) does not change the first one.
+            PG.NetKernel.Packet copy = new PG.NetKernel.Packet(this.defaultPack);
+            copy.PreparationTransfer();
+            this.listOfPacks.Add(copy);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace PG.Counter
     }
 
     /// <summary>Лимит мощности или энергии; KK - категория потребителя</summary>
-    public class Limit : Field
+    public class Limit : TextField
     {
         /// <summary>Категория потребителя, передается вместе с лимитом</summary>
         public string KK;
@@ -72,6 +72,17 @@ namespace PG.Counter
                     ListResult.Add(new ItemIndication(s.Substring(i, 5), Result));
                 }
             }
+        }
+
+        /// <summary>Все слова одним запросом</summary>
+        public override void Write(string data)
+        {
+            base.Write(data ?? string.Concat(ListValueWrite));
+        }
+
+        public override void WriteGroup(string data)
+        {
+            base.WriteGroup(data ?? string.Concat(ListValueWrite));
         }
 
         public override bool CompareReadAndWrite()
@@ -156,6 +167,9 @@ namespace PG.Counter
     /// <summary>Переназначение тарифов: байт hex, по 2 бита номер тарифа (0..3) для зон B, F, L</summary>
     public class TarifChange : Field
     {
+        /// <summary>Расписание счетчика, тарифы зон которого пересчитываются по прочитанному байту</summary>
+        internal Shedule Shedule;
+
         public string Полупиковая;
         public string Ночная;
         public string Пиковая;
@@ -171,6 +185,11 @@ namespace PG.Counter
                 Полупиковая = "Т" + ((n & 3) + 1);
                 Ночная = "Т" + (((n >> 2) & 3) + 1);
                 Пиковая = "Т" + (((n >> 4) & 3) + 1);
+                if (Shedule != null)
+                {
+                    Shedule.TarifAssignment = s;
+                    Shedule.CalculateRevisedTarif();
+                }
             }
         }
     }
@@ -403,6 +422,17 @@ namespace PG.Counter
             Holidays.Add(d);
         }
 
+        /// <summary>Все дни одним запросом</summary>
+        public override void Write(string data)
+        {
+            base.Write(data ?? string.Concat(ListValueWrite));
+        }
+
+        public override void WriteGroup(string data)
+        {
+            base.WriteGroup(data ?? string.Concat(ListValueWrite));
+        }
+
         /// <summary>Заполняет список записи из Holidays</summary>
         public void FillWriteData(bool isArt)
         {
@@ -587,6 +617,12 @@ namespace PG.Counter
             }
         }
 
+        /// <summary>Строка "MMd" + 5 зон (FillWriteData) - в расписание</summary>
+        public void Load(string line)
+        {
+            Day(int.Parse(line.Substring(0, 2)), line[2] - '0').Parse(line);
+        }
+
         /// <summary>Зона i выбранного дня - во все дни месяца m</summary>
         public void SetAllDay(int m, int d, int i)
         {
@@ -675,6 +711,7 @@ namespace PG.Counter
         {
             if (ListValueWrite.Count > 1)
             {
+                GetPacs.Clear();
                 foreach (string s in ListValueWrite)
                 {
                     Packet pac = new Packet(GetDefaultPack);
@@ -701,7 +738,7 @@ namespace PG.Counter
                 for (int d = 0; d < 8; d++)
                 {
                     string line = Utilites.AddZeroToStr(m, 2) + d + s.Substring(2 + (d * 40), 40);
-                    Day(m, d).Parse(line);
+                    Load(line);
                     AddValueToRead(line);
                 }
             }
