@@ -74,7 +74,7 @@ namespace DalroVik.Forms
             energyWindow.Owner = this;
             energyWindow.Visible = false;
 
-            tarifForm = new NewTarifForm();
+            tarifForm = new ViewTarifForm();
             tarifForm.Owner = this;
             tarifForm.Visible = false;
 
@@ -82,7 +82,7 @@ namespace DalroVik.Forms
             setingForm.Owner = this;
             setingForm.Visible = false;
 
-            energyPhaseWindow = new EnergyPhaseWindow(manager);
+            energyPhaseWindow = new ETFWindow(manager);
             energyPhaseWindow.Owner = this;
             energyPhaseWindow.Visible = false;
 
@@ -531,62 +531,6 @@ namespace DalroVik.Forms
             ProfileGraphics.AddGraphicsObject(this.profileMultiSeries);
             ProfileGraphics.EnableDrawXLabel       = false;
             ClearGraphProfile();
-            }
-
-        /// <summary>
-        /// стиль таблицы энерг.потребления
-        /// </summary>
-        /// <param name="grid"></param>
-        private void DesignEnergyPotreblenia(DataGridView grid)
-            {
-            grid.Rows.Clear();
-            grid.Columns.Clear();
-            grid.Columns.Add("Column_beginday0",   "На начало текущего дня");
-            grid.Columns.Add("Column_beginday1",   "На начало пред-щего дня");
-            grid.Columns.Add("Column_beginMonth0", "На начало текущего месяца");
-            grid.Columns.Add("Column_beginMonth1", "На начало пред-щего месяца");
-
-            // Only the first three of the four columns are frozen. They stay in view when
-            // scrolling horizontally.
-            for (int i = 0; i < 3; i++)
-                {
-                grid.Columns[i].Frozen = true;
-                }
-            // The tags tell later code which data kind fills each column: the two day columns
-            // share EnergyForDay and the two month columns share EnergyForMonth.
-            grid.Columns["Column_beginday0"].Tag   = FieldsName.EnergyForDay;
-            grid.Columns["Column_beginday1"].Tag   = FieldsName.EnergyForDay;
-            grid.Columns["Column_beginMonth0"].Tag = FieldsName.EnergyForMonth;
-            grid.Columns["Column_beginMonth1"].Tag = FieldsName.EnergyForMonth;
-
-            grid.Rows.Add(8);
-            grid.Rows[0].HeaderCell.Value   = "Актив. Т1 кВт*ч";
-            grid.Rows[1].HeaderCell.Value   = "Актив. Т2 кВт*ч";
-            grid.Rows[2].HeaderCell.Value   = "Актив. Т3 кВт*ч";
-            grid.Rows[3].HeaderCell.Value   = "Актив. Т4 кВт*ч";
-            grid.Rows[4].HeaderCell.Value   = "Реакт. Т1 кВар*ч";
-            grid.Rows[5].HeaderCell.Value   = "Реакт. Т2 кВар*ч";
-            grid.Rows[6].HeaderCell.Value   = "Реакт. Т3 кВар*ч";
-            grid.Rows[7].HeaderCell.Value   = "Реакт. Т4 кВар*ч";
-
-            for (int j = 0; j < grid.Columns.Count; j++)
-                {
-                grid.Columns[j].MinimumWidth  = 64;
-                grid.Columns[j].SortMode      = DataGridViewColumnSortMode.NotSortable;
-                for (int i = 0; i < grid.Rows.Count; i++)
-                    {
-                    // Rows 0–3 (active, tariffs T1–T4) are shaded differently from rows 4–7
-                    // (reactive, T1–T4).
-                    if (i < 4)
-                        {
-                        grid[j, i].Style.BackColor = Color.LemonChiffon;
-                        }
-                    else
-                        {
-                        grid[j, i].Style.BackColor = Color.PaleGreen;
-                        }
-                    }
-                }
             }
 
         /// <summary>

@@ -100,44 +100,6 @@ namespace DalroVik.Forms
 			}
 		}
 
-		/// <summary>
-		/// Отображение ЭНЕРГИИ НА НАЧАЛО СУТОК
-		/// </summary>
-		private void ViewEnergyBeginDay(DataGridView grid, Device device)
-		{
-			if (device == null) return;
-			if (device.energyBeginDay.IsChange == false)
-			{
-				return;
-			}
-			device.energyBeginDay.IsChange = false;
-			try
-			{
-
-				if (device.energyBeginDay.EnableRead)
-				{
-					int i = 0;
-					int tar = 0;
-					for (int k = 0; k < device.energyBeginDay.ListEnergy.Count; k++)
-					{
-						// Active energy goes to row tar, in the column for Index. Class Three
-						// meters also put reactive energy four rows lower. Example: tariff 2 uses
-						// rows 2 and 6.
-						i = device.energyBeginDay.ListEnergy[k].Index;
-						tar = device.energyBeginDay.ListEnergy[k].Tarif;
-						grid.Rows[tar].Cells["Column_beginday" + i].Value = device.energyBeginDay.ListEnergy[k].ActiveS;
-						if (device.DeviceClass == DeviceClass.Three)
-						{
-							grid.Rows[(4 + tar)].Cells["Column_beginday" + i].Value = device.energyBeginDay.ListEnergy[k].ReactiveS;
-						}
-					}
-				}
-			}
-			catch (Exception e)
-			{
-				NetKernel.Log.Message(NetKernel.LogLevel.Error, "View EnergyBeginDay error: " + e.Message);
-			}
-		}
 		#endregion
 		#region Анализ показания часов
 		/// <summary>

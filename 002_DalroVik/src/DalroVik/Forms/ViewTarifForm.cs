@@ -2,19 +2,19 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Counter;
+using PG.Counter;
 
 namespace DalroVik.Forms
 {
     /// <summary>
     /// Класс формы для отображения последних считанных тарифов
     /// </summary>
-    public partial class ViewTarifForm : Form
+    public partial class ViewTarifForm : BaseWindow
     {
         /// <summary>
-        /// Указатель на просматриваемое устройство
+        /// Просматриваемое расписание счетчика
         /// </summary>
-        Counter.Device device;
+        Shedule shedule;
 
         /// <summary>
         /// День недели для просмотра
@@ -42,10 +42,6 @@ namespace DalroVik.Forms
             // Setting SelectedIndex raises SelectedIndexChanged, which sets dayOfWeek and fills
             // the grid.
             comboBox_SelectDay1.SelectedIndex = 0;
-        }
-        public void SetDevice(Counter.Device device)
-        {
-            this.device = device;
         }
 
 
@@ -86,85 +82,25 @@ namespace DalroVik.Forms
         /// <summary>
         /// вывод данных время суток + зона в DataGridView
         /// </summary>
-        /// <param name="device">выбранное устройство</param>
+        /// <param name="lines">строки расписания "MMd" + 5 зон "HHmmPPPS"</param>
+        /// <param name="column">Column_C - прочитанные, Column_T - эталонные (записываемые) значения</param>
         /// <param name="DayOfWeek">код дня недели</param>
         /// <param name="grid">выбранный грид для вывода данных</param>
-
-        void View(Device device, int DayOfWeek, ref DataGridView grid)
+        void View(System.Collections.Generic.List<string> lines, string column, int DayOfWeek, ref DataGridView grid)
         {
-
-            if (device != null)
+            // Line of month MM and day type d goes to row MM-1, zone z to column z.
+            foreach (string zon in lines)
             {
-                #region вывод данных из ValueRead
-                // Read values go to Column_C{IndexZon-1} in row Month-1. Zones with a month
-                // outside 1..12 or a zone index outside 1..5 are skipped. A result other than
-                // Correct shows its name instead of the data.
-                int n = device.tarifArea.CountRead;
- 
-                for (int u = 0; u < n; ++u)
+                int rowIndex = 0;
+                if (zon != null && zon.Length >= 43 && zon[2] - '0' == DayOfWeek && int.TryParse(zon.Substring(0, 2), out rowIndex) && 1 <= rowIndex && rowIndex <= 12)
                 {
-                    int rowIndex = 0;
-                    int columnIndex = 0;
-
-                    TarifArea.Zon zon = new TarifArea.Zon(device.tarifArea.ListValueRead[u]);
-
-                    if (zon != null && zon.DayOfWeek == DayOfWeek)
+                    for (int columnIndex = 0; columnIndex < 5; columnIndex++)
                     {
-                        columnIndex = zon.IndexZon - 1;
-
-                        rowIndex = zon.Month - 1;
-
-                        if (0 <= rowIndex && rowIndex < 12 && 0 <= columnIndex && columnIndex < 5)
-                        {
-                            if (zon.Result == NetKernel.StatesResult.Correct)
-
-                                grid.Rows[rowIndex].Cells["Column_C" + columnIndex].Value = zon.GetData;
-
-                            else
-
-                                grid.Rows[rowIndex].Cells["Column_C" + columnIndex].Value = zon.Result.ToString();
-                        }
+                        string p = zon.Substring(3 + columnIndex * 8, 8);
+                        grid.Rows[rowIndex - 1].Cells[column + columnIndex].Value = p.Substring(0, 2) + ":" + p.Substring(2, 2)
+                            + (columnIndex > 1 ? " " + int.Parse(p.Substring(4, 3)) + " мин." : "") + " " + p.Substring(7, 1);
                     }
                 }
-                #endregion
-            }
-        }
-
-
-        void ViewTest(Device device, int DayOfWeek, ref DataGridView grid)
-        {
-            if (device != null)
-            {
-                #region вывод данных из ValueWrite
-                // Same placement as View, but for the reference values, written into the Column_T
-                // columns.
-                int n = device.tarifArea.CountWrite;
-
-                for (int u = 0; u < n; ++u)
-                {
-                    int rowIndex = 0;
-                    int columnIndex = 0;
-                    TarifArea.Zon zon = new TarifArea.Zon(device.tarifArea.ListValueWrite[u]);
-
-                    if (zon != null && zon.DayOfWeek == DayOfWeek)
-                    {
-                        columnIndex = zon.IndexZon - 1;
-
-                        rowIndex = zon.Month - 1;
-
-                        if (0 <= rowIndex && rowIndex < 12 && 0 <= columnIndex && columnIndex < 5)
-                        {
-                            if (zon.Result == NetKernel.StatesResult.Correct)
-
-                                grid.Rows[rowIndex].Cells["Column_T" + columnIndex].Value = zon.GetData;
-
-                            else
-
-                                grid.Rows[rowIndex].Cells["Column_T" + columnIndex].Value = zon.Result.ToString();
-                        }
-                    }
-                }
-                #endregion
             }
         }
 
@@ -173,33 +109,35 @@ namespace DalroVik.Forms
             DialogResult = DialogResult.Cancel;
         }
 
-        public void UpdateView()
+        /// <summary>
+        /// Shows the schedule read from the meter beside its reference: the values the program
+        /// writes to it (the field's write list).
+        /// </summary>
+        public void UpdateView(Shedule shedule)
         {
-            if (device != null)
+            this.shedule = shedule;
+            UpdateView();
+        }
+
+        void UpdateView()
+        {
+            DesignTarif();
+            if (shedule != null)
             {
-                View(device, dayOfWeek, ref this.dataGridView1);
-                // The reference values always come from ControlDevice.S.StdDevice, not from the
-                // device being viewed.
-                ViewTest(ControlDevice.S.StdDevice, dayOfWeek, ref this.dataGridView1);
+                View(shedule.ListValueRead, "Column_C", dayOfWeek, ref this.dataGridView1);
+                View(shedule.ListValueWrite, "Column_T", dayOfWeek, ref this.dataGridView1);
             }
         }
 
         private void ViewTarifForm_Shown(object sender, EventArgs e)
         {
-
-            if (device != null)
-            {
-                View(device, dayOfWeek, ref this.dataGridView1);
-                ViewTest(ControlDevice.S.StdDevice, dayOfWeek, ref this.dataGridView1);
-            }
-
+            UpdateView();
         }
 
         private void comboBox_SelectDay1_SelectedIndexChanged(object sender, EventArgs e)
         {
             dayOfWeek = GetSelectDayOfWeek(comboBox_SelectDay1);
-            View(device, dayOfWeek, ref dataGridView1);
-            ViewTest(ControlDevice.S.StdDevice, dayOfWeek, ref this.dataGridView1);
+            UpdateView();
         }
 
         private void ViewTarifForm_Resize(object sender, EventArgs e)
