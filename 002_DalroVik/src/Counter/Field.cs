@@ -1,4 +1,4 @@
-namespace Counter
+namespace PG.Counter
 {
     using System.Collections.Generic;
 
@@ -22,7 +22,7 @@ namespace Counter
         /// <summary>
         /// Название коммнааты дря чтения записи
         /// </summary>
-        private string name;
+        private FieldsName name;
 
         /// <summary>
         /// Данные верны или нет
@@ -53,12 +53,12 @@ namespace Counter
         /// <summary>
         /// Дефолтный пакет
         /// </summary>
-        private NetKernel.Packet defaultPack = new NetKernel.Packet();
+        private PG.NetKernel.Packet defaultPack = new PG.NetKernel.Packet();
 
         /// <summary>
         /// Список пакетов в бобросе
         /// </summary>
-        private List<NetKernel.Packet> listOfPacks = new List<NetKernel.Packet>(100);
+        private List<PG.NetKernel.Packet> listOfPacks = new List<PG.NetKernel.Packet>(100);
 
         /// <summary>
         /// Возвращаемые значения при чтении
@@ -88,7 +88,7 @@ namespace Counter
         /// Добавить пакет в шлейф
         /// </summary>
         /// <param name="pack"></param>
-        public void AddPacs(NetKernel.Packet pack)
+        public void AddPacs(PG.NetKernel.Packet pack)
         {
             this.listOfPacks.Add(pack);
         }
@@ -131,7 +131,7 @@ namespace Counter
         /// <summary>
         /// Получить Список всех пакетов
         /// </summary>
-        public List<NetKernel.Packet> GetPacs
+        public List<PG.NetKernel.Packet> GetPacs
         {
             get
             {
@@ -171,7 +171,7 @@ namespace Counter
         /// <summary>
         /// Получить дефолтный пакет
         /// </summary>
-        public NetKernel.Packet GetDefaultPack
+        public PG.NetKernel.Packet GetDefaultPack
         {
             get
             {
@@ -182,7 +182,7 @@ namespace Counter
         /// <summary>
         /// Задать дефолтный пакет
         /// </summary>
-        public NetKernel.Packet SetDefaultPack
+        public PG.NetKernel.Packet SetDefaultPack
         {
             set
             {
@@ -251,7 +251,7 @@ namespace Counter
                                     string G_start,
                                     string G_com_symbol)
         {
-            this.name = Name;
+            System.Enum.TryParse(Name, out this.name);
             this.defaultPack.SetParams(
                    R_address,
                    W_address,
@@ -272,9 +272,17 @@ namespace Counter
         /// <summary>
         /// Имя пакета
         /// </summary>
-        public string Name
+        public FieldsName Name
         {
             get { return this.name; }
+        }
+
+        /// <summary>
+        /// Данные ответа: после начала, адреса (3) и эха двухсимвольной команды
+        /// </summary>
+        protected string Data(int length, int offset = 0)
+        {
+            return this.Answer.Substring(6 + offset, length);
         }
 
         /// <summary>
@@ -320,7 +328,7 @@ namespace Counter
         {
             // When the exchange did not succeed, the result state's name is returned in place of a
             // value; a missing or null value returns the Empty state's name.
-            if (this.defaultPack.Result == NetKernel.StatesResult.Correct)
+            if (this.defaultPack.Result == PG.NetKernel.StatesResult.Correct)
             {
                 if (index >= 0 && index < this.listFromRead.Count)
                 {
@@ -329,10 +337,10 @@ namespace Counter
                         return this.listFromRead[index];
                     }
                     
-                    return NetKernel.StatesResult.Empty.ToString();
+                    return PG.NetKernel.StatesResult.Empty.ToString();
                 }
                 
-                return NetKernel.StatesResult.Empty.ToString();
+                return PG.NetKernel.StatesResult.Empty.ToString();
             }
 
             return this.defaultPack.Result.ToString();
@@ -392,7 +400,7 @@ namespace Counter
         /// <summary>
         /// Статус успешности обрабщения обращения из дефолтного пакета
         /// </summary>
-        public NetKernel.StatesResult Result
+        public PG.NetKernel.StatesResult Result
         {
             get { return this.defaultPack.Result; }
             set { this.defaultPack.Result = value; }
@@ -418,7 +426,7 @@ namespace Counter
         /// <summary>
         /// Флаг для установки была ли запись или чтение съуществующими
         /// </summary>
-        public bool isProgressTest
+        public bool IsProgressTest
         {
             get { return this.isProgress; }
             set { this.isProgress = value; }
@@ -472,7 +480,7 @@ namespace Counter
             if (this.EnableWrite)
             {
                 this.answerWrite = null;
-                if (this.Result == NetKernel.StatesResult.Correct)
+                if (this.Result == PG.NetKernel.StatesResult.Correct)
                 {
                     string s = this.Answer;
                     // Replies of two characters or fewer leave answerWrite null. If both "Y" and
@@ -487,6 +495,7 @@ namespace Counter
                         if (s.Contains("N"))
                         {
                             this.answerWrite = "не записано";
+                            this.Result = PG.NetKernel.StatesResult.NotCorrect;
                             return;
                         }
                     }
@@ -507,6 +516,7 @@ namespace Counter
         {
             this.isProgress = true;
             this.EnableRead = true;
+            this.EnableWrite = this.EnableWriteGroup = false;
             // Clears queued packets and earlier values so a new read starts empty; SetData is null
             // because a read carries no payload.
             this.listOfPacks.Clear();
@@ -525,6 +535,7 @@ namespace Counter
         public virtual void Write(string data)
         {
             this.EnableWrite = true;
+            this.EnableRead = this.EnableWriteGroup = false;
             this.listOfPacks.Clear();
             this.IsChange = false;
             this.defaultPack.SetData = data;
@@ -550,6 +561,7 @@ namespace Counter
         {
            // Same data choice as Write, but the group write flag is set on the default packet.
            this.EnableWriteGroup = true;
+           this.EnableRead = this.EnableWrite = false;
            this.listOfPacks.Clear();
            this.IsChange = false;
            this.defaultPack.SetData = data;

@@ -1,8 +1,8 @@
 using System;
 
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// текущие состояние счетчика (поверка)
@@ -54,12 +54,12 @@ namespace Counter
             // value.
             if (CountIsReading == ListValueRead.Count)
             {
-                isProgressTest = false;
+                IsProgressTest = false;
                 if (answStr == ListValueWrite[0])
                     return true;
                 return false;
             }
-            isProgressTest = true;
+            IsProgressTest = true;
             return false;
         }
     }

@@ -1,6 +1,6 @@
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// отображает положение переключателя зимнего времени
@@ -60,7 +60,7 @@ namespace Counter
             // test stays in progress.
             if (CountIsReading == ListValueRead.Count && ListValueRead.Count>0)
             {
-                isProgressTest = false;
+                IsProgressTest = false;
 
                 // Only the on/off key is compared with the written Y/N. The season part does not
                 // affect the result.
@@ -98,7 +98,7 @@ namespace Counter
                 // mismatch.
                 return false;
             }
-            isProgressTest = true;
+            IsProgressTest = true;
             return false;
         }
     }

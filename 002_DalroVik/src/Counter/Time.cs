@@ -1,8 +1,8 @@
 using System;
 
-using NetKernel;
+using PG.NetKernel;
 
-namespace Counter
+namespace PG.Counter
 {
     /// <summary>
     /// отвечает за текущее время
@@ -68,6 +68,17 @@ namespace Counter
         /// опрашиваемое компьютерное время
         /// </summary>
         public DateTime TimeComp{get{return timeComp;}}
+        public DateTime TimeComputer { get { return timeComp; } }
+
+        /// <summary>
+        /// расхождение часов счетчика с компьютером, секунд (счетчик минус компьютер)
+        /// </summary>
+        public double TotalSeconds { get { return (timeCounter - timeComp).TotalSeconds; } }
+
+        /// <summary>
+        /// расхождение для показа, например "-00:01:15"
+        /// </summary>
+        public string Difference { get { return (TotalSeconds < 0 ? "-" : "+") + (timeCounter - timeComp).Duration().ToString(@"hh\:mm\:ss"); } }
 
         /// <summary>
         /// время снятия показаний со счетчика
