@@ -62,7 +62,7 @@ namespace DalroVik.Forms
             if (device != Device) return;
             if (!SelectEnergy) device.energyForMonth.Calculate(device.energy);
             int column = -1, key = -1;
-            foreach (EnergyForMonth.EM em in SelectEnergy ? device.energyForMonth.Months : device.energyForMonth.PotEnergy)
+            foreach (EnergyForMonth.EM em in SelectEnergy ? device.energyForMonth.ListValueRead.ConvertAll(s => new EnergyForMonth.EM(s)) : device.energyForMonth.PotEnergy)
             {
                 if (em.Year * 12 + em.Month != key)
                 {

@@ -15,7 +15,9 @@ namespace DalroVik.Forms
             TableLayoutPanel table = WindowLayout.Dialog(this, "Добавить счетчик", null, () =>
             {
                 if (!address.MaskCompleted || !channel.MaskCompleted || !group.MaskCompleted) return false;
-                manager.Control.AddDevice(address.Text, channel.Text, channel.Text, group.Text, "0", "0");
+                manager.Control.AddDevice(address.Text, channel.Text, channel.Text, group.Text, null, null);
+                // Answers reach only the fields of meters in the control's field table.
+                manager.Control.SetDeviceField();
                 return true;
             });
             AccessRows(table, out address, out channel, out group);

@@ -23,6 +23,9 @@ namespace DalroVik.Forms
             {
                 if (device == null || !address.MaskCompleted || !channel.MaskCompleted || !group.MaskCompleted) return false;
                 device.Set_Adress(address.Text, channel.Text, group.Text);
+                // The fields are keyed by address and password, so they are keyed anew.
+                device.SetParametrs();
+                manager.Control.SetDeviceField();
                 return true;
             });
             ModifDeviceForm.AccessRows(table, out address, out channel, out group);

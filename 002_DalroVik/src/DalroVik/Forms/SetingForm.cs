@@ -5,7 +5,7 @@ namespace DalroVik.Forms
 {
     /// <summary>
     /// Настройки обмена: таймауты ответа, поиска и самотестирования счетчика (мс); OK переносит их
-    /// в manager и сохраняет настройки.
+    /// в manager и сохраняет настройки (Save передает таймауты каналу, Channel.Setting).
     /// </summary>
     public class SetingForm : BaseWindow
     {
@@ -14,13 +14,13 @@ namespace DalroVik.Forms
             NumericUpDown timeOut = null, timeOutFind = null, testTimeOut = null;
             TableLayoutPanel table = WindowLayout.Dialog(this, "Настройки", () =>
             {
-                timeOut.Value = manager.Channel.Setting.TimeOut;
-                timeOutFind.Value = manager.Channel.Setting.TimeOutFind;
+                timeOut.Value = manager.TimeOut;
+                timeOutFind.Value = manager.TimeOutFind;
                 testTimeOut.Value = manager.TestDeviceTimeOut;
             }, () =>
             {
-                manager.Channel.Setting.TimeOut = (int)timeOut.Value;
-                manager.Channel.Setting.TimeOutFind = (int)timeOutFind.Value;
+                manager.TimeOut = (int)timeOut.Value;
+                manager.TimeOutFind = (int)timeOutFind.Value;
                 manager.TestDeviceTimeOut = (int)testTimeOut.Value;
                 manager.Save();
                 return true;
