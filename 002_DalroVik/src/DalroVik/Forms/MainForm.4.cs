@@ -74,7 +74,7 @@ namespace DalroVik.Forms
             energyWindow.Owner = this;
             energyWindow.Visible = false;
 
-            tarifForm = new ViewTarifForm();
+            tarifForm = new ViewTarifForm(manager);
             tarifForm.Owner = this;
             tarifForm.Visible = false;
 

@@ -17,6 +17,11 @@ namespace DalroVik.Forms
         Shedule shedule;
 
         /// <summary>
+        /// Шаблон (эталон) - manager.Control.StdDevice
+        /// </summary>
+        Manager manager;
+
+        /// <summary>
         /// День недели для просмотра
         /// </summary>
         int dayOfWeek;
@@ -25,8 +30,9 @@ namespace DalroVik.Forms
         /// The window starts narrow (526 wide) with the reference columns hidden. button1 and
         /// button2 switch between the two layouts.
         /// </summary>
-        public ViewTarifForm()
+        public ViewTarifForm(Manager manager)
         {
+            this.manager = manager;
             InitializeComponent();
             DesignTarif();
 
@@ -83,7 +89,7 @@ namespace DalroVik.Forms
         /// вывод данных время суток + зона в DataGridView
         /// </summary>
         /// <param name="lines">строки расписания "MMd" + 5 зон "HHmmPPPS"</param>
-        /// <param name="column">Column_C - прочитанные, Column_T - эталонные (записываемые) значения</param>
+        /// <param name="column">Column_C - прочитанные, Column_T - эталонные значения</param>
         /// <param name="DayOfWeek">код дня недели</param>
         /// <param name="grid">выбранный грид для вывода данных</param>
         void View(System.Collections.Generic.List<string> lines, string column, int DayOfWeek, ref DataGridView grid)
@@ -110,8 +116,7 @@ namespace DalroVik.Forms
         }
 
         /// <summary>
-        /// Shows the schedule read from the meter beside its reference: the values the program
-        /// writes to it (the field's write list).
+        /// Shows the schedule read from the meter beside the reference schedule.
         /// </summary>
         public void UpdateView(Shedule shedule)
         {
@@ -125,7 +130,9 @@ namespace DalroVik.Forms
             if (shedule != null)
             {
                 View(shedule.ListValueRead, "Column_C", dayOfWeek, ref this.dataGridView1);
-                View(shedule.ListValueWrite, "Column_T", dayOfWeek, ref this.dataGridView1);
+                // The reference values always come from the template StdDevice, not from the
+                // device being viewed.
+                View(manager.Control.StdDevice.shedule.Tarifs.ConvertAll(d => d.ToString()), "Column_T", dayOfWeek, ref this.dataGridView1);
             }
         }
 

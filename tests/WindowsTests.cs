@@ -1,0 +1,269 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DalroVik.Forms;
+using Meter;
+using PG.Counter;
+using PG.NetKernel;
+using Xunit;
+
+/// <summary>The windows the main window opens, used as it uses them, with a Manager on the stand-in line</summary>
+public class WindowsTests : IDisposable
+{
+    /// <summary>The model tests' Manager on the stand-in line (not public: xunit does not run their facts again here)</summary>
+    class Stand : ModelTests
+    {
+        public Line Line { get { return line; } }
+        public Manager Manager { get { return manager; } }
+        public new void Send() { base.Send(); }
+        public new Device Add(string address) { return base.Add(address); }
+    }
+
+    readonly Stand stand = new Stand();
+    Manager manager { get { return stand.Manager; } }
+
+    public void Dispose()
+    {
+        stand.Dispose();
+    }
+
+    /// <summary>Reads fields of meter i from the line</summary>
+    Device Read(int i, params FieldsName[] names)
+    {
+        foreach (FieldsName name in names)
+            manager.Control.SetReadingField(name, i);
+        stand.Send();
+        return manager.Control.Devices[i];
+    }
+
+    static T Find<T>(Form form, string name) where T : Control
+    {
+        return (T)form.Controls.Find(name, true)[0];
+    }
+
+    static DataGridView Grid(Form form)
+    {
+        return form.Controls.OfType<DataGridView>().First();
+    }
+
+    /// <summary>Shows the window, lets it handle its messages and presses OK</summary>
+    static void Ok(Form form, Action fill)
+    {
+        form.Show();
+        Application.DoEvents();
+        fill();
+        Find<Button>(form, "OK").PerformClick();
+        Application.DoEvents();
+    }
+
+    static void Pump(Func<bool> done)
+    {
+        for (int end = Environment.TickCount + 5000; !done() && Environment.TickCount < end; System.Threading.Thread.Sleep(10))
+            Application.DoEvents();
+    }
+
+    [Fact]
+    public void LogShowsTheMessagesAndHidesUntilTheExit()
+    {
+        LogForm log = new LogForm(null);
+        log.Show();
+        Log.Message(LogLevel.Info, "Обмен со счетчиком 001");
+        ListBox list = log.Controls.OfType<ListBox>().First();
+        Pump(() => list.Items.Count > 0 && list.Items[list.Items.Count - 1].ToString().EndsWith("Обмен со счетчиком 001"));
+        Assert.EndsWith("Info Обмен со счетчиком 001", list.Items[list.Items.Count - 1].ToString());
+        log.Close();
+        Assert.False(log.Visible || log.IsDisposed);
+        log.IsClose = true;
+        log.Close();
+        Assert.True(log.IsDisposed);
+    }
+
+    [Fact]
+    public void StatusWindowShowsEachMetersWriteResult()
+    {
+        stand.Add("001");
+        stand.Add("002");  // its channel password on the line is 222222: the write is refused
+        WriteStatusWindow status = new WriteStatusWindow(manager);
+        status.Fill();
+        for (int i = 0; i < 2; i++)
+            manager.Control.SetWritingField(FieldsName.Location, i, "Shield 7".PadRight(20), true);
+        stand.Send();
+        manager.Control.Devices.ForEach(d => status.UpdateView(d, d.locationDevice));
+
+        DataGridView grid = Grid(status);
+        Assert.Equal(new object[] { "00000001", "00000002" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        Assert.Equal("Correct", grid["Location", 0].Value);
+        Assert.Equal(Color.LightGreen, grid["Location", 0].Style.BackColor);
+        Assert.Equal(Color.LightPink, grid["Location", 1].Style.BackColor);
+        Assert.Equal("Shield 7".PadRight(20), stand.Line.Meters[0].Location);
+    }
+
+    [Fact]
+    public void CompareWindowShowsTheReadValueBesideTheReference()
+    {
+        stand.Add("001");
+        manager.Control.StdDevice.category.ClearValueFromWrite();
+        manager.Control.StdDevice.category.AddValueToWrite("02");
+        Read(0, FieldsName.KK);
+        CompareDataWindow compare = new CompareDataWindow(manager);
+        compare.UpdateView(3, 0, 40, 50, "Категория", FieldsName.KK);
+
+        DataGridView grid = Grid(compare);
+        Assert.Equal("01", grid[0, 0].Value);
+        Assert.Equal("02", grid[1, 0].Value);
+        Assert.Equal(new Point(40, 50), compare.Location);
+    }
+
+    [Fact]
+    public void DiagramDrawsThePhaseVoltagesAndCurrents()
+    {
+        stand.Add("001");
+        Read(0, FieldsName.Current);
+        DiagramForm diagram = new DiagramForm(manager);
+        diagram.UpdateGraphics();
+
+        // the phase C voltage arrow and current bar are red
+        foreach (PictureBox box in diagram.Controls.OfType<PictureBox>())
+        {
+            Bitmap image = (Bitmap)box.Image;
+            int red = 0;
+            for (int x = 0; x < image.Width; x++)
+                for (int y = 0; y < image.Height; y++)
+                {
+                    Color c = image.GetPixel(x, y);
+                    if (c.A > 200 && c.R > 200 && c.G < 80 && c.B < 80) red++;
+                }
+            Assert.True(red > 20, box.Dock + ": " + red);
+        }
+    }
+
+    [Fact]
+    public void IndicationAndHolidayWindowsShowWhatTheMeterHolds()
+    {
+        stand.Add("001");
+        Device dev = Read(0, FieldsName.TestIndication, FieldsName.Weekend);
+        ViewIndicationForm indication = new ViewIndicationForm(manager);
+        indication.UpdateView(dev);
+        FormWeekend weekend = new FormWeekend(manager);
+        weekend.UpdateView(dev);
+
+        DataGridView cycles = Grid(indication);
+        Assert.Equal(5, cycles.RowCount);
+        Assert.Equal("Цикл 3", cycles.Rows[2].HeaderCell.Value);
+        Assert.Equal("0000000011111111", cycles[0, 2].Value);  // "200FF"
+        DataGridView days = Grid(weekend);
+        Assert.Equal(32, days.RowCount);
+        Assert.Equal(new object[] { 7, Utilites.Month[0], Utilites.Weekday[7] }, days.Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+    }
+
+    [Fact]
+    public void EnergyWindowShowsTheMonthStartsOfItsMeter()
+    {
+        stand.Add("001");
+        EnergyWindow energy = new EnergyWindow(manager) { Device = manager.Control.Devices[0] };
+        Device dev = Read(0, FieldsName.ProfileParametrs);
+        energy.ViewEnergyFromMonth(dev);
+
+        DataGridView grid = Grid(energy);
+        MeterState m = stand.Line.Meters[0];
+        DateTime month = new DateTime(m.Now.Year, m.Now.Month, 1).AddMonths(-1);
+        Assert.Equal(2 + 24, grid.ColumnCount);
+        Assert.Equal("На 01." + month.ToString("MM.yyyy"), grid.Columns["Column_beginMonth1"].HeaderText);
+        for (int t = 0; t < 4; t++)
+        {
+            Assert.Equal(m.Energy(t, month, true) * 0.00001, double.Parse((string)grid["Column_beginMonth1", t].Value), 4);
+            Assert.Equal(m.Energy(t, month, false) * 0.00001, double.Parse((string)grid["Column_beginMonth1", t + 4].Value), 4);
+        }
+
+        // another meter's months do not reach the window
+        energy.CleanGrid();
+        energy.ViewEnergyFromMonth(new Device("00000002", "000000", "000000", "00000", null, null));
+        Assert.Equal(4, grid.ColumnCount);
+    }
+
+    [Fact]
+    public void TarifWindowMarksTheZonesThatDifferFromTheTemplate()
+    {
+        stand.Add("001");
+        Device dev = Read(0, FieldsName.Schedule);
+        ViewTarifForm tarif = new ViewTarifForm(manager);
+        tarif.UpdateView(dev.shedule);
+        tarif.Show();
+        DataGridView grid = Grid(tarif);
+        grid.DrawToBitmap(new Bitmap(grid.Width, grid.Height), new Rectangle(Point.Empty, grid.Size));
+
+        // January, Monday: the line's 08:00 peak zone is not in the template
+        Assert.Equal("08:00 120 мин. L", grid["Column_C2", 0].Value);
+        Assert.Equal("00:00 0 мин. B", grid["Column_T2", 0].Value);
+        Assert.Equal(Color.Red, grid["Column_C2", 0].Style.ForeColor);
+        Assert.Equal(Color.Black, grid["Column_C0", 0].Style.ForeColor);
+        tarif.Close();
+    }
+
+    [Fact]
+    public void AddedMeterAnswersAndItsAccessDataCanBeMended()
+    {
+        Ok(new ModifDeviceForm(manager), () => { });  // 00000001, channel 000000, group 00000
+        Form add = new ModifDeviceForm(manager);
+        Ok(add, () =>
+        {
+            Find<MaskedTextBox>(add, "Пароль и адрес").Text = "00000009";
+            Find<MaskedTextBox>(add, "Пароль открытия канала").Text = "222222";
+        });
+        Assert.Equal(new[] { "00000001", "00000009" }, manager.Control.Devices.Select(d => d.PasswordAndAddress));
+        Assert.Equal(StatesResult.Correct, Read(0, FieldsName.Time).Time.Result);
+        Assert.Equal(StatesResult.NoAnswer, Read(1, FieldsName.Time).Time.Result);
+
+        // the second one is meter 002
+        manager.Control.SelectDeviceIndex = 1;
+        Form access = new ModifPasswordWindow(manager);
+        Ok(access, () => Find<MaskedTextBox>(access, "Пароль и адрес").Text = "00000002");
+        Assert.Equal("222222", manager.Control.Devices[1].PasswordOpenChannel);
+        Assert.Equal(StatesResult.Correct, Read(1, FieldsName.Time).Time.Result);
+    }
+
+    [Fact]
+    public void SetupAndCommunicatorWindowsChangeTheSavedChannel()
+    {
+        Form setup = new SetupWindow(manager);
+        Ok(setup, () =>
+        {
+            Find<ComboBox>(setup, "Подключение").SelectedIndex = 0;
+            Find<ComboBox>(setup, "Порт").Text = "COM7";
+            Find<ComboBox>(setup, "Скорость").Text = "19200";
+        });
+        Assert.Equal(DialogResult.OK, setup.DialogResult);
+        manager.Save();
+        Manager saved = new Manager("1.0");
+        Assert.Equal(Manager.TypeConnect.RS485, saved.StateConnect);
+        Assert.Equal("COM7", saved.serialPortName);
+        Assert.Equal(19200, saved.serialPortBoud);
+
+        manager.StateConnect = Manager.TypeConnect.TCP;
+        manager.TcpPort = 1;
+        CommunicatorWindow communicator = new CommunicatorWindow(manager);
+        Ok(communicator, () => Find<NumericUpDown>(communicator, "Порт").Value = stand.Line.Port);
+        Assert.Equal("127.0.0.1:" + stand.Line.Port, new Manager("1.0").Channel.Name);
+        stand.Add("001");
+        Assert.Equal(StatesResult.Correct, Read(0, FieldsName.Time).Time.Result);
+    }
+
+    [Fact]
+    public void SettingsWindowSetsTheTimeOuts()
+    {
+        SetingForm settings = new SetingForm(manager);
+        Ok(settings, () =>
+        {
+            Find<NumericUpDown>(settings, "Таймаут ответа").Value = 250;
+            Find<NumericUpDown>(settings, "Таймаут поиска").Value = 70;
+            Find<NumericUpDown>(settings, "Таймаут самотестирования").Value = 4000;
+        });
+        Assert.False(settings.Visible || settings.IsDisposed);
+        Assert.Equal(250, manager.Channel.Setting.TimeOut);
+        Manager saved = new Manager("1.0");
+        Assert.Equal(70, saved.Channel.Setting.TimeOutFind);
+        Assert.Equal(4000, saved.TestDeviceTimeOut);
+    }
+}
