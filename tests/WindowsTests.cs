@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DalroVik;
 using DalroVik.Forms;
 using Meter;
 using PG.Counter;
@@ -265,5 +266,64 @@ public class WindowsTests : IDisposable
         Manager saved = new Manager("1.0");
         Assert.Equal(70, saved.Channel.Setting.TimeOutFind);
         Assert.Equal(4000, saved.TestDeviceTimeOut);
+    }
+
+    [Fact]
+    public void EnergyPhaseWindowShowsTheReadingsPerPhaseAndTariff()
+    {
+        Device dev = stand.Add("001");
+        dev.EnergyPhase.EnableAllTarifs = true;
+        Read(0, FieldsName.EnergyPhase);
+        ETFWindow window = new ETFWindow(manager);
+        window.Show();
+        window.UpdateEnergy(dev);
+        ListView dates = Find<ListView>(window, "listViewDate");
+        Assert.Single(dates.Items);
+        dates.Items[0].Selected = true;
+        Application.DoEvents();
+
+        DataGridView grid = Find<DataGridView>(window, "dataGridView1");
+        MeterState m = stand.Line.Meters[0];
+        Assert.Equal("T2 +", grid["Column_T", 5].Value);
+        Assert.Equal(m.Energy(1, m.Now, true) / 3 * 0.00001, double.Parse((string)grid["Column_AB", 5].Value), 2);
+        Assert.Equal(m.Energy(1, m.Now, true) / 3 * 0.00003, double.Parse((string)grid["Column_AA", 8].Value), 2);  // T2 over A, B, C
+        window.isClose = true;
+        window.Close();
+    }
+
+    [Fact]
+    public void TemplateZoneIsEditedAndDrawn()
+    {
+        Shedule shedule = manager.Control.StdDevice.shedule;
+        EditTarifForm edit = new EditTarifForm(shedule, 1, 1, 2);
+        edit.Show();
+        Find<MaskedTextBox>(edit, "maskedTextBoxTime").Text = "0830";
+        Find<MaskedTextBox>(edit, "maskedTextBoxPeriod").Text = "090";
+        Find<ComboBox>(edit, "comboBoxZone").SelectedIndex = 2;
+        Find<Button>(edit, "button_Ok").PerformClick();
+        Assert.Equal(DialogResult.OK, edit.DialogResult);
+        Shedule.Zone zone = shedule.Tarifs.Find(d => d.Month == 1 && d.DayOfWeek == 1).zones[2];
+        Assert.Equal(new object[] { 8, 30, 90, "L", 3 }, new object[] { zone.Hour, zone.Minute, zone.PeriodMin, zone.TarifSymbol, zone.TarifType });
+
+        // the new peak zone (tariff 3) is a green sector of the circle
+        ControlDrawTarifs circle = new ControlDrawTarifs { Device = manager.Control.StdDevice };
+        circle.FillCircle(1, 1);
+        Bitmap image = (Bitmap)circle.Controls.OfType<PictureBox>().First().Image;
+        int green = Enumerable.Range(0, image.Width * image.Height).Select(i => image.GetPixel(i % image.Width, i / image.Width)).Count(c => c.G - c.R > 60 && c.G - c.B > 60);
+        Assert.True(green > 100, "green " + green);
+    }
+
+    [Fact]
+    public void TestSourceWindowLoadsTheTemplate()
+    {
+        manager.Control.StdDevice.category.ClearValueFromWrite();
+        SelectTestForm select = new SelectTestForm(manager);
+        select.Show();
+        Find<RadioButton>(select, "selectTemplate").Checked = true;
+        Find<Button>(select, "button_Start").PerformClick();
+        Assert.Equal(DialogResult.OK, select.DialogResult);
+        Assert.Equal(DataSource.Template, manager.SelectItemsForTest);
+        Assert.Equal("01", manager.Control.StdDevice.category.ListValueWrite[0]);
+        select.Close();
     }
 }
