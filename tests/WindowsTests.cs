@@ -160,15 +160,17 @@ public class WindowsTests : IDisposable
     }
 
     [Fact]
-    public void EnergyWindowShowsTheMonthStartsOfItsMeter()
+    public void EnergyWindowShowsTheDayAndMonthStartsOfItsMeter()
     {
         stand.Add("001");
         EnergyWindow energy = new EnergyWindow(manager) { Device = manager.Control.Devices[0] };
-        Device dev = Read(0, FieldsName.ProfileParametrs);
-        energy.ViewEnergyFromMonth(dev);
+        Read(0, FieldsName.ProfileParametrs, FieldsName.EnergyForDay);
+        energy.ViewAll();
 
         DataGridView grid = Grid(energy);
         MeterState m = stand.Line.Meters[0];
+        Assert.Equal(m.Energy(2, m.Now.Date.AddDays(-1), true) * 0.00001, double.Parse((string)grid["Column_beginday1", 2].Value), 4);
+        Assert.Equal(m.Energy(2, m.Now.Date, false) * 0.00001, double.Parse((string)grid["Column_beginday0", 6].Value), 4);
         DateTime month = new DateTime(m.Now.Year, m.Now.Month, 1).AddMonths(-1);
         Assert.Equal(2 + 24, grid.ColumnCount);
         Assert.Equal("На 01." + month.ToString("MM.yyyy"), grid.Columns["Column_beginMonth1"].HeaderText);

@@ -154,9 +154,9 @@ namespace DalroVik.Forms
 					{
 						// Active energy goes to row tar, in the column for Index. Class Three
 						// meters also put reactive energy four rows lower. Example: tariff 2 uses
-						// rows 2 and 6.
+						// rows 1 and 5 (tariffs count from 1, as in the current energy).
 						i = device.energyBeginDay.ListEnergy[k].Index;
-						tar = device.energyBeginDay.ListEnergy[k].Tarif;
+						tar = device.energyBeginDay.ListEnergy[k].Tarif - 1;
 						grid.Rows[tar].Cells["Column_beginday" + i].Value = device.energyBeginDay.ListEnergy[k].ActiveS;
 						if (device.DeviceClass == DeviceClass.Three)
 						{
