@@ -81,7 +81,7 @@ public class KernelTests : IDisposable
         Assert.Equal(8, energy.CountRead);
         for (int i = 0; i < 8; i++)
         {
-            Assert.Equal(m.Energy(i / 2, m.Now, i % 2 == 0) * 0.00001, double.Parse(energy.GetValueFromRead(i)), 2);
+            Assert.Equal(m.Energy(i / 2, m.Now, i % 2 == 0) * 0.00001, double.Parse(energy.GetValueFromRead(i)), 0.01);
         }
     }
 

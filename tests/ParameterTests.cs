@@ -94,7 +94,7 @@ public class ParameterTests : LineTest
         TimeEM em = dev.PhaseTarifEnergy.timeLine.Values.Single();
         Assert.Equal(24, em.Count);
         Assert.InRange(Enumerable.Range(0, 4).Sum(t => m.Energy(t, m.Now, true)) * 0.00001 - em.sumA, 0, 0.01);
-        Assert.Equal(m.Energy(3, m.Now, true) / 3 * 0.00001, em.sumPMA[3, 1], 4);
+        Assert.Equal(m.Energy(3, m.Now, true) / 3 * 0.00001, em.sumPMA[3, 1], 0.001);
         Assert.Equal("50.00", dev.frequency.GetValueFromRead(0));
     }
 

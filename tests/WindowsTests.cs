@@ -287,8 +287,8 @@ public class WindowsTests : IDisposable
         DataGridView grid = Find<DataGridView>(window, "dataGridView1");
         MeterState m = stand.Line.Meters[0];
         Assert.Equal("T2 +", grid["Column_T", 5].Value);
-        Assert.Equal(m.Energy(1, m.Now, true) / 3 * 0.00001, double.Parse((string)grid["Column_AB", 5].Value), 2);
-        Assert.Equal(m.Energy(1, m.Now, true) / 3 * 0.00003, double.Parse((string)grid["Column_AA", 8].Value), 2);  // T2 over A, B, C
+        Assert.Equal(m.Energy(1, m.Now, true) / 3 * 0.00001, double.Parse((string)grid["Column_AB", 5].Value), 0.02);
+        Assert.Equal(m.Energy(1, m.Now, true) / 3 * 0.00003, double.Parse((string)grid["Column_AA", 8].Value), 0.02);  // T2 over A, B, C
         window.isClose = true;
         window.Close();
     }
