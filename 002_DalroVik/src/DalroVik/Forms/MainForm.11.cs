@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using GraphicsEngine;
 using DalroVik.Reports;
 using PG.Counter;
-using GraphicsEngine.Figure;
-using PG.NetKernel.Schedule;
-using PG.Counter.Parameters;
 
 namespace DalroVik.Forms
 {
@@ -69,6 +66,38 @@ namespace DalroVik.Forms
 			StartTransmit();
 		}
 
+		private void всеЭнергетическиеПоказанияToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			// Current energy and the start of day are queued for all meters ahead of the month
+			// starts that the month handler adds.
+			Stop();
+			manager.Control.SetReadingField(FieldsName.СurrentReadingsEnergy);
+			manager.Control.SetReadingField(FieldsName.EnergyForDay);
+			энергияНаНачалоМесяцаToolStripMenuItem_Click(sender, e);
+		}
+
+		private void menuItemEnergyMonthSelect_Click(object sender, EventArgs e)
+		{
+			// The month is chosen by the start date of the date dialog; "all meters" reads it for
+			// every meter, otherwise for the selected one.
+			SelectDateForm formDate = new SelectDateForm(manager.TimeStart, manager.TimeEnd, manager.SelectAllDevice);
+			if ((manager.Control.SelectDevice != null) && (formDate.ShowDialog(TopWindow()) == DialogResult.OK))
+			{
+				tabControl1.SelectedTab = tabPage03;
+				Stop();
+				for (int i = 0; i < manager.Control.CountDevice; i++)
+				{
+					if (formDate.SelectAll || (i == manager.Control.SelectDeviceIndex))
+					{
+						manager.Control.Devices[i].energyForMonth.DateTime = formDate.TimeStart;
+						manager.Control.SetReadingField(FieldsName.ProfileParametrs, i);
+					}
+				}
+				StartTransmit();
+				buttonGetEnergy1_Click(sender, e);
+			}
+		}
+
 		private void установитьНаВсеДниToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Month must be 1..12 and day of week 0..7; a selection outside these bounds does
@@ -102,6 +131,18 @@ namespace DalroVik.Forms
 					FillShedule(manager.Control.StdDevice, listBoxMonths.SelectedIndex + 1);
 			}
 
+		}
+
+		private void controlDrawTarifs1_MouseEnter(object sender, EventArgs e)
+		{
+			// The tip names the month and day whose zones the circle shows.
+			if (SheduleSelectMonth > 0 && SheduleSelectMonth < 13 && SheduleSelectDayOfWeek >= 0 && SheduleSelectDayOfWeek < 8)
+				toolTip1.Show(Utilites.Month[SheduleSelectMonth - 1] + ", " + Utilites.Weekday[SheduleSelectDayOfWeek], controlDrawTarifs1);
+		}
+
+		private void controlDrawTarifs1_MouseLeave(object sender, EventArgs e)
+		{
+			toolTip1.Hide(controlDrawTarifs1);
 		}
 
 		private void listBoxMonths_SelectedIndexChanged(object sender, EventArgs e)
@@ -186,6 +227,25 @@ namespace DalroVik.Forms
 			// Clearing the reference does not dispose the dialog; it only drops the local
 			// variable.
 			formDataProfile = null;
+		}
+
+		private void butReadProfile_Click(object sender, EventArgs e)
+		{
+			профильМощностиToolStripMenuItem_Click(sender, e);
+		}
+
+		private void butReadNewProfile_Click(object sender, EventArgs e)
+		{
+			// Reads the selected meter's profile from the last half-hour boundary up to now, added
+			// to what is already read.
+			if (manager.Control.SelectDevice != null)
+			{
+				Stop();
+				DateTime now = DateTime.Now;
+				if (manager.Control.SelectDevice.profile.SetDateTime(new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute < 30 ? 0 : 30, 0), now))
+					manager.Control.SetReadingField(FieldsName.Profile, manager.Control.SelectDeviceIndex);
+				StartTransmit();
+			}
 		}
 
 		private void dateTimePickerProfile_ValueChanged(object sender, EventArgs e)
@@ -870,6 +930,12 @@ namespace DalroVik.Forms
 				countDevice = -1;
 				UpdateView();
 			}
+		}
+
+		private void связьЧерезКоммуникаторыToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			communicatorWindow.Visible = true;
+			communicatorWindow.Activate();
 		}
 
 		private void энергияПоФазамToolStripMenuItem_Click(object sender, EventArgs e)

@@ -27,7 +27,31 @@ namespace DalroVik.Forms
         /// </summary>
         int SheduleSelectIndex = 1;
         int SheduleSelectMonth = 1;
+        int SheduleSelectDayOfWeek = 1;
         int MainTimerTimeOut = 250;
+        int countDevice, maxCountSend, timeViewErrorWindow, locationX, locationY;
+        bool enableInputValue;
+        string Title;
+        /// <summary>
+        /// дата сборки программы для заголовка окна
+        /// </summary>
+        static readonly string ProjectDateModif = System.IO.File.GetLastWriteTime(Assembly.GetExecutingAssembly().Location).ToString(" (dd.MM.yyyy)");
+        Manager manager;
+        DelegatDevicePropertyChange DevicePropertyChange;
+        LogForm logForm;
+        WriteStatusWindow statusWindow;
+        CompareDataWindow compareDataWindow;
+        DiagramForm diagramForm;
+        ViewIndicationForm viewIndicationForm;
+        EnergyWindow energyWindow;
+        ViewTarifForm tarifForm;
+        SetingForm setingForm;
+        ETFWindow energyPhaseWindow;
+        FormWeekend formWeekend;
+        CommunicatorWindow communicatorWindow;
+        ErrorWindow errorWindow;
+        Bitmap bitMapProfile;
+        GraphicsEngine.GraphicsEngine ProfileGraphics;
 
         private MultiSeries                  profileMultiSeries                 = new MultiSeries();
 
@@ -182,6 +206,13 @@ namespace DalroVik.Forms
                 }
             }
         #endregion
+        /// <summary>
+        /// текст результата обмена для таблиц
+        /// </summary>
+        static string ResultToString(StatesResult result)
+            {
+            return result == StatesResult.NoAnswer ? "Нет ответа" : result == StatesResult.NotCorrect ? "Неверный ответ" : result.ToString();
+            }
         private void SetProfileImage()
             {
             bitMapProfile = new Bitmap(1024, 500);

@@ -78,7 +78,7 @@ namespace DalroVik.Forms
 						// Events are limited to the first 32 rows, and empty entries are skipped.
 						if ((i < 32) && (index < dataGridViewJournal.ColumnCount) && (journal.Jevents[i] != null))
 						{
-							if (journal.Jevents[i].result == NetKernel.StatesResult.StatusSave)
+							if (journal.Jevents[i].result == PG.NetKernel.StatesResult.StatusSave)
 							{
 								// A saved event shows its start and end, each with a short weekday
 								// name. Any other result shows its status text. The cell colour
@@ -87,7 +87,7 @@ namespace DalroVik.Forms
 							}
 							else
 							{
-								dataGridViewJournal.Rows[i].Cells["Column_Journal" + index].Value = NetKernel.ResultToString(journal.Jevents[i].result);
+								dataGridViewJournal.Rows[i].Cells["Column_Journal" + index].Value = ResultToString(journal.Jevents[i].result);
 							}
 							dataGridViewJournal.Rows[i].Cells["Column_Journal" + index].Style.BackColor = journal.Jevents[i].color;
 						}
@@ -96,7 +96,7 @@ namespace DalroVik.Forms
 			}
 			catch (Exception e)
 			{
-				NetKernel.Log.Message(NetKernel.LogLevel.Error, "View ViewJournals error: " + e.Message);
+				PG.NetKernel.Log.Message(PG.NetKernel.LogLevel.Error, "View ViewJournals error: " + e.Message);
 			}
 		}
 
