@@ -135,7 +135,7 @@ namespace DalroVik.Forms
 			}
 			catch (Exception e)
 			{
-				NetKernel.Log.Message(NetKernel.LogLevel.Error, "View EnergyBeginDay error: " + e.Message);
+				PG.NetKernel.Log.Message(PG.NetKernel.LogLevel.Error, "View EnergyBeginDay error: " + e.Message);
 			}
 		}
 		#endregion
