@@ -144,7 +144,7 @@ public class KernelTests : IDisposable
         tr.Stop();
         int left = SendQueuePacks.Count;
         Thread.Sleep(400);
-        Assert.Equal(TransceiverStates.Stopped, tr.States);
+        Assert.Equal(TransceiverStates.Idle, tr.States);
         Assert.InRange(left, 1, 9);
         Assert.Equal(left, SendQueuePacks.Count);
 

@@ -45,7 +45,7 @@ namespace PG.NetKernel
     /// Передатчик: while running, takes packets from SendQueuePacks one by one, sends each frame over the
     /// channel, waits for the answer up to the time-out (once more with retry on), fills Answer and Result
     /// and hands the packet back once through GetAnswerPacket. Goes Idle when the queue is empty;
-    /// Stop() leaves it Stopped until the next Start().
+    /// Stop() ends the run after the packet in exchange and leaves it Idle, free for the next Start().
     /// </summary>
     public class Transceiver
     {
@@ -111,7 +111,7 @@ namespace PG.NetKernel
         {
             lock (sync)
             {
-                state = TransceiverStates.Stopped;
+                state = TransceiverStates.Idle;
                 work.Stop();
             }
         }

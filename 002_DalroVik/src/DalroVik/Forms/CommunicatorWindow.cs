@@ -15,13 +15,13 @@ namespace DalroVik.Forms
             NumericUpDown port = null;
             TableLayoutPanel table = WindowLayout.Dialog(this, "Связь через коммуникаторы", () =>
             {
-                host.Text = manager.Host;
-                port.Value = manager.HostPort;
+                host.Text = manager.TcpHost;
+                port.Value = manager.TcpPort;
             }, () =>
             {
                 if (host.Text.Trim() == "" || port.Value == 0) return false;
-                manager.Host = host.Text.Trim();
-                manager.HostPort = (int)port.Value;
+                manager.TcpHost = host.Text.Trim();
+                manager.TcpPort = (int)port.Value;
                 manager.Save();
                 return true;
             });

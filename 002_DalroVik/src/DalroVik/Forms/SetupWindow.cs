@@ -16,15 +16,15 @@ namespace DalroVik.Forms
             TableLayoutPanel table = WindowLayout.Dialog(this, "Сетевые параметры", () =>
             {
                 type.SelectedIndex = (int)manager.StateConnect;
-                port.Text = manager.PortName;
-                baud.Text = manager.PortBaud.ToString();
+                port.Text = manager.serialPortName;
+                baud.Text = manager.serialPortBoud.ToString();
             }, () =>
             {
                 int speed;
                 if (!int.TryParse(baud.Text, out speed) || speed <= 0 || port.Text == "") return false;
                 manager.StateConnect = (Manager.TypeConnect)type.SelectedIndex;
-                manager.PortName = port.Text;
-                manager.PortBaud = speed;
+                manager.serialPortName = port.Text;
+                manager.serialPortBoud = speed;
                 return true;
             });
             type = WindowLayout.Row(table, "Подключение", WindowLayout.Choice("Интерфейс RS485", "Оптический порт", "Подключение через TCP"));
