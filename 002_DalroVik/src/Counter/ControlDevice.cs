@@ -325,14 +325,13 @@ namespace PG.Counter
             {
                 // Search answers are handled only after SetDeviceField or TestConnectDevice has
                 // filled the field dictionary. Until then they are dropped silently.
-                if (listOfField.Count > 0)
+                if (listOfField.TryGetValue("00000000Поиск", out field))
                 {
                     // The search field is looked up by a fixed key. The packet's own key varies
                     // with the scanned address, so every search answer goes to one shared field.
-                    // If SetDeviceField has not registered that field yet, the indexer throws
-                    // KeyNotFoundException on this thread.
-                    listOfField["00000000Поиск"].SetDefaultPack = pack;
-                    listOfField["00000000Поиск"].Computing();
+                    // An answer arriving after the search ended (the fields were set up anew) is dropped.
+                    field.SetDefaultPack = pack;
+                    field.Computing();
 
                     // PushDevice reads the values that Computing just parsed into the version
                     // field, so it must run after Computing.
