@@ -18,6 +18,7 @@ namespace DalroVik.Forms
             ClientSize = new System.Drawing.Size(640, 360);
             Controls.Add(list);
             timer.Tick += (s, e) => Fetch();
+            Disposed += (s, e) => timer.Dispose();
         }
 
         /// <summary>
