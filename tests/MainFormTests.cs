@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 using DalroVik.Forms;
 using Meter;
 using PG.Counter;
+using PG.NetKernel;
 using Xunit;
 
 /// <summary>
@@ -14,10 +16,13 @@ using Xunit;
 /// the program's settings file (TCP, that host and port) before MainForm creates its Manager, then runs the jobs
 /// through the menu items, buttons and cells the designer wires, answering the window's dialogs as a user does.
 /// </summary>
-public class MainFormTests : IDisposable
+public partial class MainFormTests : IDisposable
 {
-    protected readonly Line line = new Line("127.0.0.1", 0);
-    protected readonly MainForm form;
+    readonly Line line = new Line("127.0.0.1", 0);
+    readonly MainForm form;
+    static readonly string data = AppDomain.CurrentDomain.BaseDirectory + "Data" + Path.DirectorySeparatorChar;
+    /// <summary>The texts of the message boxes the window showed, in turn</summary>
+    readonly List<string> said = new List<string>();
 
     public MainFormTests()
     {
@@ -40,15 +45,20 @@ public class MainFormTests : IDisposable
         File.Delete(Manager.SettingsFile);
     }
 
-    protected T Get<T>(string name)
+    T Get<T>(string name)
     {
         return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
     }
 
-    protected ControlDevice Control { get { return Get<Manager>("manager").Control; } }
+    ControlDevice Control { get { return Get<Manager>("manager").Control; } }
+
+    DataGridView Grid(string name)
+    {
+        return Get<DataGridView>(name);
+    }
 
     /// <summary>Runs the window's message loop for ms</summary>
-    protected static void Pump(int ms)
+    static void Pump(int ms)
     {
         for (int end = Environment.TickCount + ms; Environment.TickCount < end; Thread.Sleep(5))
         {
@@ -56,10 +66,10 @@ public class MainFormTests : IDisposable
         }
     }
 
-    /// <summary>Runs the message loop until done holds (the exchange has ended), at most 20 s</summary>
-    protected static void WaitFor(Func<bool> done)
+    /// <summary>Runs the message loop until done holds, at most 30 s</summary>
+    static void WaitFor(Func<bool> done)
     {
-        for (int end = Environment.TickCount + 20000; !done() && Environment.TickCount < end; Thread.Sleep(10))
+        for (int end = Environment.TickCount + 30000; !done() && Environment.TickCount < end; Thread.Sleep(10))
         {
             Application.DoEvents();
         }
@@ -67,50 +77,188 @@ public class MainFormTests : IDisposable
         Assert.True(done());
     }
 
-    /// <summary>Once ready holds, presses the button with this text in the window's modal dialog (a message box)</summary>
-    protected static void Answer(string button, Func<bool> ready)
+    /// <summary>Waits for the exchange the job started to end (queue sent, transceiver no longer running) and for its view</summary>
+    void Exchange()
     {
+        Pump(100);
+        WaitFor(() => Get<Manager>("manager").EvoTransceiver.States != TransceiverStates.Run && SendQueuePacks.Count == 0);
+        Pump(400);
+    }
+
+    /// <summary>Clicks a menu item or button of the window as the designer wires it</summary>
+    void Click(string name)
+    {
+        object c = typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        if (c is ToolStripItem item)
+        {
+            item.PerformClick();
+        }
+        else if (c is Button button)
+        {
+            button.PerformClick();
+        }
+        else
+        {
+            Buttons((Control)c).First().PerformClick();   // the send button of a MyControls input
+        }
+    }
+
+    /// <summary>Raises a grid's cell event (CellEnter, CellDoubleClick, CellContentClick ...) as a user's click does</summary>
+    void Cell(string grid, string onEvent, string column, int row)
+    {
+        DataGridView g = Grid(grid);
+        typeof(DataGridView).GetMethod("On" + onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DataGridViewCellEventArgs) }, null)
+            .Invoke(g, new object[] { new DataGridViewCellEventArgs(column == null ? -1 : g.Columns[column].Index, row) });
+        Pump(100);
+    }
+
+    /// <summary>Answers the window's next modal dialogs in turn, each step acting in one dialog as a user does</summary>
+    void Answer(params Func<Form, bool>[] steps)
+    {
+        int n = 0, end = Environment.TickCount + 30000;
+        Form last = null;
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-            Button b = dialog == null || !ready() ? null : Buttons(dialog).FirstOrDefault(x => x.Text == button);
-            if (b != null)
+            Form d = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != last && f.Visible);
+            if (d != null && Environment.TickCount > end)
             {
-                timer.Dispose();
-                b.PerformClick();
+                d.Close();   // a dialog no step answers fails the test instead of hanging it
+            }
+            else if (d != null && n < steps.Length)
+            {
+                FieldInfo text = d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (steps[n](d))
+                {
+                    last = d;
+                    n++;
+                    said.Add(text == null ? d.Text : (string)text.GetValue(d));
+                }
             }
         };
         timer.Start();
     }
 
-    static System.Collections.Generic.IEnumerable<Button> Buttons(Control c)
+    /// <summary>A step: press the button with this text once ready holds</summary>
+    static Func<Form, bool> Press(string button, Func<bool> ready = null)
     {
-        return c.Controls.Cast<Control>().SelectMany(x => x is Button b ? new[] { b } : Buttons(x));
+        return d =>
+        {
+            Button b = Buttons(d).FirstOrDefault(x => x.Text == button);
+            if (b == null || (ready != null && !ready()))
+            {
+                return false;
+            }
+
+            d.BeginInvoke(new Action(b.PerformClick));
+            return true;
+        };
     }
 
-    protected static object[] Column(DataGridView grid, string column)
+    /// <summary>A step: set the inputs named so (dialog labels) and press OK</summary>
+    static Func<Form, bool> Fill(params string[] nameValue)
+    {
+        return d =>
+        {
+            for (int i = 0; i < nameValue.Length; i += 2)
+            {
+                d.Controls.Find(nameValue[i], true)[0].Text = nameValue[i + 1];
+            }
+
+            return Press("OK")(d);
+        };
+    }
+
+    /// <summary>A step: type a file name into the file dialog and press its Save/Open button</summary>
+    static Func<Form, bool> FileName(string path, string button)
+    {
+        return d =>
+        {
+            ComboBox name = All(d).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (name == null)
+            {
+                return false;
+            }
+
+            name.Text = path;
+            return Press(button)(d);
+        };
+    }
+
+    static IEnumerable<Control> All(Control c)
+    {
+        return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+    }
+
+    static IEnumerable<Button> Buttons(Control c)
+    {
+        return All(c).OfType<Button>();
+    }
+
+    static object[] Column(DataGridView grid, string column)
     {
         return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray();
     }
 
     /// <summary>J1: Счетчики → Поиск; OK in "Желаете остановить поиск?" once the line's two meters with the read password 00000 answered</summary>
-    protected void Search()
+    void Search()
     {
-        Answer("OK", () => Control.CountDevice == 2);
-        Get<ToolStripMenuItem>("поискToolStripMenuItem").PerformClick();
-        DataGridView grid = Get<DataGridView>("dataGridView1");
+        Answer(Press("OK", () => Control.CountDevice == 2));
+        Click("поискToolStripMenuItem");
+        DataGridView grid = Grid("dataGridView1");
         WaitFor(() => grid.RowCount == 2 && Column(grid, "Column_SoftVersion").All(v => v != null));
+        Exchange();
     }
 
     [Fact]
     public void SearchListsTheLineMetersWithTheirAddressesInTheFirstGrid()
     {
         Search();
-        DataGridView grid = Get<DataGridView>("dataGridView1");
+        DataGridView grid = Grid("dataGridView1");
         Assert.Equal(new[] { "00000001", "00000002" }, Control.Devices.Select(d => d.PasswordAndAddress));
         Assert.Equal(new object[] { "20200001", "20200002" }, Column(grid, "Column_PlantNamber"));
         Assert.Equal(new object[] { line.Meters[0].TypeName, line.Meters[1].TypeName }, Column(grid, "Column_Counter"));
         Assert.Equal(new object[] { "1.05", "1.05" }, Column(grid, "Column_SoftVersion"));
+    }
+
+    /// <summary>J2 add a meter, J7 read its main data, J4 its stored access data, J6 select, J5 save/load the list, J3 remove</summary>
+    [Fact]
+    public void MeterListIsAddedReadSavedLoadedAndRemoved()
+    {
+        Search();
+        Click("добавитьToolStripMenuItem");
+        Form add = Application.OpenForms.OfType<ModifDeviceForm>().Single();
+        Fill("Пароль и адрес", "45454045", "Пароль открытия канала", "454545", "Групповой пароль", "45450")(add);
+        WaitFor(() => Grid("dataGridView1").RowCount == 3);
+        Click("событияToolStripMenuItem");
+        Exchange();
+        Assert.Equal(new object[] { "20200001", "20200002", "20200045" }, Column(Grid("dataGridView1"), "Column_PlantNamber"));
+        Assert.Equal("CEO-1.15D.202", Grid("dataGridView1").Rows[2].Cells["Column_Counter"].Value);
+
+        Cell("dataGridView1", "CellEnter", "Column_Counter", 1);
+        Answer(Fill("Пароль открытия канала", "222222"));
+        Click("доступКСчетчикуToolStripMenuItem1");
+        Assert.Equal("222222", Control.Devices[1].PasswordOpenChannel);
+
+        string list = data + "meters" + Environment.TickCount + ".csv";
+        Answer(FileName(list, "Save"), Press("OK"));
+        Click("сохранитьВФайлToolStripMenuItem");
+        Assert.Equal(3, File.ReadAllLines(list).Length);
+        Answer(Press("Yes"));
+        Click("удалитьВсеToolStripMenuItem");
+        WaitFor(() => Grid("dataGridView1").RowCount == 0);
+        Answer(FileName(list, "Open"), Press("OK"));
+        Click("загрузитьИзФайлаToolStripMenuItem");
+        WaitFor(() => Grid("dataGridView1").RowCount == 3);
+        Assert.Equal(new object[] { "20200001", "20200002", "20200045" }, Column(Grid("dataGridView1"), "Column_PlantNamber"));
+        Assert.Equal("222222", Control.Devices[1].PasswordOpenChannel);
+
+        Cell("dataGridView1", "CellEnter", "Column_Counter", 0);
+        Answer(Press("Yes"));
+        Click("удалитьToolStripMenuItem");
+        WaitFor(() => Grid("dataGridView1").RowCount == 2);
+        Assert.Equal(new[] { "00000002", "45454045" }, Control.Devices.Select(d => d.PasswordAndAddress));
+        Assert.Equal(new[] { "Информация о счетчиках загружена", "Вы точно желаете удалить счетчик с номером: 00000001" }, said.Skip(said.Count - 2));
+        File.Delete(list);
     }
 }

@@ -406,6 +406,9 @@ namespace PG.Counter
                         if (listOfDevice[i].identity.Result == StatesResult.Correct)
                         {
                             listOfDevice[i].DeviceName = listOfDevice[i].identity.GetValueFromRead(0).ToString();
+                            // не ART счетчик сообщает заводской номер в идентификаторе (как его показывает главное окно)
+                            if (!listOfDevice[i].IsART())
+                                listOfDevice[i].ZavodNamber = listOfDevice[i].identity.SerialNumber;
                         }
 
                         // открываем канал. Чтобы записать параметр нужно открыть канал

@@ -63,7 +63,7 @@ namespace PG.Counter
         public Field indicationTime = new TextField();
         public Energy energy = new Energy();
         public Power power = new Power();
-        public Current current = new Current();
+        public Current current = new Current { scale_I = 0.001, scale_V = 1 / 5120.0 };   // mA, and the voltage word of Voltage
         public Field frequency = new Frequency();
         public Field newAddress = new Written();
         public Field newPassword = new Written();

@@ -459,12 +459,11 @@ namespace DalroVik.Forms
 
 
 					UpdateView();
-					// The success and failure texts here are the same as in the save handler.
-					MessageBox.Show(TopWindow(), "Информация о счетчиках сохранена", "Сохранение данных", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(TopWindow(), "Информация о счетчиках загружена", "Загрузка данных", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 				else
 				{
-					MessageBox.Show(TopWindow(), "Возникла ошибка при сохранении", "Сохранение данных", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(TopWindow(), "Возникла ошибка при загрузке", "Загрузка данных", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 
 

@@ -15,7 +15,7 @@ namespace DalroVik.Forms
             TableLayoutPanel table = WindowLayout.Dialog(this, "Добавить счетчик", null, () =>
             {
                 if (!address.MaskCompleted || !channel.MaskCompleted || !group.MaskCompleted) return false;
-                manager.Control.AddDevice(address.Text, channel.Text, channel.Text, group.Text, null, null);
+                manager.Control.AddDevice(address.Text, channel.Text, channel.Text, group.Text, "", "");
                 // Answers reach only the fields of meters in the control's field table.
                 manager.Control.SetDeviceField();
                 return true;
