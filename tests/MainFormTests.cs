@@ -261,4 +261,45 @@ public partial class MainFormTests : IDisposable
         Assert.Equal(new[] { "Информация о счетчиках загружена", "Вы точно желаете удалить счетчик с номером: 00000001" }, said.Skip(said.Count - 2));
         File.Delete(list);
     }
+
+    /// <summary>J8-J18: the read menus fill the grids of tabs 01-04 and the energy windows; J11 reads one cell again</summary>
+    [Fact]
+    public void ReadMenusFillTheGridsAndWindows()
+    {
+        Search();
+        foreach (string item in new[] { "текущиеПоказанияВремяЭнергияМощностьToolStripMenuItem", "установкиToolStripMenuItem", "тарифноеРасписаниеToolStripMenuItem", "readPIVToolStripMenuItem", "энергияНаНачалоСутокToolStripMenuItem", "энергияНаНачалоМесяцаToolStripMenuItem" })
+        {
+            Click(item);
+            Exchange();
+        }
+
+        MeterState m = line.Meters[1];
+        DataGridView settings = Grid("dataGridView3"), energy = Grid("dataGridView5"), power = Grid("dataGridView12");
+        Assert.Equal(new object[] { "9999", "9999" }, Column(settings, "Column_LimitEnergy"));
+        Assert.Equal(new object[] { "Телеметрия", "На 12 месяцев 8 дней", "01", "0600" }, new[] { "Column_Loading", "Column_tarifplan", "Column_KK", "Column_LimitPower0" }.Select(c => settings.Rows[1].Cells[c].Value));
+        Assert.InRange(double.Parse((string)energy.Rows[1].Cells["Column_EA0"].Value) - m.Energy(0, m.Now, true) / 1e5, -0.1, 0);
+        Assert.Equal(new object[] { "1.16671875", "3.5", "5.2", "229.5", "50.00" }, new[] { "Column_P0", "Column_P3", "Column_I0", "Column_I3", "Column_Frecon" }.Select(c => power.Rows[1].Cells[c].Value));
+
+        m.LimitE = "1234";
+        Cell("dataGridView3", "CellDoubleClick", "Column_LimitEnergy", 1);
+        Exchange();
+        Assert.Equal(new object[] { "9999", "1234" }, Column(settings, "Column_LimitEnergy"));
+
+        Cell("dataGridView5", "CellEnter", "Column_EA0", 1);
+        Cell("dataGridView5", "CellContentClick", "Column_MonthE0", 1);
+        DataGridView month = Get<Form>("energyWindow").Controls.OfType<DataGridView>().Single();
+        DateTime start = new DateTime(m.Now.Year, m.Now.Month, 1);
+        Assert.Equal("На 01." + start.ToString("MM.yyyy"), month.Columns["Column_beginMonth0"].HeaderText);
+        Assert.Equal((m.Energy(0, start, true) / 1e5).ToString(), month.Rows[0].Cells["Column_beginMonth0"].Value);
+        Assert.Equal((m.Energy(1, m.Now.Date, false) / 1e5).ToString(), month.Rows[5].Cells["Column_beginday0"].Value);
+
+        Answer(d => { ((DateTimePicker)d.Controls.Find("С", true)[0]).Value = start.AddMonths(-30); return Press("OK")(d); });
+        Click("menuItemEnergyMonthSelect");
+        Exchange();
+        Assert.Equal("На 01." + start.AddMonths(-30).ToString("MM.yyyy"), month.Columns["Column_beginMonth0"].HeaderText);
+
+        Click("toolStripMenuItem8");
+        Click("энергияПоФазамToolStripMenuItem");
+        Assert.True(Get<Form>("diagramForm").Visible && Get<Form>("energyPhaseWindow").Visible);
+    }
 }
