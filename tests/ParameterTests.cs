@@ -176,8 +176,11 @@ public class ParameterTests : LineTest
         manager.Control.Devices[0].openChannel.Password = "454545";
         Read(FieldsName.ReadMinimal);
         Set(manager.Control.StdSebDevice.limitPowerOne, "075");
-        Write(FieldsName.LimitPower);
-        Assert.Equal("075", line.Meters[2].LimitP);
+        // and its indication is one string of flags, put in as the window's SEB control gives it
+        manager.Control.StdSebDevice.Indication.ListResult.Add(new ItemIndication("YNNNNNNNNNY", StatesResult.Ok));
+        Set(manager.Control.StdSebDevice.Indication, "YNNNNNNNNNY");
+        Write(FieldsName.LimitPower, FieldsName.ListIndication);
+        Assert.Equal(new[] { "075", "YNNNNNNNNNY" }, new[] { line.Meters[2].LimitP, line.Meters[2].Indication });
     }
 
     [Fact]

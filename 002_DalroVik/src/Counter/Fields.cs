@@ -93,7 +93,10 @@ namespace PG.Counter
         }
     }
 
-    /// <summary>Слово индикации "k"+4 hex: IndexCircle = k, ResultBin = 16 бит ("0"/"1", старший первый)</summary>
+    /// <summary>
+    /// Слово индикации "k"+4 hex: IndexCircle = k, ResultBin = 16 бит ("0"/"1", старший первый);
+    /// строка индикации не ART (SEB, "NNNNNNNNNNN") остается в ResultBin как есть
+    /// </summary>
     public class ItemIndication
     {
         public string ResultBin;
@@ -104,7 +107,8 @@ namespace PG.Counter
         {
             Result = r;
             int.TryParse(s.Substring(0, 1), out IndexCircle);
-            ResultBin = Utilites.IntToBin(Utilites.HexToInt(s.Substring(1, 4)), 16);
+            int bits;
+            ResultBin = s.Length == 5 && int.TryParse(s.Substring(1, 4), System.Globalization.NumberStyles.HexNumber, null, out bits) ? Utilites.IntToBin(bits, 16) : s;
         }
     }
 
