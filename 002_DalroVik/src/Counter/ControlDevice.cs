@@ -245,8 +245,7 @@ namespace PG.Counter
             set 
             {
                 // Negative indexes are clamped to 0. Values above the device count are not clamped
-                // here, so GetSelectDevice throws ArgumentOutOfRangeException once the list
-                // becomes shorter than the stored index.
+                // here; SelectDevice is then null.
                 if (value >= 0)
                 {
                     selectDevice = value;
@@ -297,13 +296,11 @@ namespace PG.Counter
         /// <summary>Функция постоянно выполняеться. Опрашивает transceiver об ответе. </summary>
         private void DoExecute()
         {
-            // Busy loop with no wait. When the transceiver has no answer it spins at full CPU. It
-            // shares queuePacks, listOfField and listOfDevice with the UI thread without any lock.
+            // Polls the transceiver (it waits a millisecond when it has no answer). It shares
+            // listOfField and listOfDevice with the UI thread without any lock.
             while (IsProgramRunning)
             {
                 Packet pack = null;
-                // The transceiver may be null while the application starts up. In that case the
-                // loop keeps polling until it appears.
                 if (transceiver != null && transceiver.GetAnswerPacket(out pack))
                 {
                     try

@@ -232,8 +232,6 @@ namespace PG.Counter
         /// </summary>
         public int GetTransceiverIndex
         {
-            // This and the other transceiver-forwarding members throw until InitNet has created a
-            // transceiver.
             get { return transceiver.GetIndex; }
         }
 
@@ -430,7 +428,7 @@ namespace PG.Counter
                 channel.Open(out isOpen);
 
             // The check runs again because Open can fail. Then nothing starts and the commands
-            // stay in the transceiver until the next StartTransmit clears them.
+            // stay queued for the next StartTransmit.
             if (channel.IsOpen)
                 transceiver.Start();
 
