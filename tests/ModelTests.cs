@@ -123,6 +123,7 @@ public class ModelTests : LineTest
         string file = AppDomain.CurrentDomain.BaseDirectory + "Data/devices.csv";
         Directory.CreateDirectory(Path.GetDirectoryName(file));
         Assert.True(manager.Control.SaveDevicesToFile(file));
+        Assert.False(manager.Control.SaveDevicesToFile(file + "/devices.csv"));  // a file is no folder
         manager.Control.Devices.Clear();
 
         Assert.True(manager.Control.ReadDevicesFromFile(file));

@@ -587,7 +587,15 @@ namespace PG.Counter
             {
                 lines.Add(String.Join(";", d.PasswordAndAddress, d.PasswordOpenChannel, d.PasswordWriteGroup, d.DeviceName, d.ZavodNamber, d.CounterType, d.CounterVersionToStr));
             }
-            System.IO.File.WriteAllLines(filename, lines);
+            try
+            {
+                System.IO.File.WriteAllLines(filename, lines);
+            }
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException)
+            {
+                Log.Error(e.Message);
+                return false;
+            }
             return true;
         }
         /// <summary>Добавляет счетчики из CSV (SaveDevicesToFile); false - файл не прочитан</summary>
@@ -610,7 +618,7 @@ namespace PG.Counter
                     }
                 }
             }
-            catch (System.IO.IOException e)
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException)
             {
                 Log.Error(e.Message);
                 return false;
