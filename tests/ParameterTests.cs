@@ -116,6 +116,9 @@ public class ParameterTests : LineTest
         Assert.Equal(0.6, first.ImpulseA, 5);
         Assert.Equal(0.15, first.ImpulseR, 5);
         Assert.Equal(28.8, dev.profile.List.Take(48).Sum(p => p.ImpulseA), 3);
+        // the settings read (LoadProfiles: the answer delay) does not queue the half-hours again
+        manager.Control.SetReadingField(FieldsName.LoadProfiles, 0);
+        Assert.Equal(1, SendQueuePacks.Count);
 
         string csv = Path.GetTempFileName();
         dev.SaveProfileToCSVFile(csv);

@@ -204,6 +204,8 @@ namespace PG.Counter
             Param(current, FieldsName.Current, "I", 44, null, FieldsName.Voltage);
             Param(frequency, FieldsName.Frecon, "1E", 19, null, FieldsName.EnergyForInterval);
             Param(profile, FieldsName.LoadProfiles, "1D", 30, null, FieldsName.Profile);
+            // LoadProfiles keys the profile; read with the settings it is the answer delay, not the half-hours
+            table[FieldsName.LoadProfiles].Remove(profile);
             Param(EnergyPhase, FieldsName.EnergyPhase, "61", 129, null);
             Param(openChannel, FieldsName.ReadMinimal, "50", 0, null);
             Param(newAddress, FieldsName.AddressNet, null, 0, "51");
