@@ -394,13 +394,13 @@ namespace PG.Counter
                         listOfDevice[i].IsConnected = field.Result != StatesResult.NoAnswer;
 
                         // показываем заводской номер
-                        if (listOfDevice[i].plantNamber.Result == StatesResult.Correct)
+                        if (listOfDevice[i].plantNamber.Result == StatesResult.Correct && listOfDevice[i].plantNamber.CountRead > 0)
                         {
                             listOfDevice[i].ZavodNamber = listOfDevice[i].plantNamber.GetValueFromRead(0).ToString();
                         }
 
                         // показываем идентификатор счетчика
-                        if (listOfDevice[i].identity.Result == StatesResult.Correct)
+                        if (listOfDevice[i].identity.Result == StatesResult.Correct && listOfDevice[i].identity.CountRead > 0)
                         {
                             listOfDevice[i].DeviceName = listOfDevice[i].identity.GetValueFromRead(0).ToString();
                             // не ART счетчик сообщает заводской номер в идентификаторе (как его показывает главное окно)
@@ -429,6 +429,8 @@ namespace PG.Counter
                                 // field dictionary from inside the loop. The field passed in may
                                 // no longer be registered after this call.
                                 ChangeDeviceAddress(i, header);
+                                // the new address clears the fields; the write's own result is still to be shown
+                                field.IsChange = true;
                             }
                         }
                         // новые пароли счетчика после успешной записи

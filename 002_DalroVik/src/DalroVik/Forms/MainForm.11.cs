@@ -951,11 +951,11 @@ namespace DalroVik.Forms
 			{
 				SetAllDataToDevice();
 				manager.Control.SelectDevice.Time.ClearValueFromWrite();
-				// Time string format: the day-of-week digit from the date control, followed by
-				// ddMMyyHHmmss from the time control. For example, a Monday 5 March 2024 at
-				// 14:07:09 gives "1050324140709".
+				// Time string format: the day-of-week digit and ddMMyy from the date control,
+				// followed by HHmmss from the time control. For example, a Tuesday 5 March 2024 at
+				// 14:07:09 gives "2050324140709".
 				string strDataTimeS = ((int)controlDeviceData.DataSource.DayOfWeek).ToString("0") +
-									controlDeviceTime.DataSource.ToString("ddMMyyHHmmss");
+									controlDeviceData.DataSource.ToString("ddMMyy") + controlDeviceTime.DataSource.ToString("HHmmss");
 
 				// Time, address and the other writes given the selected index go only to that
 				// meter. Calls with only a field name take no index and are queued without one.

@@ -42,6 +42,10 @@ namespace DalroVik.Forms
 						// Сравнение времени.
 						CompareTime(index);
 					}
+					else
+					{
+						statusWindow.UpdateView(device, device.Time);
+					}
 				}
 				catch (Exception ex)
 				{
@@ -878,6 +882,16 @@ namespace DalroVik.Forms
 				catch (Exception ex)
 				{
 					Log.Message(LogLevel.DEBUG, "View testPribora error: " + ex.Message);
+				}
+			}
+			#endregion
+			#region speed, fixedEnergy
+			foreach (Field written in new[] { device.speed, device.fixedEnergy })
+			{
+				if (written.IsChange)
+				{
+					written.IsChange = false;
+					statusWindow.UpdateView(device, written);
 				}
 			}
 			#endregion
