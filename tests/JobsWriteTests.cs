@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DalroVik.Forms;
 using Meter;
@@ -18,6 +20,16 @@ public partial class MainFormTests
         {
             g.Rows[i].Cells["Column_CustomDevice"].Value = rows.Contains(i);
         }
+    }
+
+    /// <summary>Finds the meters, opens the write tab by its menu item, makes the inputs editable (source "пользовательские"), selects and ticks the first meter</summary>
+    void WriteTab(string item)
+    {
+        Search();
+        Click(item);
+        Get<CheckBox>("checkBoxManual").CheckState = CheckState.Checked;
+        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 0);
+        Tick(0);
     }
 
     /// <summary>The write status window's cell of a meter and a written field</summary>
@@ -96,14 +108,13 @@ public partial class MainFormTests
     [Fact]
     public void AllParametersAreWrittenByTheThreeMenus()
     {
-        Search();
-        Get<CheckBox>("checkBoxManual").CheckState = CheckState.Checked;
+        WriteTab("toolStripMenuItem2");
+        Tick();
         MyControls.ControlMaskBox category = Get<MyControls.ControlMaskBox>("controlCategory");
         MyControls.ControlDataTime date = Get<MyControls.ControlDataTime>("controlDeviceData"), time = Get<MyControls.ControlDataTime>("controlDeviceTime");
         date.UseSytemTime = time.UseSytemTime = false;
         time.DataSource = DateTime.Today.AddHours(10);
         MeterState m = line.Meters[0];
-        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 0);
         string[] items = { "всеПараметрыToolStripMenuItem", "всеПараметрыВВыделенныйСчетчикToolStripMenuItem", "всеПараметрыВоВсеСчетчикигрупповымиToolStripMenuItem" };
         Answer(Press("OK"));
         Click(items[0]);
@@ -124,5 +135,260 @@ public partial class MainFormTests
         Get<Form>("statusWindow").Visible = false;
         Click("окноСтатусаЗаписиДанныхToolStripMenuItem");
         Assert.True(Get<Form>("statusWindow").Visible);
+    }
+
+    /// <summary>J30 the set-points to the ticked meter (a 3-digit power limit is refused with a message)</summary>
+    [Fact]
+    public void SetPointsAreWrittenToTheTickedMeter()
+    {
+        WriteTab("уставкиToolStripMenuItem");
+        Get<MyControls.ControlMaskBox>("controlLimitPower").DataSource = "123";
+        Answer(Press("OK"), Press("OK"));   // one message for each template meter (ART and not)
+        Click("controlLimitPower");
+        Exchange();
+        Assert.Equal("Ошибка ввода данных: лимит мощности", said.Last());
+        Get<MyControls.ControlMaskBox>("controlCategory").DataSource = "07";
+        Get<MyControls.ControlMaskBox>("controlLimitPower").DataSource = "1234";
+        Get<MyControls.ControlMaskBox>("controlLimitEnergy").DataSource = "4321";
+        Get<MyControls.ControlComboBox>("controlLoading").SelectedIndex = 4;
+        Get<MyControls.ControlTextBox>("controlLocation").DataSource = "Щит 9";
+        foreach (string control in new[] { "controlCategory", "controlLimitPower", "controlLimitEnergy", "controlLoading", "controlLocation" })
+        {
+            Click(control);
+            Exchange();
+        }
+
+        MeterState m = line.Meters[0];
+        Assert.Equal(new[] { "07", "1234", "4321", "C", "Щит 9".PadRight(20) }, new[] { m.Category, m.LimitP, m.LimitE, "" + m.Mode, m.Location });
+        Assert.Equal("01", line.Meters[1].Category);
+        Assert.Equal("Correct", Status(0, "Location"));
+    }
+
+    /// <summary>J31 the indication modes (a list ticked whole, one cleared) and the indication time (one digit is refused)</summary>
+    [Fact]
+    public void IndicationModesAndTimeAreWritten()
+    {
+        WriteTab("режимыИндикацииToolStripMenuItem");
+        Get<CheckBox>("checkBox1").Checked = true;
+        Get<CheckBox>("checkBox3").Checked = true;
+        Get<CheckBox>("checkBox3").Checked = false;
+        Click("buttonWriteIndication");
+        Exchange();
+        Get<MyControls.ControlMaskBox>("controlIndicationTime").DataSource = "25";
+        Click("controlIndicationTime");
+        Exchange();
+        MeterState m = line.Meters[0];
+        Assert.Equal(new[] { "0FFFF", "20000", "25" }, new[] { m.Indication.Substring(0, 5), m.Indication.Substring(10, 5), m.IndicationTime });
+        Get<MyControls.ControlMaskBox>("controlIndicationTime").DataSource = "5";
+        Answer(Press("OK"), Press("OK"));   // one message for each template meter (ART and not)
+        Click("controlIndicationTime");
+        Exchange();
+        Assert.Equal(new[] { "Ошибка ввода данных: время индикации", "25" }, new[] { said.Last(), m.IndicationTime });
+    }
+
+    /// <summary>J33 the clock read and compared, corrected once a day (a second correction is refused), time, date and DST set</summary>
+    [Fact]
+    public void ClockIsReadCorrectedAndSet()
+    {
+        WriteTab("часыToolStripMenuItem");
+        MeterState m = line.Meters[0];
+        m.Clock = TimeSpan.FromSeconds(-12);
+        for (int i = 0; i < 2; i++)
+        {
+            Click("buttonGetTime");
+            Exchange();
+            Assert.InRange(double.Parse(Get<TextBox>("textBox5").Text), i == 0 ? 11 : -2, i == 0 ? 14 : 2);
+            Get<NumericUpDown>("numericUpDown2").Value = 12;
+            Click("buttonCorectTime");
+            Exchange();
+        }
+
+        Assert.Equal("Не записанно! Коррекция уже проводилась!", Get<Label>("label33").Text);
+        Assert.InRange(m.Clock.TotalSeconds, -2, 2);
+        MyControls.ControlDataTime date = Get<MyControls.ControlDataTime>("controlDeviceData"), time = Get<MyControls.ControlDataTime>("controlDeviceTime");
+        date.UseSytemTime = time.UseSytemTime = false;
+        time.DataSource = DateTime.Today.AddHours(13).AddMinutes(14);
+        date.DataSource = new DateTime(2024, 5, 17);
+        Click("controlDeviceTime");
+        Click("controlDeviceData");
+        Exchange();
+        Assert.InRange((m.Now - new DateTime(2024, 5, 17, 13, 14, 0)).TotalSeconds, 0, 10);
+        Get<MyControls.ControlComboBox>("controlSezontime").SelectedIndex = 1;
+        Click("controlSezontime");
+        Exchange();
+        Assert.Equal("NY", "" + m.Dst + line.Meters[1].Dst);
+        Assert.Equal("Correct", Status(0, "Season"));
+    }
+
+    /// <summary>J34 the service commands to the selected or ticked meter: clock calibration, energy fixing and reset, self-test, manufacture date, type, plant number (7 digits: refused)</summary>
+    [Fact]
+    public void ServiceCommandsReachTheMeter()
+    {
+        WriteTab("инициализацияСчетчикаToolStripMenuItem");
+        Get<MyControls.ControlSpin>("controlCalibClock").DataSource = 7;
+        Get<MyControls.ControlDataTime>("controlDataTimeCreate").DataSource = new DateTime(2021, 4, 5, 6, 7, 8);
+        Get<MyControls.ControlComboBox>("controlDeviceType").SelectedIndex = 3;
+        Get<MyControls.ControlMaskBox>("controlPlantNumber").DataSource = "1234567";
+        foreach (string control in new[] { "controlCalibClock", "controlFixEnergy", "controlSbrosVNull", "controlTestDevice", "controlDataTimeCreate", "controlDeviceType", "controlPlantNumber" })
+        {
+            Click(control);
+            Exchange();
+        }
+
+        MeterState m = line.Meters[0];
+        Assert.Equal(7, m.Calib);
+        Assert.InRange((m.Now - m.Fixed).TotalSeconds, 0, 10);
+        Assert.Equal(new long[4], m.A0);
+        Assert.Equal("00000000", Get<MyControls.ControlTextBox>("controlTestDevice").DataSource);
+        Assert.Equal(new DateTime(2021, 4, 5, 6, 7, 8), m.Created);
+        Assert.Equal(new[] { "PCH-3ART.07.132.3", "20200001" }, new[] { m.TypeName, m.Serial });
+        Assert.Equal("NotCorrect", Status(0, "SerialNumber"));
+    }
+
+    /// <summary>J35 address (7 characters: refused), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>
+    [Fact]
+    public void AccessIsChangedOnTheMeter()
+    {
+        WriteTab("доступКСчетчикуToolStripMenuItem");
+        MyControls.ControlPassword address = Get<MyControls.ControlPassword>("controlNewAddress");
+        address.PasswordNew = "0000007";
+        Answer(Enumerable.Repeat(Press("OK"), 4).ToArray());   // address and password part, for each template meter
+        Click("controlNewAddress");
+        Exchange();
+        Assert.Equal(new[] { "Ошибка ввода адреса", "001" }, new[] { said.Last(), line.Meters[0].Address });
+        address.PasswordNew = "00000007";
+        Get<MyControls.ControlPassword>("controlNewPasswordGroup").PasswordNew = "12345";
+        Get<MyControls.ControlPassword>("controlPasswordChannel").PasswordNew = "ABC123";
+        Get<MyControls.ControlMaskBox>("controlTimeDelayAnswer").DataSource = "025";
+        Get<MyControls.ControlComboBox>("controlDeviceSpeed").SelectedIndex = 4;
+        foreach (string control in new[] { "controlNewAddress", "controlNewPasswordGroup", "controlPasswordChannel", "controlTimeDelayAnswer", "controlDeviceSpeed" })
+        {
+            Click(control);
+            Exchange();
+        }
+
+        MeterState m = line.Meters[0];
+        Assert.Equal(new[] { "007", "12345", "ABC123", "025", "4" }, new[] { m.Address, m.GroupPwd, m.ChannelPwd, m.Delay, "" + m.Speed });
+        Device d = Control.Devices[0];
+        Assert.Equal(new[] { "00000007", "12345", "ABC123" }, new[] { d.PasswordAndAddress, d.PasswordWriteGroup, d.PasswordOpenChannel });
+        Assert.Equal(new[] { "00000007", "12345", "ABC123" }, new[] { "controlNewAddress", "controlNewPasswordGroup", "controlPasswordChannel" }.Select(c => Get<MyControls.ControlPassword>(c).PasswordOld));
+        Assert.Equal(new object[] { "PCH-3ART.07.132 № 20200001", "Correct" }, new[] { All(Get<Form>("statusWindow")).OfType<DataGridView>().Single().Rows[0].HeaderCell.Value, Status(0, "Devicespeed") });
+    }
+
+    /// <summary>J36 the write channel opened with the meter's stored password; header click ticks all; three wrong passwords count down and lock the meter</summary>
+    [Fact]
+    public void WriteChannelIsOpenedAndLockedAfterThreeWrongPasswords()
+    {
+        Search();
+        DataGridView grid = Grid("dataGridViewWriteData");
+        DataGridViewCellEventArgs header = new DataGridViewCellEventArgs(0, -1);   // Mono's grid raises no content click of a header cell
+        typeof(MainForm).GetMethod("dataGridViewWriteData_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, header });
+        Assert.Equal(new object[] { true, true }, Column(grid, "Column_CustomDevice"));
+        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 0);
+        Cell("dataGridViewWriteData", "CellContentClick", "Column_OpenChannelW", 0);
+        Exchange();
+        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);
+        for (int i = 0; i < 4; i++)
+        {
+            if (i == 3)
+            {
+                Answer(Fill("Пароль открытия канала", "222222"));   // the right password, too late
+                Click("доступКСчетчикуToolStripMenuItem1");
+            }
+
+            Answer(Press("OK"));
+            Cell("dataGridViewWriteData", "CellContentClick", "Column_OpenChannelW", 1);
+            Exchange();
+        }
+
+        Assert.Equal(new[] { "2", "1", "0" }, said.Skip(said.Count - 5).Take(3).Select(s => s.Split(':')[1].Trim().Substring(0, 1)));
+        Assert.Equal("Доступ к счетчику заблокирован на 24 часа.", said.Last());
+        Assert.Equal(new[] { "Доступ открыт", "Доступ закрыт" }, Column(grid, "Column_Counter2").Select(v => ((string)v).Split('\n').Last().Trim()));
+        Assert.Equal(new[] { true, false }, line.Meters.Take(2).Select(x => x.Open));
+        typeof(MainForm).GetMethod("dataGridViewWriteData_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, header });
+        Assert.Equal(new object[] { false, false }, Column(grid, "Column_CustomDevice"));
+    }
+
+    /// <summary>J37 a running read aborted by the status label and by Esc (the rest stays queued); the port closed and opened by its status label</summary>
+    [Fact]
+    public void TransferIsAbortedAndThePortClosedAndOpened()
+    {
+        Search();
+        ToolStripStatusLabel abort = Get<ToolStripStatusLabel>("toolStripStatusLabel3"), port = Get<ToolStripStatusLabel>("labelPortStatus");
+        for (int i = 0; i < 2; i++)
+        {
+            Click("журналыСобытийToolStripMenuItem");
+            WaitFor(() => abort.Text == "ПРЕРВАТЬ ПЕРЕДАЧУ ДАННЫХ");
+            if (i == 0)
+            {
+                abort.PerformClick();
+            }
+            else
+            {
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(Keys.Escape) });
+            }
+
+            WaitFor(() => abort.Text == "");
+            Assert.Equal(TransceiverStates.Idle, Get<Manager>("manager").EvoTransceiver.States);
+            Assert.NotEqual(0, SendQueuePacks.Count);
+        }
+
+        Assert.Equal("Открыт", port.Text);
+        port.PerformClick();
+        WaitFor(() => port.Text == "Закрыт" && !Get<Manager>("manager").Channel.IsConnect);
+        port.PerformClick();
+        WaitFor(() => port.Text == "Открыт" && Get<Manager>("manager").Channel.IsConnect);
+    }
+
+    /// <summary>J38 Сетевые параметры (OK saves the settings file), Настройки, Связь через коммуникаторы, Протокол обмена</summary>
+    [Fact]
+    public void SetUpWindowsAreShownAndSaved()
+    {
+        Answer(Fill("Скорость", "19200"));
+        Click("MenuSetup");
+        Assert.Equal("Сетевые параметры", said.Last());
+        Assert.Contains("Baud=19200", File.ReadAllLines(Manager.SettingsFile));
+        Assert.Contains("TypeConnect=TCP", File.ReadAllLines(Manager.SettingsFile));
+        foreach (string item in new[] { "настройкиToolStripMenuItem", "связьЧерезКоммуникаторыToolStripMenuItem", "MenuItemLog" })
+        {
+            Click(item);
+        }
+
+        Assert.True(new[] { "setingForm", "communicatorWindow", "logForm" }.All(w => Get<Form>(w).Visible));
+    }
+
+    /// <summary>J39 the bottom bar and the write menu switch the tabs, the bar's hover image, About, Exit (No stays, Yes stops the service)</summary>
+    [Fact]
+    public void TabsAreSwitchedAboutIsShownAndExitAsks()
+    {
+        TabControl tabs = Get<TabControl>("tabControl1"), write = Get<TabControl>("tabControlWrite");
+        for (int i = 1; i <= 8; i++)
+        {
+            Click("button" + i);
+            Assert.Equal("tabPage0" + i, tabs.SelectedTab.Name);
+        }
+
+        string[] items = { "уставкиToolStripMenuItem", "режимыИндикацииToolStripMenuItem", "тарификацияToolStripMenuItem", "часыToolStripMenuItem", "инициализацияСчетчикаToolStripMenuItem", "доступКСчетчикуToolStripMenuItem", "toolStripMenuItem2" };
+        string[] pages = { "tabPageUstav", "tabPageIndication", "tabPageTarifs", "tabPageClock", "tabPageInit", "tabPageAccess", "tabPageUstav" };
+        for (int i = 0; i < items.Length; i++)
+        {
+            Click("button1");
+            Click(items[i]);
+            Assert.Equal(new[] { "tabPage08", pages[i] }, new[] { tabs.SelectedTab.Name, write.SelectedTab.Name });
+        }
+
+        Button bar = Get<Button>("button3");
+        typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { EventArgs.Empty });
+        Assert.NotNull(bar.BackgroundImage);
+        typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { EventArgs.Empty });
+        Assert.Null(bar.BackgroundImage);
+
+        Answer(Press("OK"), Press("No"), Press("Yes"));
+        Click("оПрограммеToolStripMenuItem");
+        Click("MenuExit");
+        Assert.True(form.Visible && Control.IsProgramRunning);
+        Click("MenuExit");
+        Assert.Equal(new[] { "О программе DalroVik", "Вы точно желаете выйти из программы", "Вы точно желаете выйти из программы" }, said);
+        Assert.False(form.Visible || Control.IsProgramRunning);
     }
 }

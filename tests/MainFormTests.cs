@@ -137,6 +137,7 @@ public partial class MainFormTests : IDisposable
             }
         };
         timer.Start();
+        form.Disposed += (s, e) => timer.Dispose();   // a test's timer must not answer (or close) the next test's dialogs
     }
 
     /// <summary>A step: press the button with this text once ready holds</summary>
