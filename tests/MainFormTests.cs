@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -301,5 +303,70 @@ public partial class MainFormTests : IDisposable
         Click("toolStripMenuItem8");
         Click("энергияПоФазамToolStripMenuItem");
         Assert.True(Get<Form>("diagramForm").Visible && Get<Form>("energyPhaseWindow").Visible);
+    }
+
+    static bool Do(Action a)
+    {
+        a();
+        return true;
+    }
+
+    static DateTimePicker Picker(Form d, string name)
+    {
+        return (DateTimePicker)d.Controls.Find(name, true)[0];
+    }
+
+    /// <summary>J19 read and draw the profile, J20 page it by day and hide a series, J21 print it, J22 export it; a period over 60 days is refused</summary>
+    [Fact]
+    public void ProfileIsReadDrawnPagedPrintedAndExported()
+    {
+        Search();
+        DateTime today = DateTime.Today;
+        Answer(d => { Picker(d, "С").Value = today.AddDays(-1); Picker(d, "По").Value = DateTime.Now; return Press("OK")(d); });
+        Click("профильМощностиToolStripMenuItem");
+        Exchange();
+        DataGridView p = Grid("dataGridViewProfile");
+        int done = (int)((DateTime.Now - today).TotalMinutes / 30);
+        Func<int> full = () => p.Rows[1].Cells.Cast<DataGridViewCell>().Count(c => "1.2".Equals(c.Value));
+        Assert.Equal(done, full());
+        Assert.Equal((48 + done) * 0.6, double.Parse((string)p.Rows[0].Cells[0].Value), 6);
+        Bitmap graph = Get<Bitmap>("bitMapProfile");
+        Color series = Get<CheckBox>("checkBox7").BackColor;
+        Func<int> drawn = () => Enumerable.Range(0, 1024 * 50).Count(k => graph.GetPixel(k % 1024, 100 + k / 1024 * 8).ToArgb() == series.ToArgb());
+        Click("buttonDownDay");
+        Assert.Equal(48, full());
+        Assert.True(drawn() > 0);
+        Get<CheckBox>("checkBox7").Checked = false;
+        Assert.Equal(0, drawn());
+
+        // Mono's preview wants an installed printer and says so when there is none: the preview (and that message) is
+        // closed, and the page the document's PrintPage handler draws is looked at in a bitmap.
+        Answer(d => Do(d.Close) && d is PrintPreviewDialog);
+        Click("buttonPrintPower");
+        Bitmap page = new Bitmap(700, 560);
+        using (Graphics g = Graphics.FromImage(page))
+        {
+            typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Get<PrintDocument>("document"), new object[] { new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null) });
+        }
+
+        var bars = (from x in Enumerable.Range(0, 64) from y in Enumerable.Range(0, 50) select graph.GetPixel(x * 16, y * 10)).Where(c => c.G < 200).ToList();
+        Assert.True(bars.Count > 50);
+        Assert.InRange((from x in Enumerable.Range(0, 64) from y in Enumerable.Range(0, 50) where graph.GetPixel(x * 16, y * 10).G < 200
+                        select page.GetPixel(20 + x * 10, 60 + y * 480 / 50)).Count(c => c.G < 220), bars.Count * 9 / 10, bars.Count);
+        string csv = data + "Profile_" + Environment.TickCount + ".csv";
+        Answer(FileName(csv, "Save"));
+        Click("buttonExportProfile");
+        Assert.Equal(48 + done, File.ReadAllLines(csv).Count(l => l.Contains("1.2")));
+        File.Delete(csv);
+        Click("buttonUpDay");
+        Assert.Equal(done, full());
+        Click("butReadNewProfile");
+        Exchange();
+        Assert.Equal(done * 0.6, double.Parse((string)p.Rows[0].Cells[0].Value), 6);
+
+        Answer(d => { Picker(d, "С").Value = today.AddDays(-61); return Press("OK")(d); }, Press("OK"));
+        Click("butReadProfile");
+        Assert.StartsWith("Недопустимый интервал времени.", said.Last());
     }
 }

@@ -191,15 +191,15 @@ namespace PG.Counter
             buf = 0;
             if (end_Data.Month % 2 == 0)
             {
-                // The end index points past the last half-hour of the end day, plus 1. For
-                // example, day 5 of an odd month gives 5×48 + 1 = 241.
+                // The end index is the last half-hour of the end day, read inclusively. For
+                // example, day 5 of an odd month gives 5×48 = 240.
                 buf = 1488 + (end_Data.Day) * 48;
             }
             else
             {
                 buf = (end_Data.Day ) * 48;
             }
-            endIndex = buf+1;
+            endIndex = buf;
 
         }
 

@@ -236,14 +236,12 @@ namespace DalroVik.Forms
 
 		private void butReadNewProfile_Click(object sender, EventArgs e)
 		{
-			// Reads the selected meter's profile from the last half-hour boundary up to now, added
-			// to what is already read.
-			if (manager.Control.SelectDevice != null)
+			// Reads the selected meter's profile of the current day, up to its newest half-hour.
+			if (manager.Control.SelectDevice != null && manager.Control.SelectDevice.profile.SetDateTime(DateTime.Now, DateTime.Now))
 			{
 				Stop();
-				DateTime now = DateTime.Now;
-				if (manager.Control.SelectDevice.profile.SetDateTime(new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute < 30 ? 0 : 30, 0), now))
-					manager.Control.SetReadingField(FieldsName.Profile, manager.Control.SelectDeviceIndex);
+				manager.Control.SelectDevice.profile.SetSummaToZero();
+				manager.Control.SetReadingField(FieldsName.Profile, manager.Control.SelectDeviceIndex);
 				StartTransmit();
 			}
 		}
