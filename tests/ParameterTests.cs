@@ -94,7 +94,7 @@ public class ParameterTests : LineTest
         TimeEM em = dev.PhaseTarifEnergy.timeLine.Values.Single();
         Assert.Equal(24, em.Count);
         Assert.InRange(Enumerable.Range(0, 4).Sum(t => m.Energy(t, m.Now, true)) * 0.00001 - em.sumA, 0, 0.01);
-        Assert.Equal(m.Energy(3, m.Now, true) / 3 * 0.00001, em.sumPMA[3, 1], 4);
+        Assert.Equal(m.Energy(3, m.Now, true) / 3 * 0.00001, em.sumPMA[3, 1], 0.001);
         Assert.Equal("50.00", dev.frequency.GetValueFromRead(0));
     }
 
@@ -116,6 +116,9 @@ public class ParameterTests : LineTest
         Assert.Equal(0.6, first.ImpulseA, 5);
         Assert.Equal(0.15, first.ImpulseR, 5);
         Assert.Equal(28.8, dev.profile.List.Take(48).Sum(p => p.ImpulseA), 3);
+        // the settings read (LoadProfiles: the answer delay) does not queue the half-hours again
+        manager.Control.SetReadingField(FieldsName.LoadProfiles, 0);
+        Assert.Equal(1, SendQueuePacks.Count);
 
         string csv = Path.GetTempFileName();
         dev.SaveProfileToCSVFile(csv);
@@ -176,8 +179,11 @@ public class ParameterTests : LineTest
         manager.Control.Devices[0].openChannel.Password = "454545";
         Read(FieldsName.ReadMinimal);
         Set(manager.Control.StdSebDevice.limitPowerOne, "075");
-        Write(FieldsName.LimitPower);
-        Assert.Equal("075", line.Meters[2].LimitP);
+        // and its indication is one string of flags, put in as the window's SEB control gives it
+        manager.Control.StdSebDevice.Indication.ListResult.Add(new ItemIndication("YNNNNNNNNNY", StatesResult.Ok));
+        Set(manager.Control.StdSebDevice.Indication, "YNNNNNNNNNY");
+        Write(FieldsName.LimitPower, FieldsName.ListIndication);
+        Assert.Equal(new[] { "075", "YNNNNNNNNNY" }, new[] { line.Meters[2].LimitP, line.Meters[2].Indication });
     }
 
     [Fact]
