@@ -123,7 +123,11 @@ public partial class MainFormTests : IDisposable
         timer.Tick += (s, e) =>
         {
             Form d = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != last && f.Visible);
-            if (d != null && Environment.TickCount > end)
+            if (n == steps.Length)
+            {
+                timer.Dispose();   // left running, it would close a later dialog once out of time
+            }
+            else if (d != null && Environment.TickCount > end)
             {
                 d.Close();   // a dialog no step answers fails the test instead of hanging it
             }
@@ -138,6 +142,7 @@ public partial class MainFormTests : IDisposable
                 }
             }
         };
+        form.Disposed += (s, e) => timer.Dispose();
         timer.Start();
     }
 

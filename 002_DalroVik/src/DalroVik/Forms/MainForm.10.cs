@@ -801,7 +801,7 @@ namespace DalroVik.Forms
 
         private void dataGridViewJournal_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            ReadSelectField(dataGridViewJournal, e.RowIndex, e.ColumnIndex);
+            ReadSelectField(dataGridViewJournal, manager.Control.SelectDeviceIndex, e.ColumnIndex); // rows are events of the selected meter
         }
 
         private void dataGridViewEnergy_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -157,6 +157,7 @@ namespace DalroVik.Forms
 		private void toolStripMenuItem8_Click(object sender, EventArgs e)
 		{
 			diagramForm.Visible = true;
+			diagramForm.UpdateGraphics(); // draws what was read before it opened
 			diagramForm.Focus();
 		}
 
