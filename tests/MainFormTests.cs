@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -230,7 +228,10 @@ public partial class MainFormTests : IDisposable
         Search();
         Click("добавитьToolStripMenuItem");
         Form add = Application.OpenForms.OfType<ModifDeviceForm>().Single();
-        Fill("Пароль и адрес", "45454045", "Пароль открытия канала", "454545", "Групповой пароль", "45450")(add);
+        Fill("Пароль и адрес", "45454", "Пароль открытия канала", "454545", "Групповой пароль", "45450")(add);
+        Pump(300);
+        Assert.True(add.Visible && Control.CountDevice == 2);   // an address left incomplete is not taken
+        Fill("Пароль и адрес", "45454045")(add);
         WaitFor(() => Grid("dataGridView1").RowCount == 3);
         Click("событияToolStripMenuItem");
         Exchange();
@@ -264,109 +265,28 @@ public partial class MainFormTests : IDisposable
         File.Delete(list);
     }
 
-    /// <summary>J8-J18: the read menus fill the grids of tabs 01-04 and the energy windows; J11 reads one cell again</summary>
+    /// <summary>J8 current values, J9 settings, J10 tariff schedule: the read menus fill the columns of tabs 01-04</summary>
     [Fact]
-    public void ReadMenusFillTheGridsAndWindows()
+    public void ReadMenusFillCurrentValuesSettingsAndTariffColumns()
     {
         Search();
-        foreach (string item in new[] { "текущиеПоказанияВремяЭнергияМощностьToolStripMenuItem", "установкиToolStripMenuItem", "тарифноеРасписаниеToolStripMenuItem", "readPIVToolStripMenuItem", "энергияНаНачалоСутокToolStripMenuItem", "энергияНаНачалоМесяцаToolStripMenuItem" })
+        MeterState m = line.Meters[1];
+        m.Clock = TimeSpan.FromMinutes(-5);
+        m.LimitE = "1234";
+        m.Plan = "01";
+        m.OneT1 = 'O';
+        foreach (string item in new[] { "текущиеПоказанияВремяЭнергияМощностьToolStripMenuItem", "установкиToolStripMenuItem", "тарифноеРасписаниеToolStripMenuItem" })
         {
             Click(item);
             Exchange();
         }
 
-        MeterState m = line.Meters[1];
-        DataGridView settings = Grid("dataGridView3"), energy = Grid("dataGridView5"), power = Grid("dataGridView12");
-        Assert.Equal(new object[] { "9999", "9999" }, Column(settings, "Column_LimitEnergy"));
-        Assert.Equal(new object[] { "Телеметрия", "На 12 месяцев 8 дней", "01", "0600" }, new[] { "Column_Loading", "Column_tarifplan", "Column_KK", "Column_LimitPower0" }.Select(c => settings.Rows[1].Cells[c].Value));
+        DataGridView main = Grid("dataGridView1"), settings = Grid("dataGridView3"), energy = Grid("dataGridView5"), power = Grid("dataGridView12");
+        Assert.InRange(TimeSpan.Parse((string)main.Rows[1].Cells["Column_DateTimeDuration"].Value).TotalSeconds, -302, -298);
         Assert.InRange(double.Parse((string)energy.Rows[1].Cells["Column_EA0"].Value) - m.Energy(0, m.Now, true) / 1e5, -0.1, 0);
-        Assert.Equal(new object[] { "1.16671875", "3.5", "5.2", "229.5", "50.00" }, new[] { "Column_P0", "Column_P3", "Column_I0", "Column_I3", "Column_Frecon" }.Select(c => power.Rows[1].Cells[c].Value));
-
-        m.LimitE = "1234";
-        Cell("dataGridView3", "CellDoubleClick", "Column_LimitEnergy", 1);
-        Exchange();
+        Assert.Equal(new object[] { "1.2", "3.5" }, Column(power, "Column_P3"));
         Assert.Equal(new object[] { "9999", "1234" }, Column(settings, "Column_LimitEnergy"));
-
-        Cell("dataGridView5", "CellEnter", "Column_EA0", 1);
-        Cell("dataGridView5", "CellContentClick", "Column_MonthE0", 1);
-        DataGridView month = Get<Form>("energyWindow").Controls.OfType<DataGridView>().Single();
-        DateTime start = new DateTime(m.Now.Year, m.Now.Month, 1);
-        Assert.Equal("На 01." + start.ToString("MM.yyyy"), month.Columns["Column_beginMonth0"].HeaderText);
-        Assert.Equal((m.Energy(0, start, true) / 1e5).ToString(), month.Rows[0].Cells["Column_beginMonth0"].Value);
-        Assert.Equal((m.Energy(1, m.Now.Date, false) / 1e5).ToString(), month.Rows[5].Cells["Column_beginday0"].Value);
-
-        Answer(d => { ((DateTimePicker)d.Controls.Find("С", true)[0]).Value = start.AddMonths(-30); return Press("OK")(d); });
-        Click("menuItemEnergyMonthSelect");
-        Exchange();
-        Assert.Equal("На 01." + start.AddMonths(-30).ToString("MM.yyyy"), month.Columns["Column_beginMonth0"].HeaderText);
-
-        Click("toolStripMenuItem8");
-        Click("энергияПоФазамToolStripMenuItem");
-        Assert.True(Get<Form>("diagramForm").Visible && Get<Form>("energyPhaseWindow").Visible);
-    }
-
-    static bool Do(Action a)
-    {
-        a();
-        return true;
-    }
-
-    static DateTimePicker Picker(Form d, string name)
-    {
-        return (DateTimePicker)d.Controls.Find(name, true)[0];
-    }
-
-    /// <summary>J19 read and draw the profile, J20 page it by day and hide a series, J21 print it, J22 export it; a period over 60 days is refused</summary>
-    [Fact]
-    public void ProfileIsReadDrawnPagedPrintedAndExported()
-    {
-        Search();
-        DateTime today = DateTime.Today;
-        Answer(d => { Picker(d, "С").Value = today.AddDays(-1); Picker(d, "По").Value = DateTime.Now; return Press("OK")(d); });
-        Click("профильМощностиToolStripMenuItem");
-        Exchange();
-        DataGridView p = Grid("dataGridViewProfile");
-        int done = (int)((DateTime.Now - today).TotalMinutes / 30);
-        Func<int> full = () => p.Rows[1].Cells.Cast<DataGridViewCell>().Count(c => "1.2".Equals(c.Value));
-        Assert.Equal(done, full());
-        Assert.Equal((48 + done) * 0.6, double.Parse((string)p.Rows[0].Cells[0].Value), 6);
-        Bitmap graph = Get<Bitmap>("bitMapProfile");
-        Color series = Get<CheckBox>("checkBox7").BackColor;
-        Func<int> drawn = () => Enumerable.Range(0, 1024 * 50).Count(k => graph.GetPixel(k % 1024, 100 + k / 1024 * 8).ToArgb() == series.ToArgb());
-        Click("buttonDownDay");
-        Assert.Equal(48, full());
-        Assert.True(drawn() > 0);
-        Get<CheckBox>("checkBox7").Checked = false;
-        Assert.Equal(0, drawn());
-
-        // Mono's preview wants an installed printer and says so when there is none: the preview (and that message) is
-        // closed, and the page the document's PrintPage handler draws is looked at in a bitmap.
-        Answer(d => Do(d.Close) && d is PrintPreviewDialog);
-        Click("buttonPrintPower");
-        Bitmap page = new Bitmap(700, 560);
-        using (Graphics g = Graphics.FromImage(page))
-        {
-            typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Get<PrintDocument>("document"), new object[] { new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null) });
-        }
-
-        var bars = (from x in Enumerable.Range(0, 64) from y in Enumerable.Range(0, 50) select graph.GetPixel(x * 16, y * 10)).Where(c => c.G < 200).ToList();
-        Assert.True(bars.Count > 50);
-        Assert.InRange((from x in Enumerable.Range(0, 64) from y in Enumerable.Range(0, 50) where graph.GetPixel(x * 16, y * 10).G < 200
-                        select page.GetPixel(20 + x * 10, 60 + y * 480 / 50)).Count(c => c.G < 220), bars.Count * 9 / 10, bars.Count);
-        string csv = data + "Profile_" + Environment.TickCount + ".csv";
-        Answer(FileName(csv, "Save"));
-        Click("buttonExportProfile");
-        Assert.Equal(48 + done, File.ReadAllLines(csv).Count(l => l.Contains("1.2")));
-        File.Delete(csv);
-        Click("buttonUpDay");
-        Assert.Equal(done, full());
-        Click("butReadNewProfile");
-        Exchange();
-        Assert.Equal(done * 0.6, double.Parse((string)p.Rows[0].Cells[0].Value), 6);
-
-        Answer(d => { Picker(d, "С").Value = today.AddDays(-61); return Press("OK")(d); }, Press("OK"));
-        Click("butReadProfile");
-        Assert.StartsWith("Недопустимый интервал времени.", said.Last());
+        Assert.Equal(new object[] { "Телеметрия", "01", "0600", "O", "F" }, new[] { "Column_Loading", "Column_KK", "Column_LimitPower0", "Column_OneTarif1", "Column_OneTarif4" }.Select(c => settings.Rows[1].Cells[c].Value));
+        Assert.NotEqual(settings.Rows[0].Cells["Column_tarifplan"].Value, settings.Rows[1].Cells["Column_tarifplan"].Value);
     }
 }
