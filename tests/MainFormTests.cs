@@ -221,6 +221,21 @@ public partial class MainFormTests : IDisposable
         Assert.Equal(new object[] { "1.05", "1.05" }, Column(grid, "Column_SoftVersion"));
     }
 
+    /// <summary>J1 with the line down: "Нет связи", and the channel's error shows in the error window at the bottom</summary>
+    [Fact]
+    public void SearchWithoutTheLineSaysSoAndShowsTheChannelError()
+    {
+        int port = line.Port;
+        line.Stop();
+        Answer(Press("OK"), Press("OK"));
+        Click("поискToolStripMenuItem");
+        ListBox errors = Get<Form>("errorWindow").Controls.OfType<ListBox>().Single();
+        WaitFor(() => errors.Items.Cast<string>().Any(e => e.Contains("127.0.0.1:" + port)));
+        Assert.Equal(new[] { "Нет связи", "Желаете остановить поиск?" }, said);
+        Assert.True(Get<Form>("errorWindow").Visible);
+        Assert.Equal(0, Control.CountDevice);
+    }
+
     /// <summary>J2 add a meter, J7 read its main data, J4 its stored access data, J6 select, J5 save/load the list, J3 remove</summary>
     [Fact]
     public void MeterListIsAddedReadSavedLoadedAndRemoved()

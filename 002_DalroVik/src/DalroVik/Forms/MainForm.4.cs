@@ -76,6 +76,7 @@ namespace DalroVik.Forms
 
             logForm = new LogForm(this);
             logForm.Owner = this;
+            errorWindow = new ErrorWindow { Owner = this };
             SetPositionErrorWindow();
 
             statusWindow = new WriteStatusWindow(manager);
