@@ -17,7 +17,7 @@ namespace PG.Counter
         /// <summary>Список счетчиков</summary>
         private List<Device> listOfDevice = new List<Device>();
         /// <summary>Dictionary поля для чтения</summary>
-        private Dictionary<String, Field> listOfField = new Dictionary<String, Field>(1000);
+        private System.Collections.Concurrent.ConcurrentDictionary<String, Field> listOfField = new System.Collections.Concurrent.ConcurrentDictionary<String, Field>();
 
         /// <summary>
         /// Стандартные зоны тарифосоставления
@@ -225,7 +225,7 @@ namespace PG.Counter
         {
             if (param != null)
             {
-                listOfField.Add(param.Key(), param);
+                listOfField[param.Key()] = param;
             }
         }
         /// <summary>Очистка списка полей для чтения</summary>
@@ -296,8 +296,8 @@ namespace PG.Counter
         /// <summary>Функция постоянно выполняеться. Опрашивает transceiver об ответе. </summary>
         private void DoExecute()
         {
-            // Polls the transceiver (it waits a millisecond when it has no answer). It shares
-            // listOfField and listOfDevice with the UI thread without any lock.
+            // Polls the transceiver (it waits a millisecond when it has no answer). listOfField,
+            // which the UI thread fills, is a concurrent dictionary.
             while (IsProgramRunning)
             {
                 Packet pack = null;
@@ -644,9 +644,8 @@ namespace PG.Counter
         {
             for (int i = 0; i < l.Count; i++)
             {
-                // Dictionary.Add throws ArgumentException on a duplicate key. Two devices with the
-                // same address produce the same keys, and that would stop SetDeviceField partway.
-                listOfField.Add(l[i].Key(), l[i]);
+                // Two devices with the same address produce the same keys: the later one answers.
+                listOfField[l[i].Key()] = l[i];
             }
 
         }
@@ -877,7 +876,7 @@ namespace PG.Counter
                 );
             // Registered under its own key, unlike a search, so the answer reaches it through the
             // normal key lookup.
-            listOfField.Add(version.Key(), version);
+            listOfField[version.Key()] = version;
             version.Read(); // готовим команды для чтения
 
             SendQueuePacks.Deposit(version.GetDefaultPack);
