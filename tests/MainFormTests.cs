@@ -142,7 +142,6 @@ public partial class MainFormTests : IDisposable
         };
         form.Disposed += (s, e) => timer.Dispose();
         timer.Start();
-        form.Disposed += (s, e) => timer.Dispose();   // a test's timer must not answer (or close) the next test's dialogs
     }
 
     /// <summary>A step: press the button with this text once ready holds</summary>
