@@ -61,6 +61,7 @@ public partial class MainFormTests
         Cell("dataGridViewShedule", "CellDoubleClick", "T2", 3);
         Assert.Equal(new object[] { "Среда", "08:30-10:00", "3" }, new[] { "День", "T2", "D2" }.Select(c => grid.Rows[3].Cells[c].Value));
         Assert.Equal("Начало - окончание пиковой зоны", grid.Columns["T2"].HeaderText);
+        WaitFor(() => grid.Rows[3].Cells["T1"].Style.BackColor == System.Drawing.Color.FromArgb(200, 200, 200));   // painted: tariff columns shaded by pairs
         Cell("dataGridViewShedule", "CellEnter", "T2", 3);
         Click("установитьНаВсеМесецаПоВыделенномуДнуToolStripMenuItem");
         Get<ListBox>("listBoxMonths").SelectedIndex = 7;
