@@ -284,6 +284,12 @@ namespace PG.Counter
                 {
                     String str = null;
                     str = input.ReadLine();
+                    // SaveParamsToFile always begins with the tariff zones section: another file is no reference data.
+                    if (str != device.tarifArea.ToString())
+                    {
+                        input.Close();
+                        return false;
+                    }
                     // Sections are read in a fixed order that must match SaveParamsToFile. Each
                     // section starts with a header line equal to the field's ToString and ends
                     // with "end" plus the same text. A missing header skips only that section, but

@@ -838,8 +838,8 @@ namespace DalroVik.Forms
 			}
 			#endregion
 			#region журналы Информационное событие №1,2,4,5,6,7,9,16
-			// Journals are checked on every call, whatever the state of the flags.
-			ViewAllJournal(index);
+			// The selected meter's journals are checked on every call, whatever the state of the flags.
+			if (device == manager.Control.SelectDevice) ViewAllJournal(index);
 			#endregion
 			#region testPriborа
 			if (device.testPriborа.IsChange)
@@ -1142,7 +1142,7 @@ namespace DalroVik.Forms
 			#endregion
 			#endregion
 			// Вывод профилей.
-			ViewProfileInGrid(device);
+			ViewProfileInGrid(manager.Control.SelectDevice);
 		}
 	}
 }
