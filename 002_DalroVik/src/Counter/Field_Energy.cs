@@ -172,7 +172,6 @@ namespace PG.Counter
         /// </summary>
         private List<EM> potEnergyM = new List<EM>();
         public List<EM> PotEnergy { get { return potEnergyM; } }
-        public List<EM> Months { get { return EnergyM; } }
         /// <summary>
         /// энергия, прочитанная со счетчика по месяцам
         /// </summary>
