@@ -161,6 +161,12 @@ namespace PG.Counter
             }
         }
 
+        /// <summary>Стандартный счетчик, с которым сравнивается и чьи значения пишутся в device</summary>
+        public Device StdDeviceOf(Device device)
+        {
+            return device.IsART() ? stdDevice : stdSebDevice;
+        }
+
         /// <summary>Все стандартные счетчики</summary>
         public List<Device> ListStdDevices
         {
@@ -445,7 +451,7 @@ namespace PG.Counter
                         }
                         #region Тестирование любого поля
                         // поиск поля-образца
-                        Device stdDevice = listOfDevice[i].IsART() ? this.stdDevice : stdSebDevice;
+                        Device stdDevice = StdDeviceOf(listOfDevice[i]);
                         int k = 0;
                         // количество полей в стандартном счетчике
                         for (; k < stdDevice.GetListField.Count; k++)
@@ -728,7 +734,7 @@ namespace PG.Counter
             if (listOfDevice.Count > 0 && 0 <= counterIndex && counterIndex < listOfDevice.Count &&
                 listOfDevice[counterIndex].IsOpenWrite)
             {
-                Device std = listOfDevice[counterIndex].IsART() ? stdDevice : stdSebDevice;
+                Device std = StdDeviceOf(listOfDevice[counterIndex]);
                 foreach (Field field in listOfDevice[counterIndex].GetFields(Name))
                 {
                     listOfField[field.Key()] = field;

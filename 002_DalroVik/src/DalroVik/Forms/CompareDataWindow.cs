@@ -36,7 +36,7 @@ namespace DalroVik.Forms
             if (row < 0 || row >= manager.Control.Devices.Count) return;
             Device device = manager.Control.Devices[row];
             Field read = FieldOf(device, tag);
-            Field test = FieldOf(device.IsART() ? manager.Control.StdDevice : manager.Control.StdSebDevice, tag);
+            Field test = FieldOf(manager.Control.StdDeviceOf(device), tag);
             int n = System.Math.Max(read == null ? 0 : read.CountRead, test == null ? 0 : test.CountWrite);
             for (int i = 0; i < n; i++)
                 grid.Rows.Add(read != null && i < read.CountRead ? read.ListValueRead[i] : "",
