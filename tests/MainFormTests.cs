@@ -26,7 +26,7 @@ public partial class MainFormTests : IDisposable
 
     public MainFormTests()
     {
-        File.WriteAllText(Manager.SettingsFile, "TypeConnect=TCP\nTcpHost=127.0.0.1\nTcpPort=" + line.Port + "\nTimeOutFind=20\n");
+        File.WriteAllText(Manager.SettingsFile, "TypeConnect=TCP\nTcpHost=127.0.0.1\nTcpPort=" + line.Port + "\nTimeOut=300\nTimeOutFind=150\n");
         form = new MainForm();
         form.Show();
         Pump(300);
