@@ -8,7 +8,7 @@ out=tests/bin/Release/net48
 export MONO_IOMAP=all
 rm -f "$out/results.xml"
 status=0
-xvfb-run -a mono "$runner" "$out/Tests.dll" -parallel none -xml "$out/results.xml" "$@" || status=$?
+timeout 1800 xvfb-run -a mono "$runner" "$out/Tests.dll" -parallel none -xml "$out/results.xml" "$@" || status=$?
 python3 - "$out/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().findall('assembly')
