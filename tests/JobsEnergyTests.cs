@@ -23,11 +23,12 @@ public partial class MainFormTests
         return double.Parse((string)grid[column, row].Value);
     }
 
-    /// <summary>A double-click on a grid's cell or header (-1), through the handler the designer wires</summary>
+    /// <summary>A mouse double-click amid a grid's cell or header (-1), as the grid takes it from the window system</summary>
     void DoubleClick(string grid, string column, int row)
     {
-        typeof(MainForm).GetMethod(grid + "_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(form, new object[] { Grid(grid), new DataGridViewCellEventArgs(column == null ? -1 : Grid(grid).Columns[column].Index, row) });
+        Rectangle r = Grid(grid).GetCellDisplayRectangle(column == null ? -1 : Grid(grid).Columns[column].Index, row, false);
+        typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(Grid(grid), new object[] { new MouseEventArgs(MouseButtons.Left, 2, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
         Exchange();
     }
 
@@ -52,7 +53,8 @@ public partial class MainFormTests
 
         // the journal grid's rows are the selected meter's events, not meters
         Cell("dataGridView1", "CellEnter", "Column_Counter", 1);
-        DoubleClick("dataGridViewJournal", "Column_Journal3", 5);
+        Cell("dataGridViewJournal", "CellDoubleClick", "Column_Journal3", 5);
+        Exchange();
         Assert.True(Control.Devices[1].journal_3.CountRead > 0 && Control.Devices[0].journal_3.CountRead == 0);
 
         // a column that shows no meter field reads nothing

@@ -779,24 +779,13 @@ namespace DalroVik.Forms
             }
         }
 
-        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        /// <summary>
+        /// A double-click on a cell or a header of dataGridView1, 3, 5 and 12 (Mono raises no CellDoubleClick of a header).
+        /// </summary>
+        private void DataGridView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            ReadSelectField(dataGridView1, e.RowIndex, e.ColumnIndex);
-        }
-
-        private void dataGridView3_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ReadSelectField(dataGridView3, e.RowIndex, e.ColumnIndex);
-        }
-
-        private void dataGridView5_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ReadSelectField(dataGridView5, e.RowIndex, e.ColumnIndex);
-        }
-
-        private void dataGridView12_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ReadSelectField(dataGridView12, e.RowIndex, e.ColumnIndex);
+            DataGridView.HitTestInfo hit = ((DataGridView)sender).HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.None) ReadSelectField((DataGridView)sender, hit.RowIndex, hit.ColumnIndex);
         }
 
         private void dataGridViewJournal_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

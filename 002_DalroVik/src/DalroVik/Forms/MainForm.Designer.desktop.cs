@@ -286,7 +286,7 @@ namespace DalroVik.Forms
 	this.dataGridView12.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
 	this.dataGridView12.Size = new System.Drawing.Size(1020, 477);
 	this.dataGridView12.TabIndex = 3;
-	this.dataGridView12.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView12_CellDoubleClick);
+	this.dataGridView12.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.DataGridView_MouseDoubleClick);
 	this.dataGridView12.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_CellEnter);
 	//
 	// Column_Counter12

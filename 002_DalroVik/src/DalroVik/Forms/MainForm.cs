@@ -573,7 +573,7 @@ namespace DalroVik.Forms
             this.dataGridView1.SelectionMode = DataGridViewSelectionMode.CellSelect;
             this.dataGridView1.Size = new Size(1020, 477);
             this.dataGridView1.TabIndex = 0;
-            this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
+            this.dataGridView1.MouseDoubleClick += new MouseEventHandler(this.DataGridView_MouseDoubleClick);
             this.dataGridView1.CellEnter += new DataGridViewCellEventHandler(this.DataGridView_CellEnter);
             // 
             // Column_Counter
@@ -804,7 +804,7 @@ namespace DalroVik.Forms
             this.dataGridView3.Size = new Size(1020, 477);
             this.dataGridView3.TabIndex = 8;
             this.dataGridView3.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView3_CellContentClick);
-            this.dataGridView3.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView3_CellDoubleClick);
+            this.dataGridView3.MouseDoubleClick += new MouseEventHandler(this.DataGridView_MouseDoubleClick);
             this.dataGridView3.CellEnter += new DataGridViewCellEventHandler(this.DataGridView_CellEnter);
             // 
             // Column_Counter3
@@ -1026,7 +1026,7 @@ namespace DalroVik.Forms
             this.dataGridView5.TabIndex = 1;
             this.toolTip1.SetToolTip(this.dataGridView5, "\r\n");
             this.dataGridView5.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView5_CellContentClick);
-            this.dataGridView5.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView5_CellDoubleClick);
+            this.dataGridView5.MouseDoubleClick += new MouseEventHandler(this.DataGridView_MouseDoubleClick);
             this.dataGridView5.CellEnter += new DataGridViewCellEventHandler(this.DataGridView_CellEnter);
             // 
             // Column_Counter5
