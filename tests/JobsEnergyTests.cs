@@ -23,12 +23,12 @@ public partial class MainFormTests
         return double.Parse((string)grid[column, row].Value);
     }
 
-    /// <summary>A mouse double-click amid a grid's cell or header (-1), as the grid takes it from the window system</summary>
-    void DoubleClick(string grid, string column, int row)
+    /// <summary>A mouse click (clicks 1) or double-click (2) amid a grid's cell or header (-1), as the grid takes it from the window system</summary>
+    void MouseClick(string grid, string column, int row, int clicks = 2)
     {
         Rectangle r = Grid(grid).GetCellDisplayRectangle(column == null ? -1 : Grid(grid).Columns[column].Index, row, false);
-        typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(Grid(grid), new object[] { new MouseEventArgs(MouseButtons.Left, 2, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
+        typeof(Control).GetMethod(clicks == 2 ? "OnMouseDoubleClick" : "OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(Grid(grid), new object[] { new MouseEventArgs(MouseButtons.Left, clicks, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
         Exchange();
     }
 
@@ -42,13 +42,13 @@ public partial class MainFormTests
     public void DoubleClickReadsTheCellColumnOrRowItShows()
     {
         Search();
-        DoubleClick("dataGridView5", "Column_EA1", 1);
+        MouseClick("dataGridView5", "Column_EA1", 1);
         Assert.Null(Grid("dataGridView5")["Column_EA1", 0].Value);
         Assert.Equal(Kwh(1, 1, line.Meters[1].Now), CellNumber(Grid("dataGridView5"), "Column_EA1", 1), 0.01);
-        DoubleClick("dataGridView12", "Column_Frecon", -1);
+        MouseClick("dataGridView12", "Column_Frecon", -1);
         Assert.Equal(new object[] { "50.00", "50.00" }, Column(Grid("dataGridView12"), "Column_Frecon"));
         Assert.Null(Grid("dataGridView12")["Column_P3", 0].Value);
-        DoubleClick("dataGridView12", null, 0);
+        MouseClick("dataGridView12", null, 0);
         Assert.Equal(new object[] { "1.2", null }, Column(Grid("dataGridView12"), "Column_P3"));
 
         // the journal grid's rows are the selected meter's events, not meters
@@ -59,7 +59,7 @@ public partial class MainFormTests
 
         // a column that shows no meter field reads nothing
         int requests = line.Requests;
-        DoubleClick("dataGridView5", "Column_MonthE0", 0);
+        MouseClick("dataGridView5", "Column_MonthE0", 0);
         Assert.Equal(requests, line.Requests);
     }
 

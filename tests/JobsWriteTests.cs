@@ -282,8 +282,7 @@ public partial class MainFormTests
     {
         Search();
         DataGridView grid = Grid("dataGridViewWriteData");
-        DataGridViewCellEventArgs header = new DataGridViewCellEventArgs(0, -1);   // Mono's grid raises no content click of a header cell
-        typeof(MainForm).GetMethod("dataGridViewWriteData_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, header });
+        MouseClick("dataGridViewWriteData", "Column_CustomDevice", -1, 1);
         Assert.Equal(new object[] { true, true }, Column(grid, "Column_CustomDevice"));
         Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 0);
         Cell("dataGridViewWriteData", "CellContentClick", "Column_OpenChannelW", 0);
@@ -306,7 +305,7 @@ public partial class MainFormTests
         Assert.Equal("Доступ к счетчику заблокирован на 24 часа.", said.Last());
         Assert.Equal(new[] { "Доступ открыт", "Доступ закрыт" }, Column(grid, "Column_Counter2").Select(v => ((string)v).Split('\n').Last().Trim()));
         Assert.Equal(new[] { true, false }, line.Meters.Take(2).Select(x => x.Open));
-        typeof(MainForm).GetMethod("dataGridViewWriteData_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, header });
+        MouseClick("dataGridViewWriteData", "Column_CustomDevice", -1, 1);
         Assert.Equal(new object[] { false, false }, Column(grid, "Column_CustomDevice"));
     }
 

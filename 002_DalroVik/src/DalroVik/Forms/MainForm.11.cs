@@ -541,7 +541,7 @@ namespace DalroVik.Forms
 			modificationPassword = null;
 		}
 
-		private void dataGridViewWriteData_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		private void dataGridViewWriteData_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			// A click on the header row (RowIndex -1) toggles the device checkboxes. If any row is
 			// checked, all rows are cleared; otherwise all rows are set. Non-bool or empty cells
@@ -575,7 +575,10 @@ namespace DalroVik.Forms
 					}
 				}
 			}
+		}
 
+		private void dataGridViewWriteData_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		{
 			// Header clicks also reach this point, but RowIndex > -1 keeps them from opening a
 			// channel. The meter's stored channel password is copied into the open-channel request
 			// before the minimal read.

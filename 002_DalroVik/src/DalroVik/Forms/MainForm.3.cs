@@ -591,6 +591,7 @@ namespace DalroVik.Forms
             this.dataGridViewWriteData.Size = new System.Drawing.Size(227, 451);
             this.dataGridViewWriteData.TabIndex = 19;
             this.dataGridViewWriteData.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewWriteData_CellContentClick);
+            this.dataGridViewWriteData.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewWriteData_ColumnHeaderMouseClick);
             this.dataGridViewWriteData.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewWriteData_CellEnter);
             // 
             // Column_OpenChannelW
