@@ -146,6 +146,7 @@ public partial class MainFormTests
         Exchange();
         ListView dates = All(window).OfType<ListView>().First();
         Assert.Single(dates.Items);
+        Assert.True(dates.Height > window.ClientSize.Height / 2 && WindowGrid(window).Height == dates.Height);   // the list and the table fill the window
         dates.Items[0].Selected = true;
         Pump(100);
         DataGridView grid = WindowGrid(window);
