@@ -130,6 +130,14 @@ public partial class MainFormTests
         Assert.Equal("На 01." + chosen.ToString("MM.yyyy"), grid.Columns["Column_beginMonth0"].HeaderText);
         Assert.Equal(Kwh(0, 2, chosen), CellNumber(grid, "Column_beginMonth0", 2), 4);
         Assert.Equal(Kwh(0, 2, chosen.AddMonths(-1)), CellNumber(grid, "Column_beginMonth1", 2), 4);
+
+        // the 24 months read again into the same columns: their headers are repainted with the months read
+        bool headers = false;
+        grid.Invalidated += (s, e) => headers |= e.InvalidRect.Top < grid.ColumnHeadersHeight;
+        Click("энергияНаНачалоМесяцаToolStripMenuItem");
+        Exchange();
+        Assert.Equal("На 01." + month.ToString("MM.yyyy"), grid.Columns["Column_beginMonth0"].HeaderText);
+        Assert.True(headers);
     }
 
     /// <summary>J16: Энергия по фазам; its "Прочитать" reads the selected meter by phase and tariff, "Экспорт в файл" writes the table</summary>

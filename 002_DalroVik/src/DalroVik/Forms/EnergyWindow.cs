@@ -79,6 +79,7 @@ namespace DalroVik.Forms
                     grid.Rows[em.Tarif + 3].Cells["Column_beginMonth" + column].Value = em.Reactive.ToString(device.energyForMonth.format);
                 }
             }
+            grid.Invalidate(); // Mono repaints no header whose text changed
         }
 
         /// <summary>
