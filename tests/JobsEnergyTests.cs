@@ -195,6 +195,8 @@ public partial class MainFormTests
             Bitmap image = (Bitmap)box.Image;
             // the phase C voltage arrow and current bar are red
             Assert.Contains(Enumerable.Range(0, image.Width * image.Height).Select(p => image.GetPixel(p % image.Width, p / image.Width)), c => c.R > 200 && c.G < 80 && c.B < 80);
+            // nothing runs out at the right end of the plot: neither the phase C bar nor the UB label reaches its last 14 px
+            Assert.DoesNotContain(Enumerable.Range(0, image.Height * 14).Select(p => image.GetPixel(image.Width - 40 + p % 14, p / 14)), c => c.A > 200 && (c.R > 200 && c.G < 80 && c.B < 80 || c.R < 120 && c.G < 120 && c.B < 120));
         }
     }
 

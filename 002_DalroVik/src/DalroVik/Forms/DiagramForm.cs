@@ -36,7 +36,7 @@ namespace DalroVik.Forms
             for (int i = 0; i < 6 && i < device.current.CountRead; i++)
                 float.TryParse(device.current.ListValueRead[i], out value[i]);
             VectorsDiagram voltage = new VectorsDiagram(Color.Black, "U, В");
-            BarSeries current = new BarSeries(Color.SteelBlue, "I, А") { EnablePointColor = true, Position = Position.Center };
+            BarSeries current = new BarSeries(Color.SteelBlue, "I, А") { EnablePointColor = true, Position = Position.Left };
             for (int i = 0; i < 3; i++)
             {
                 string phase = "ABC".Substring(i, 1);
@@ -48,6 +48,8 @@ namespace DalroVik.Forms
                 if (value[3 + i] > 0) voltage.AddPoint(u);
                 current.AddPoint(i + 1, value[i], colors[i], "I" + phase);
             }
+            // An unseen vector half again as long as the longest leaves room inside the picture for the labels.
+            voltage.AddPoint(new GPoint(0, 0, Color.Transparent, null, 2) { rX = 1.5f * Math.Max(value[3], Math.Max(value[4], value[5])) });
             // The vectors start at the engine's origin, which is put in the middle of the circle.
             Draw(vectors, new GraphicsEngine.GraphicsEngine(129, 131, 300, 300) { EnableDrawAxes = false }, voltage);
             Draw(bars, new GraphicsEngine.GraphicsEngine(20, 20, 340, 300), current);
