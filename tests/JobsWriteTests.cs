@@ -105,7 +105,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "Correct", null }, new[] { 0, 1 }.Select(r => Status(r, "Schedule")));
     }
 
-    /// <summary>J29 all parameters: to the ticked meters (none ticked: a warning; the second meter refuses the default channel password), to the selected one, by group writes; the status window</summary>
+    /// <summary>J29 all parameters: to the ticked meters (none ticked: a warning; the second meter refuses the default channel password), to every meter (its channel password stored), by group writes; the status window</summary>
     [Fact]
     public void AllParametersAreWrittenByTheThreeMenus()
     {
@@ -123,16 +123,23 @@ public partial class MainFormTests
         Tick(0, 1);
         for (int i = 0; i < 3; i++)
         {
+            if (i == 1)
+            {
+                Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);   // 002's channel password stored, 001 selected again
+                Answer(Fill("Пароль открытия канала", "222222"));
+                Click("доступКСчетчикуToolStripMenuItem1");
+                Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 0);
+            }
+
             category.DataSource = "0" + (5 + i);
             date.DataSource = new DateTime(2025, 6 + i, 3);
             Click(items[i]);
             Exchange();
-            Assert.Equal(category.DataSource, m.Category);
+            Assert.Equal(new[] { category.DataSource, i == 0 ? "01" : category.DataSource }, line.Meters.Take(2).Select(x => x.Category));
             Assert.InRange((m.Now - date.DataSource.AddHours(10)).TotalSeconds, 0, 10);
-            Assert.Equal(i == 0 ? "NotCorrect" : null, Status(1, "KK"));
+            Assert.Equal(i == 0 ? "NotCorrect" : "Correct", Status(1, "KK"));
         }
 
-        Assert.Equal("01", line.Meters[1].Category);
         Get<Form>("statusWindow").Visible = false;
         Click("окноСтатусаЗаписиДанныхToolStripMenuItem");
         Assert.True(Get<Form>("statusWindow").Visible);

@@ -708,10 +708,13 @@ namespace PG.Counter
                 }
             }
         }
-        /// <summary>Запись значений шаблона в выделенный счетчик</summary>
+        /// <summary>Запись значений шаблона во все счетчики</summary>
         public void SetWritingField(FieldsName Name)
         {
-            SetWritingField(Name, selectDevice, null, true);
+            for (int i = 0; i < listOfDevice.Count; i++)
+            {
+                SetWritingField(Name, i, null, true);
+            }
         }
         /// <summary>Запись значений шаблона в отмеченные счетчики (CustomDevice)</summary>
         public void SetWritingFieldCustom(FieldsName Name)
