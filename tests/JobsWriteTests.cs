@@ -145,16 +145,21 @@ public partial class MainFormTests
         Assert.True(Get<Form>("statusWindow").Visible);
     }
 
-    /// <summary>J30 the set-points to the ticked meter (a 3-digit power limit is refused with a message)</summary>
+    /// <summary>J30 the set-points to the ticked meter (a 3-digit power limit is refused with a message; a 1-digit category too, and nothing is sent)</summary>
     [Fact]
     public void SetPointsAreWrittenToTheTickedMeter()
     {
         WriteTab("уставкиToolStripMenuItem");
         Get<MyControls.ControlMaskBox>("controlLimitPower").DataSource = "123";
-        Answer(Press("OK"), Press("OK"));   // one message for each template meter (ART and not)
+        Get<MyControls.ControlMaskBox>("controlCategory").DataSource = "7";
+        Answer(Enumerable.Repeat(Press("OK"), 4).ToArray());   // one message for each template meter (ART and not)
         Click("controlLimitPower");
         Exchange();
         Assert.Equal("Ошибка ввода данных: лимит мощности", said.Last());
+        int requests = line.Requests;
+        Click("controlCategory");
+        Exchange();
+        Assert.Equal(new object[] { "Ошибка ввода данных: категория потребителя", requests }, new object[] { said.Last(), line.Requests });   // a refused input sends nothing
         Get<MyControls.ControlMaskBox>("controlCategory").DataSource = "07";
         Get<MyControls.ControlMaskBox>("controlLimitPower").DataSource = "1234";
         Get<MyControls.ControlMaskBox>("controlLimitEnergy").DataSource = "4321";
@@ -172,7 +177,7 @@ public partial class MainFormTests
         Assert.Equal("Correct", Status(0, "Location"));
     }
 
-    /// <summary>J31 the indication modes (a list ticked whole, one cleared) and the indication time (one digit is refused)</summary>
+    /// <summary>J31 the indication modes (a list ticked whole, one cleared) and the indication time (one digit is refused: nothing is sent)</summary>
     [Fact]
     public void IndicationModesAndTimeAreWritten()
     {
@@ -189,9 +194,10 @@ public partial class MainFormTests
         Assert.Equal(new[] { "0FFFF", "20000", "25" }, new[] { m.Indication.Substring(0, 5), m.Indication.Substring(10, 5), m.IndicationTime });
         Get<MyControls.ControlMaskBox>("controlIndicationTime").DataSource = "5";
         Answer(Press("OK"), Press("OK"));   // one message for each template meter (ART and not)
+        int requests = line.Requests;
         Click("controlIndicationTime");
         Exchange();
-        Assert.Equal(new[] { "Ошибка ввода данных: время индикации", "25" }, new[] { said.Last(), m.IndicationTime });
+        Assert.Equal(new object[] { "Ошибка ввода данных: время индикации", "25", requests }, new object[] { said.Last(), m.IndicationTime, line.Requests });
     }
 
     /// <summary>J33 the clock read and compared, corrected once a day (a second correction is refused), time, date and DST set</summary>
@@ -253,7 +259,7 @@ public partial class MainFormTests
         Assert.Equal("NotCorrect", Status(0, "SerialNumber"));
     }
 
-    /// <summary>J35 address (7 characters: refused), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>
+    /// <summary>J35 address (7 characters: refused, nothing sent), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>
     [Fact]
     public void AccessIsChangedOnTheMeter()
     {
@@ -261,9 +267,10 @@ public partial class MainFormTests
         MyControls.ControlPassword address = Get<MyControls.ControlPassword>("controlNewAddress");
         address.PasswordNew = "0000007";
         Answer(Enumerable.Repeat(Press("OK"), 4).ToArray());   // address and password part, for each template meter
+        int requests = line.Requests;
         Click("controlNewAddress");
         Exchange();
-        Assert.Equal(new[] { "Ошибка ввода адреса", "001" }, new[] { said.Last(), line.Meters[0].Address });
+        Assert.Equal(new object[] { "Ошибка ввода адреса", "001", requests }, new object[] { said.Last(), line.Meters[0].Address, line.Requests });
         address.PasswordNew = "00000007";
         Get<MyControls.ControlPassword>("controlNewPasswordGroup").PasswordNew = "12345";
         Get<MyControls.ControlPassword>("controlPasswordChannel").PasswordNew = "ABC123";

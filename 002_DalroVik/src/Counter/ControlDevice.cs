@@ -748,6 +748,11 @@ namespace PG.Counter
                         field.ClearValueFromWrite();
                         field.ListValueWrite.AddRange(sample.ListValueWrite);
                     }
+                    // поле без значения (ввод отклонен) не пишется; сброс и фиксация энергии - команды без данных
+                    if (data == null && field.CountWrite == 0 && field.Name != FieldsName.ResetToZero && field.Name != FieldsName.FixedEnergy)
+                    {
+                        continue;
+                    }
                     // для записи одного параметра
                     if (OneOrGroup)
                     {
