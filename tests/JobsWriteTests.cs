@@ -200,7 +200,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "Ошибка ввода данных: время индикации", "25", requests }, new object[] { said.Last(), m.IndicationTime, line.Requests });
     }
 
-    /// <summary>J33 the clock read and compared, corrected once a day (a second correction is refused), time, date and DST set</summary>
+    /// <summary>J33 the clock read and compared, corrected once a day (a second correction is refused), time, date and DST set (a time the meter refuses is shown so)</summary>
     [Fact]
     public void ClockIsReadCorrectedAndSet()
     {
@@ -227,6 +227,10 @@ public partial class MainFormTests
         Click("controlDeviceData");
         Exchange();
         Assert.InRange((m.Now - new DateTime(2024, 5, 17, 13, 14, 0)).TotalSeconds, 0, 10);
+        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);   // 002's group password is not the program's 00000
+        Click("controlDeviceTime");
+        Exchange();
+        Assert.Equal(new object[] { "NotCorrect", 0.0 }, new object[] { Status(1, "Time"), line.Meters[1].Clock.TotalSeconds });
         Get<MyControls.ControlComboBox>("controlSezontime").SelectedIndex = 1;
         Click("controlSezontime");
         Exchange();
@@ -234,7 +238,7 @@ public partial class MainFormTests
         Assert.Equal("Correct", Status(0, "Season"));
     }
 
-    /// <summary>J34 the service commands to the selected or ticked meter: clock calibration, energy fixing and reset, self-test, manufacture date, type, plant number (7 digits: refused)</summary>
+    /// <summary>J34 the service commands to the selected or ticked meter: clock calibration, energy fixing and reset (a reset the meter refuses is shown so), self-test, manufacture date, type, plant number (7 digits: refused)</summary>
     [Fact]
     public void ServiceCommandsReachTheMeter()
     {
@@ -257,6 +261,10 @@ public partial class MainFormTests
         Assert.Equal(new DateTime(2021, 4, 5, 6, 7, 8), m.Created);
         Assert.Equal(new[] { "PCH-3ART.07.132.3", "20200001" }, new[] { m.TypeName, m.Serial });
         Assert.Equal("NotCorrect", Status(0, "SerialNumber"));
+        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);   // 002's group password is not the program's 00000
+        Click("controlSbrosVNull");
+        Exchange();
+        Assert.Equal(new object[] { "NotCorrect", 987654321L }, new object[] { Status(1, "ResetToZero"), line.Meters[1].A0[0] });
     }
 
     /// <summary>J35 address (7 characters: refused, nothing sent), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>

@@ -214,7 +214,7 @@ namespace Meter
         /// <summary>
         /// Frame: start ('#' read, '$' write, '%' group write) + address(3) + read password(5)
         /// [+ channel password(6) on '$', group password(5) on '%'] + command + data + sum(2) + CR.
-        /// Answer: ':' + address + command + data + sum(2) + CR; a write answers data "Y" or "N"; a group write no answer.
+        /// Answer: ':' + address + command + data + sum(2) + CR; a write or group write answers data "Y" or "N".
         /// </summary>
         public string Answer(string f)
         {
@@ -239,7 +239,7 @@ namespace Meter
                     else
                     {
                         bool ok = (pass == (pw == 6 ? m.ChannelPwd : m.GroupPwd) || (pw == 6 && m.Open)) && c.Write != null && c.Write(m, data);
-                        a = pw == 6 ? (ok ? (c.Reply == null ? "Y" : c.Reply(m)) : "N") : null;
+                        a = ok ? (c.Reply == null ? "Y" : c.Reply(m)) : "N";
                     }
                 }
 

@@ -67,8 +67,8 @@ namespace PG.NetKernel
                 : EnableWriteGroup ? prm.gStart + prm.rAddress + prm.gAddress + prm.gCom
                 : prm.rStart + prm.rAddress + prm.rCom;
             Frame = f + prm.data + Sum(f + prm.data) + "\r";
-            AnswerLength = EnableWrite ? prm.wLength : EnableWriteGroup ? 0 : prm.rLength;
-            WaitAnswer = EnableWrite ? prm.wAnswer : !EnableWriteGroup && prm.rAnswer;
+            AnswerLength = EnableWrite || EnableWriteGroup ? prm.wLength : prm.rLength;
+            WaitAnswer = EnableWrite || EnableWriteGroup ? prm.wAnswer : prm.rAnswer;
         }
 
         /// <summary>Two hex digits of the sum of the chars, modulo 256</summary>

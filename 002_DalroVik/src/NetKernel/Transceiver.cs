@@ -179,12 +179,13 @@ namespace PG.NetKernel
             p.Answer = a ?? "";
         }
 
-        /// <summary>An answer is correct when it ends in CR, has the expected length, its sum and the meter address</summary>
+        /// <summary>An answer is correct when it ends in CR, has the expected length, its sum and the meter address (a group write's "N": not stored)</summary>
         private static StatesResult Check(Packet p, string a)
         {
             int n = a.Length;
             bool ok = !p.WaitAnswer || (n > 6 && a[n - 1] == '\r' && (p.AnswerLength <= 0 || n == p.AnswerLength)
-                && Packet.Sum(a.Substring(0, n - 3)) == a.Substring(n - 3, 2) && p.Read_Address.StartsWith(a.Substring(1, 3)));
+                && Packet.Sum(a.Substring(0, n - 3)) == a.Substring(n - 3, 2) && p.Read_Address.StartsWith(a.Substring(1, 3))
+                && (p.EnableWrite || !p.EnableWriteGroup || a[n - 4] != 'N'));
             return ok ? StatesResult.Correct : StatesResult.NotCorrect;
         }
 

@@ -872,9 +872,9 @@ namespace DalroVik.Forms
 				device.resetEnergy.IsChange = false;
 				try
 				{
-					// The status window reports an energy reset only when writing is enabled for
-					// it.
-					if (device.resetEnergy.EnableWrite)
+					// The status window reports an energy reset only when writing (one meter or
+					// group) is enabled for it.
+					if (device.resetEnergy.EnableWrite || device.resetEnergy.EnableWriteGroup)
 					{
 						statusWindow.UpdateView(device, device.resetEnergy);
 					}
