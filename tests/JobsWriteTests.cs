@@ -238,12 +238,12 @@ public partial class MainFormTests
         Assert.Equal("Correct", Status(0, "Season"));
     }
 
-    /// <summary>J34 the service commands to the selected or ticked meter: clock calibration, energy fixing and reset (a reset the meter refuses is shown so), self-test, manufacture date, type, plant number (7 digits: refused)</summary>
+    /// <summary>J34 the service commands to the selected or ticked meter: clock calibration (signed), energy fixing and reset (a reset the meter refuses is shown so), self-test, manufacture date, type, plant number (7 digits: refused)</summary>
     [Fact]
     public void ServiceCommandsReachTheMeter()
     {
         WriteTab("инициализацияСчетчикаToolStripMenuItem");
-        Get<MyControls.ControlSpin>("controlCalibClock").DataSource = 7;
+        Get<MyControls.ControlSpin>("controlCalibClock").DataSource = -5;
         Get<MyControls.ControlDataTime>("controlDataTimeCreate").DataSource = new DateTime(2021, 4, 5, 6, 7, 8);
         Get<MyControls.ControlComboBox>("controlDeviceType").SelectedIndex = 3;
         Get<MyControls.ControlMaskBox>("controlPlantNumber").DataSource = "1234567";
@@ -254,7 +254,7 @@ public partial class MainFormTests
         }
 
         MeterState m = line.Meters[0];
-        Assert.Equal(7, m.Calib);
+        Assert.Equal(-5, m.Calib);
         Assert.InRange((m.Now - m.Fixed).TotalSeconds, 0, 10);
         Assert.Equal(new long[4], m.A0);
         Assert.Equal("00000000", Get<MyControls.ControlTextBox>("controlTestDevice").DataSource);

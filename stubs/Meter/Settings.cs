@@ -112,7 +112,7 @@ namespace Meter
             Commands["53"] = new Command { Write = (m, d) => d.Length == 6 && Do(() => m.ChannelPwd = d) };
             Commands["54"] = new Command { Write = (m, d) => d.Length == 5 && Do(() => m.GroupPwd = d) };
             Commands["55"] = new Command { Write = (m, d) => Speeds.Contains(d) && Do(() => m.Speed = (char)('0' + Array.IndexOf(Speeds, d))) };
-            Commands["56"] = new Command { Write = (m, d) => Digits(d, 3) && Do(() => m.Calib = int.Parse(d)) };
+            Commands["56"] = new Command { Write = (m, d) => Digits(d.TrimStart('-'), 3) && int.TryParse(d, out int c) && Do(() => m.Calib = c) };
             // daily correction ±NN s, once a day; deferred ("Y1") in the last minute of a half-hour
             Commands["57"] = new Command
             {
