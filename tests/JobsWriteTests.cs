@@ -39,7 +39,7 @@ public partial class MainFormTests
         return g.Columns.Contains(field) ? g[field, row].Value : null;
     }
 
-    /// <summary>J28 the tariff template edited on tab Тарификация (locked while the template is the source), J32 written part by part through the split button's menu</summary>
+    /// <summary>J28 the tariff template edited on tab Тарификация (locked while the template is the source; a night zone within the day drawn on the circle), J32 written part by part through the split button's menu</summary>
     [Fact]
     public void TariffTemplateIsEditedAndWrittenPartByPart()
     {
@@ -62,6 +62,16 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "Среда", "08:30-10:00", "3" }, new[] { "День", "T2", "D2" }.Select(c => grid.Rows[3].Cells[c].Value));
         Assert.Equal("Начало - окончание пиковой зоны", grid.Columns["T2"].HeaderText);
         WaitFor(() => grid.Rows[3].Cells["T1"].Style.BackColor == System.Drawing.Color.FromArgb(200, 200, 200));   // painted: tariff columns shaded by pairs
+        Answer(d =>
+        {
+            d.Controls.Find("maskedTextBox1", true)[0].Text = "0100";   // night zone 1 from 01:00 to zone 0's start, 05:00
+            d.Controls.Find("maskedTextBox2", true)[0].Text = "0500";
+            return Press("Применить")(d);
+        });
+        Cell("dataGridViewShedule", "CellDoubleClick", "T1", 3);
+        Cell("dataGridViewShedule", "CellEnter", "T1", 3);
+        GraphicsEngine.CircleDiagram circle = (GraphicsEngine.CircleDiagram)typeof(DalroVik.ControlDrawTarifs).GetField("circle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Get<DalroVik.ControlDrawTarifs>("controlDrawTarifs1"));
+        Assert.Equal(new[] { 75f, 300f, 15f, 60f }, circle.ListOfPoint.Take(2).SelectMany(p => new[] { p.rX, p.rY }));   // degrees: zone 0 05:00 for 20 h, zone 1 01:00 for 4 h
         Cell("dataGridViewShedule", "CellEnter", "T2", 3);
         Click("установитьНаВсеМесецаПоВыделенномуДнуToolStripMenuItem");
         Get<ListBox>("listBoxMonths").SelectedIndex = 7;

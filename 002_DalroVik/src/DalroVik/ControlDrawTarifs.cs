@@ -135,8 +135,9 @@ namespace DalroVik
                     {
                         h1 = zones[0].Hour + zones[0].Minute / 60f;
                         h2 = zones[1].Hour + zones[1].Minute / 60f;
-                        AddTarifToCircle(zones, h2, h1 , 0);
-                        AddTarifToCircle(zones, h1, h2 , 1);
+                        // Zone 1 lies within the day: starts 5:00 and 1:00 give 24 - 5 + 1 = 20 h and 4 h.
+                        AddTarifToCircle(zones, h1, 24 - h1 + h2, 0);
+                        AddTarifToCircle(zones, h2, h1 - h2, 1);
                     }
                 }
             }
