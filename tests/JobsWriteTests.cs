@@ -39,7 +39,7 @@ public partial class MainFormTests
         return g.Columns.Contains(field) ? g[field, row].Value : null;
     }
 
-    /// <summary>J28 the tariff template edited on tab Тарификация (locked while the template is the source), J32 written part by part through the split button's menu</summary>
+    /// <summary>J28 the tariff template edited on tab Тарификация (locked while the template is the source; a night zone within the day drawn on the circle), J32 written part by part through the split button's menu</summary>
     [Fact]
     public void TariffTemplateIsEditedAndWrittenPartByPart()
     {
@@ -62,6 +62,16 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "Среда", "08:30-10:00", "3" }, new[] { "День", "T2", "D2" }.Select(c => grid.Rows[3].Cells[c].Value));
         Assert.Equal("Начало - окончание пиковой зоны", grid.Columns["T2"].HeaderText);
         WaitFor(() => grid.Rows[3].Cells["T1"].Style.BackColor == System.Drawing.Color.FromArgb(200, 200, 200));   // painted: tariff columns shaded by pairs
+        Answer(d =>
+        {
+            d.Controls.Find("maskedTextBox1", true)[0].Text = "0100";   // night zone 1 from 01:00 to zone 0's start, 05:00
+            d.Controls.Find("maskedTextBox2", true)[0].Text = "0500";
+            return Press("Применить")(d);
+        });
+        Cell("dataGridViewShedule", "CellDoubleClick", "T1", 3);
+        Cell("dataGridViewShedule", "CellEnter", "T1", 3);
+        GraphicsEngine.CircleDiagram circle = (GraphicsEngine.CircleDiagram)typeof(DalroVik.ControlDrawTarifs).GetField("circle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Get<DalroVik.ControlDrawTarifs>("controlDrawTarifs1"));
+        Assert.Equal(new[] { 75f, 300f, 15f, 60f }, circle.ListOfPoint.Take(2).SelectMany(p => new[] { p.rX, p.rY }));   // degrees: zone 0 05:00 for 20 h, zone 1 01:00 for 4 h
         Cell("dataGridViewShedule", "CellEnter", "T2", 3);
         Click("установитьНаВсеМесецаПоВыделенномуДнуToolStripMenuItem");
         Get<ListBox>("listBoxMonths").SelectedIndex = 7;
@@ -105,7 +115,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "Correct", null }, new[] { 0, 1 }.Select(r => Status(r, "Schedule")));
     }
 
-    /// <summary>J29 all parameters: to the ticked meters (none ticked: a warning; the second meter refuses the default channel password), to the selected one, by group writes; the status window</summary>
+    /// <summary>J29 all parameters: to the ticked meters (none ticked: a warning; the second meter refuses the default channel password), to every meter (its channel password stored), by group writes; the status window</summary>
     [Fact]
     public void AllParametersAreWrittenByTheThreeMenus()
     {
@@ -123,31 +133,43 @@ public partial class MainFormTests
         Tick(0, 1);
         for (int i = 0; i < 3; i++)
         {
+            if (i == 1)
+            {
+                Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);   // 002's channel password stored, 001 selected again
+                Answer(Fill("Пароль открытия канала", "222222"));
+                Click("доступКСчетчикуToolStripMenuItem1");
+                Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 0);
+            }
+
             category.DataSource = "0" + (5 + i);
             date.DataSource = new DateTime(2025, 6 + i, 3);
             Click(items[i]);
             Exchange();
-            Assert.Equal(category.DataSource, m.Category);
+            Assert.Equal(new[] { category.DataSource, i == 0 ? "01" : category.DataSource }, line.Meters.Take(2).Select(x => x.Category));
             Assert.InRange((m.Now - date.DataSource.AddHours(10)).TotalSeconds, 0, 10);
-            Assert.Equal(i == 0 ? "NotCorrect" : null, Status(1, "KK"));
+            Assert.Equal(i == 0 ? "NotCorrect" : "Correct", Status(1, "KK"));
         }
 
-        Assert.Equal("01", line.Meters[1].Category);
         Get<Form>("statusWindow").Visible = false;
         Click("окноСтатусаЗаписиДанныхToolStripMenuItem");
         Assert.True(Get<Form>("statusWindow").Visible);
     }
 
-    /// <summary>J30 the set-points to the ticked meter (a 3-digit power limit is refused with a message)</summary>
+    /// <summary>J30 the set-points to the ticked meter (a 3-digit power limit is refused with a message; a 1-digit category too, and nothing is sent)</summary>
     [Fact]
     public void SetPointsAreWrittenToTheTickedMeter()
     {
         WriteTab("уставкиToolStripMenuItem");
         Get<MyControls.ControlMaskBox>("controlLimitPower").DataSource = "123";
-        Answer(Press("OK"), Press("OK"));   // one message for each template meter (ART and not)
+        Get<MyControls.ControlMaskBox>("controlCategory").DataSource = "7";
+        Answer(Enumerable.Repeat(Press("OK"), 4).ToArray());   // one message for each template meter (ART and not)
         Click("controlLimitPower");
         Exchange();
         Assert.Equal("Ошибка ввода данных: лимит мощности", said.Last());
+        int requests = line.Requests;
+        Click("controlCategory");
+        Exchange();
+        Assert.Equal(new object[] { "Ошибка ввода данных: категория потребителя", requests }, new object[] { said.Last(), line.Requests });   // a refused input sends nothing
         Get<MyControls.ControlMaskBox>("controlCategory").DataSource = "07";
         Get<MyControls.ControlMaskBox>("controlLimitPower").DataSource = "1234";
         Get<MyControls.ControlMaskBox>("controlLimitEnergy").DataSource = "4321";
@@ -165,7 +187,7 @@ public partial class MainFormTests
         Assert.Equal("Correct", Status(0, "Location"));
     }
 
-    /// <summary>J31 the indication modes (a list ticked whole, one cleared) and the indication time (one digit is refused)</summary>
+    /// <summary>J31 the indication modes (a list ticked whole, one cleared) and the indication time (one digit is refused: nothing is sent)</summary>
     [Fact]
     public void IndicationModesAndTimeAreWritten()
     {
@@ -182,12 +204,13 @@ public partial class MainFormTests
         Assert.Equal(new[] { "0FFFF", "20000", "25" }, new[] { m.Indication.Substring(0, 5), m.Indication.Substring(10, 5), m.IndicationTime });
         Get<MyControls.ControlMaskBox>("controlIndicationTime").DataSource = "5";
         Answer(Press("OK"), Press("OK"));   // one message for each template meter (ART and not)
+        int requests = line.Requests;
         Click("controlIndicationTime");
         Exchange();
-        Assert.Equal(new[] { "Ошибка ввода данных: время индикации", "25" }, new[] { said.Last(), m.IndicationTime });
+        Assert.Equal(new object[] { "Ошибка ввода данных: время индикации", "25", requests }, new object[] { said.Last(), m.IndicationTime, line.Requests });
     }
 
-    /// <summary>J33 the clock read and compared, corrected once a day (a second correction is refused), time, date and DST set</summary>
+    /// <summary>J33 the clock read and compared, corrected once a day (a second correction is refused), time, date and DST set (a time the meter refuses is shown so)</summary>
     [Fact]
     public void ClockIsReadCorrectedAndSet()
     {
@@ -214,6 +237,10 @@ public partial class MainFormTests
         Click("controlDeviceData");
         Exchange();
         Assert.InRange((m.Now - new DateTime(2024, 5, 17, 13, 14, 0)).TotalSeconds, 0, 10);
+        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);   // 002's group password is not the program's 00000
+        Click("controlDeviceTime");
+        Exchange();
+        Assert.Equal(new object[] { "NotCorrect", 0.0 }, new object[] { Status(1, "Time"), line.Meters[1].Clock.TotalSeconds });
         Get<MyControls.ControlComboBox>("controlSezontime").SelectedIndex = 1;
         Click("controlSezontime");
         Exchange();
@@ -221,12 +248,12 @@ public partial class MainFormTests
         Assert.Equal("Correct", Status(0, "Season"));
     }
 
-    /// <summary>J34 the service commands to the selected or ticked meter: clock calibration, energy fixing and reset, self-test, manufacture date, type, plant number (7 digits: refused)</summary>
+    /// <summary>J34 the service commands to the selected or ticked meter: clock calibration (signed), energy fixing and reset (a reset the meter refuses is shown so), self-test, manufacture date, type, plant number (7 digits: refused)</summary>
     [Fact]
     public void ServiceCommandsReachTheMeter()
     {
         WriteTab("инициализацияСчетчикаToolStripMenuItem");
-        Get<MyControls.ControlSpin>("controlCalibClock").DataSource = 7;
+        Get<MyControls.ControlSpin>("controlCalibClock").DataSource = -5;
         Get<MyControls.ControlDataTime>("controlDataTimeCreate").DataSource = new DateTime(2021, 4, 5, 6, 7, 8);
         Get<MyControls.ControlComboBox>("controlDeviceType").SelectedIndex = 3;
         Get<MyControls.ControlMaskBox>("controlPlantNumber").DataSource = "1234567";
@@ -237,16 +264,20 @@ public partial class MainFormTests
         }
 
         MeterState m = line.Meters[0];
-        Assert.Equal(7, m.Calib);
+        Assert.Equal(-5, m.Calib);
         Assert.InRange((m.Now - m.Fixed).TotalSeconds, 0, 10);
         Assert.Equal(new long[4], m.A0);
         Assert.Equal("00000000", Get<MyControls.ControlTextBox>("controlTestDevice").DataSource);
         Assert.Equal(new DateTime(2021, 4, 5, 6, 7, 8), m.Created);
         Assert.Equal(new[] { "PCH-3ART.07.132.3", "20200001" }, new[] { m.TypeName, m.Serial });
         Assert.Equal("NotCorrect", Status(0, "SerialNumber"));
+        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);   // 002's group password is not the program's 00000
+        Click("controlSbrosVNull");
+        Exchange();
+        Assert.Equal(new object[] { "NotCorrect", 987654321L }, new object[] { Status(1, "ResetToZero"), line.Meters[1].A0[0] });
     }
 
-    /// <summary>J35 address (7 characters: refused), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>
+    /// <summary>J35 address (7 characters: refused, nothing sent), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>
     [Fact]
     public void AccessIsChangedOnTheMeter()
     {
@@ -254,9 +285,10 @@ public partial class MainFormTests
         MyControls.ControlPassword address = Get<MyControls.ControlPassword>("controlNewAddress");
         address.PasswordNew = "0000007";
         Answer(Enumerable.Repeat(Press("OK"), 4).ToArray());   // address and password part, for each template meter
+        int requests = line.Requests;
         Click("controlNewAddress");
         Exchange();
-        Assert.Equal(new[] { "Ошибка ввода адреса", "001" }, new[] { said.Last(), line.Meters[0].Address });
+        Assert.Equal(new object[] { "Ошибка ввода адреса", "001", requests }, new object[] { said.Last(), line.Meters[0].Address, line.Requests });
         address.PasswordNew = "00000007";
         Get<MyControls.ControlPassword>("controlNewPasswordGroup").PasswordNew = "12345";
         Get<MyControls.ControlPassword>("controlPasswordChannel").PasswordNew = "ABC123";

@@ -708,10 +708,13 @@ namespace PG.Counter
                 }
             }
         }
-        /// <summary>Запись значений шаблона в выделенный счетчик</summary>
+        /// <summary>Запись значений шаблона во все счетчики</summary>
         public void SetWritingField(FieldsName Name)
         {
-            SetWritingField(Name, selectDevice, null, true);
+            for (int i = 0; i < listOfDevice.Count; i++)
+            {
+                SetWritingField(Name, i, null, true);
+            }
         }
         /// <summary>Запись значений шаблона в отмеченные счетчики (CustomDevice)</summary>
         public void SetWritingFieldCustom(FieldsName Name)
@@ -744,6 +747,11 @@ namespace PG.Counter
                     {
                         field.ClearValueFromWrite();
                         field.ListValueWrite.AddRange(sample.ListValueWrite);
+                    }
+                    // поле без значения (ввод отклонен) не пишется; сброс и фиксация энергии - команды без данных
+                    if (data == null && field.CountWrite == 0 && field.Name != FieldsName.ResetToZero && field.Name != FieldsName.FixedEnergy)
+                    {
+                        continue;
                     }
                     // для записи одного параметра
                     if (OneOrGroup)
