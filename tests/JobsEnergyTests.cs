@@ -108,7 +108,7 @@ public partial class MainFormTests
         Assert.Equal("На 01." + month.ToString("MM.yyyy"), grid.Columns["Column_beginMonth0"].HeaderText);
         Assert.Equal(Kwh(0, 0, month.AddMonths(-23)), CellNumber(grid, "Column_beginMonth23", 0), 4);
         Assert.Equal(Kwh(0, 1, line.Meters[0].Now.Date), CellNumber(grid, "Column_beginday0", 1), 4);
-        Assert.NotNull(Grid("dataGridView5")["Column_EA0", 1].Value);
+        Assert.Equal(Enumerable.Range(0, 4).Sum(t => Kwh(1, t, line.Meters[1].Now)), CellNumber(Grid("dataGridView5"), "Column_ESummaA", 1), 0.05);   // each register once
 
         int requests = line.Requests;
         Answer(Press("Отмена"));

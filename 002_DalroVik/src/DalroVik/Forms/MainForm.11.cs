@@ -51,9 +51,9 @@ namespace DalroVik.Forms
 					manager.Control.Devices[i].energyForMonth.DateTime = DateTime.Now;
 				}
 
-				// Current energy is queued only for meters with no readings yet, so meters already
-				// read are not read again before the profile parameters.
-				if (manager.Control.Devices[i].energy.ListEnergy.Count == 0)
+				// Current energy is queued only for meters whose energy was never queued, so meters
+				// already read (or just queued by "all energy readings") are not read again.
+				if (manager.Control.Devices[i].energy.CountOfPacks == 0)
 				{
 					manager.Control.SetReadingField(FieldsName.СurrentReadingsEnergy, i);
 
