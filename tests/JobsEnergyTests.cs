@@ -157,6 +157,11 @@ public partial class MainFormTests
         Assert.StartsWith("Тариф;Актив. фаза А;", lines[0]);
         Assert.Contains(lines, l => l.StartsWith("T2 +;" + grid["Column_AA", 5].Value + ";" + grid["Column_AB", 5].Value + ";"));
         File.Delete(file);
+
+        Pump(1000);   // the window reads at most once a second; a second read in the same minute is a reading of its own
+        tools.Items.Cast<ToolStripItem>().First(b => b.Text == "Прочитать").PerformClick();
+        Exchange();
+        Assert.Equal(2, dates.Items.Count);
     }
 
     /// <summary>J17 power, voltage, current and frequency into the fourth page; J18 the diagrams window draws them</summary>

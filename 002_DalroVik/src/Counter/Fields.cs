@@ -210,9 +210,13 @@ namespace PG.Counter
         /// <summary>Куда складываются прочитанные значения</summary>
         public PhaseTarifEnergy Target;
 
+        /// <summary>Ключ снимка: тарифы одного чтения - один снимок, каждое чтение - свой</summary>
+        private string key;
+
         public override void Read()
         {
             base.Read();
+            key = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss.fff");
             for (int t = Tarif; t <= (EnableAllTarifs ? 4 : Tarif); t++)
             {
                 Packet pac = new Packet(GetDefaultPack);
@@ -235,7 +239,6 @@ namespace PG.Counter
                 string d = Data(120);
                 AddValueToRead(d);
                 DateTime now = DateTime.Now;
-                string key = now.ToString("dd.MM.yyyy HH:mm");
                 TimeEM em;
                 if (!Target.timeLine.TryGetValue(key, out em))
                 {
