@@ -295,7 +295,7 @@ public partial class MainFormTests : IDisposable
         m.LimitE = "1234";
         m.Plan = "01";
         m.OneT1 = 'O';
-        foreach (string item in new[] { "текущиеПоказанияВремяЭнергияМощностьToolStripMenuItem", "установкиToolStripMenuItem", "тарифноеРасписаниеToolStripMenuItem" })
+        foreach (string item in new[] { "текущиеПоказанияВремяЭнергияМощностьToolStripMenuItem", "тарифноеРасписаниеToolStripMenuItem", "установкиToolStripMenuItem" })
         {
             Click(item);
             Exchange();
@@ -306,6 +306,7 @@ public partial class MainFormTests : IDisposable
         Assert.InRange(double.Parse((string)energy.Rows[1].Cells["Column_EA0"].Value) - m.Energy(0, m.Now, true) / 1e5, -0.1, 0);
         Assert.Equal(new object[] { "1.2", "3.5" }, Column(power, "Column_P3"));
         Assert.Equal(new object[] { "9999", "1234" }, Column(settings, "Column_LimitEnergy"));
+        Assert.Equal(32, Control.Devices[1].Weekend.CountRead);   // the meter's 32 holidays, each held once
         Assert.Equal(new object[] { "Телеметрия", "01", "0600", "O", "F" }, new[] { "Column_Loading", "Column_KK", "Column_LimitPower0", "Column_OneTarif1", "Column_OneTarif4" }.Select(c => settings.Rows[1].Cells[c].Value));
         Assert.NotEqual(settings.Rows[0].Cells["Column_tarifplan"].Value, settings.Rows[1].Cells["Column_tarifplan"].Value);
     }

@@ -820,7 +820,6 @@ namespace DalroVik.Forms
 			manager.Control.SetReadingField(FieldsName.LimitPower);
 			manager.Control.SetReadingField(FieldsName.CategoryOfUser);
 			manager.Control.SetReadingField(FieldsName.Loading);
-			manager.Control.SetReadingField(FieldsName.Weeekend);
 			manager.Control.SetReadingField(FieldsName.SeasonTime);
 			manager.Control.SetReadingField(FieldsName.ObjectStart);
 			manager.Control.SetReadingField(FieldsName.LoadProfiles);
