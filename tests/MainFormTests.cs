@@ -262,6 +262,8 @@ public partial class MainFormTests : IDisposable
         Answer(Fill("Пароль открытия канала", "222222"));
         Click("доступКСчетчикуToolStripMenuItem1");
         Assert.Equal("222222", Control.Devices[1].PasswordOpenChannel);
+        Click("button3");   // the energy page shown for the first time keeps the selected meter
+        Assert.Equal(1, Control.SelectDeviceIndex);
 
         string list = data + "meters" + Environment.TickCount + ".csv";
         Answer(FileName(list, "Save"), Press("OK"));

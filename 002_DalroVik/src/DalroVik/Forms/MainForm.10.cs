@@ -572,7 +572,12 @@ namespace DalroVik.Forms
 
         private void DataGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            SelectCell(e.RowIndex);
+            // A grid shown for the first time makes its row 0 current before it is Created: that is
+            // no choice of a meter, so a tab switch keeps the selected one.
+            if (((Control)sender).Created)
+            {
+                SelectCell(e.RowIndex);
+            }
         }
 
         /// <summary>

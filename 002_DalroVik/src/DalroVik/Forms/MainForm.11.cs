@@ -995,7 +995,7 @@ namespace DalroVik.Forms
 
 		private void dataGridViewWriteData_CellEnter(object sender, DataGridViewCellEventArgs e)
 		{
-			SelectCell(e.RowIndex);
+			DataGridView_CellEnter(sender, e);
 
 		}
 
