@@ -244,6 +244,10 @@ public partial class MainFormTests
         Assert.Equal(new DateTime(2021, 4, 5, 6, 7, 8), m.Created);
         Assert.Equal(new[] { "PCH-3ART.07.132.3", "20200001" }, new[] { m.TypeName, m.Serial });
         Assert.Equal("NotCorrect", Status(0, "SerialNumber"));
+        Get<MyControls.ControlMaskBox>("controlPlantNumber").DataSource = "12345678";
+        Click("controlPlantNumber");
+        Exchange();
+        Assert.Equal("12345678", Grid("dataGridView1")["Column_PlantNamber", 0].Value);   // the number written, not the answer
     }
 
     /// <summary>J35 address (7 characters: refused), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>

@@ -275,6 +275,8 @@ public partial class MainFormTests : IDisposable
         Answer(FileName(list, "Open"), Press("OK"));
         Click("загрузитьИзФайлаToolStripMenuItem");
         WaitFor(() => Grid("dataGridView1").RowCount == 3);
+        Click("событияToolStripMenuItem");   // main data of the loaded meters keep their plant numbers
+        Exchange();
         Assert.Equal(new object[] { "20200001", "20200002", "20200045" }, Column(Grid("dataGridView1"), "Column_PlantNamber"));
         Assert.Equal("222222", Control.Devices[1].PasswordOpenChannel);
 
@@ -285,6 +287,13 @@ public partial class MainFormTests : IDisposable
         Assert.Equal(new[] { "00000002", "45454045" }, Control.Devices.Select(d => d.PasswordAndAddress));
         Assert.Equal(new[] { "Информация о счетчиках загружена", "Вы точно желаете удалить счетчик с номером: 00000001" }, said.Skip(said.Count - 2));
         File.Delete(list);
+
+        Click("добавитьToolStripMenuItem");   // an ART meter added by hand: its plant number comes with its identity
+        Fill("Пароль и адрес", "00000001")(Application.OpenForms.OfType<ModifDeviceForm>().Single());
+        WaitFor(() => Grid("dataGridView1").RowCount == 3);
+        Click("событияToolStripMenuItem");
+        Exchange();
+        Assert.Equal("20200001", Grid("dataGridView1")["Column_PlantNamber", 2].Value);
     }
 
     /// <summary>J8 current values, J9 settings, J10 tariff schedule: the read menus fill the columns of tabs 01-04</summary>

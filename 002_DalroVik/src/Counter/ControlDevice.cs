@@ -399,18 +399,18 @@ namespace PG.Counter
                         // Счетчик не ответил
                         listOfDevice[i].IsConnected = field.Result != StatesResult.NoAnswer;
 
-                        // показываем заводской номер
+                        // показываем заводской номер (после записи - записанный, а не ответ на запись)
                         if (listOfDevice[i].plantNamber.Result == StatesResult.Correct && listOfDevice[i].plantNamber.CountRead > 0)
                         {
-                            listOfDevice[i].ZavodNamber = listOfDevice[i].plantNamber.GetValueFromRead(0).ToString();
+                            listOfDevice[i].ZavodNamber = listOfDevice[i].plantNamber.EnableWrite ? listOfDevice[i].plantNamber.GetDefaultPack.GetData : listOfDevice[i].plantNamber.GetValueFromRead(0);
                         }
 
                         // показываем идентификатор счетчика
                         if (listOfDevice[i].identity.Result == StatesResult.Correct && listOfDevice[i].identity.CountRead > 0)
                         {
                             listOfDevice[i].DeviceName = listOfDevice[i].identity.GetValueFromRead(0).ToString();
-                            // не ART счетчик сообщает заводской номер в идентификаторе (как его показывает главное окно)
-                            if (!listOfDevice[i].IsART())
+                            // ответ на идентификатор несет и заводской номер
+                            if (field == listOfDevice[i].identity)
                                 listOfDevice[i].ZavodNamber = listOfDevice[i].identity.SerialNumber;
                         }
 

@@ -103,14 +103,12 @@ namespace DalroVik.Forms
 
 						// Определение заводского номера и его заполнение в таблицы.
 						string plantNumber = null;
-						// ART devices take the plant number from their own serial-number field.
-						// Other devices use the serial from the identity reply when that read
-						// succeeded, and otherwise show the read result as text. The same rule is
-						// repeated in the fieldSerialNumber block below.
-						if (device.IsART())													// Если устройство в категории ART
-							plantNumber = device.fieldSerialNumber.GetValueFromRead(0);
-						else if (device.identity.Result == StatesResult.Read)
-							plantNumber = device.identity.SerialNumber;
+						// ART devices and devices whose identity read succeeded show the meter's
+						// plant number (from the search, the list file, the identity reply or the
+						// plant-number read or write); others show the read result as text. The
+						// same rule is repeated in the fieldSerialNumber block below.
+						if (device.IsART() || device.identity.Result == StatesResult.Read)		// Если устройство в категории ART
+							plantNumber = device.SerialNumber;
 						else
 							plantNumber = ResultToString(device.identity.Result);
 
@@ -241,10 +239,8 @@ namespace DalroVik.Forms
 
 					// This uses the same plant-number rule as the identity block, so either field
 					// changing refreshes the number in every grid.
-					if (device.IsART())													// Если устройство в категории ART
-						sNumber = device.fieldSerialNumber.GetValueFromRead(0);
-					else if (device.identity.Result == StatesResult.Read)
-						sNumber = device.identity.SerialNumber;
+					if (device.IsART() || device.identity.Result == StatesResult.Read)		// Если устройство в категории ART
+						sNumber = device.SerialNumber;
 					else
 						sNumber = ResultToString(device.identity.Result);
 
