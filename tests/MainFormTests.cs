@@ -272,6 +272,11 @@ public partial class MainFormTests : IDisposable
         Answer(Press("Yes"));
         Click("удалитьВсеToolStripMenuItem");
         WaitFor(() => Grid("dataGridView1").RowCount == 0);
+        File.WriteAllText(list + ".csv", "Тариф;Актив. фаза А\n");   // a csv that is no meter list
+        Answer(FileName(list + ".csv", "Open"), Press("OK"));
+        Click("загрузитьИзФайлаToolStripMenuItem");
+        Assert.Equal("Возникла ошибка при загрузке", said.Last());
+        File.Delete(list + ".csv");
         Answer(FileName(list, "Open"), Press("OK"));
         Click("загрузитьИзФайлаToolStripMenuItem");
         WaitFor(() => Grid("dataGridView1").RowCount == 3);

@@ -609,9 +609,10 @@ namespace PG.Counter
             }
             return true;
         }
-        /// <summary>Добавляет счетчики из CSV (SaveDevicesToFile); false - файл не прочитан</summary>
+        /// <summary>Добавляет счетчики из CSV (SaveDevicesToFile); false - файл не прочитан или в нем нет счетчиков</summary>
         public Boolean ReadDevicesFromFile(String filename)
         {
+            int count = listOfDevice.Count;
             try
             {
                 foreach (String line in System.IO.File.ReadAllLines(filename))
@@ -635,7 +636,7 @@ namespace PG.Counter
                 return false;
             }
             SetDeviceField();
-            return true;
+            return listOfDevice.Count > count;
         }
         /// <summary> Удаляет все счетчики из таблицы </summary>
         public void ClearDevice()
