@@ -314,7 +314,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { false, false }, Column(grid, "Column_CustomDevice"));
     }
 
-    /// <summary>J37 a running read aborted by the status label and by Esc (the rest stays queued); the port closed and opened by its status label</summary>
+    /// <summary>J37 a running read aborted by the status label and by Esc (the rest is dropped); the port closed and opened by its status label</summary>
     [Fact]
     public void TransferIsAbortedAndThePortClosedAndOpened()
     {
@@ -335,7 +335,7 @@ public partial class MainFormTests
 
             WaitFor(() => abort.Text == "");
             Assert.Equal(TransceiverStates.Idle, Get<Manager>("manager").EvoTransceiver.States);
-            Assert.NotEqual(0, SendQueuePacks.Count);
+            Assert.Equal(0, SendQueuePacks.Count);
         }
 
         Assert.Equal("Открыт", port.Text);

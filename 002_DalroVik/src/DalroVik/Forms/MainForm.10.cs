@@ -982,6 +982,8 @@ namespace DalroVik.Forms
         private void statusCancelSend_Click(object sender, EventArgs e)
         {
             Stop();
+            // The aborted job's requests not sent yet are dropped, so the next job does not send them.
+            SendQueuePacks.Clear();
         }
         
         private void comboBoxTemplate_SelectedIndexChanged(object sender, EventArgs e)

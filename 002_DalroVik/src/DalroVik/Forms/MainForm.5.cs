@@ -129,9 +129,9 @@ namespace DalroVik.Forms
         {
             if (e.KeyCode == Keys.Escape)
             {
-                // Escape stops the running transfer whatever control has focus, which relies on
-                // the form receiving key events first.
-                manager.EvoTransceiver.Stop();
+                // Escape aborts the running transfer as the status label does, whatever control has
+                // focus, which relies on the form receiving key events first.
+                statusCancelSend_Click(sender, e);
             }
         }
 
