@@ -285,6 +285,7 @@ public partial class MainFormTests
     public void WriteChannelIsOpenedAndLockedAfterThreeWrongPasswords()
     {
         Search();
+        Click("button8");   // the write page, whose grid a user clicks
         DataGridView grid = Grid("dataGridViewWriteData");
         DataGridViewCellEventArgs header = new DataGridViewCellEventArgs(0, -1);   // Mono's grid raises no content click of a header cell
         typeof(MainForm).GetMethod("dataGridViewWriteData_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, header });
