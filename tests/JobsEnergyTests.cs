@@ -110,7 +110,7 @@ public partial class MainFormTests
         Assert.Equal("На 01." + month.ToString("MM.yyyy"), grid.Columns["Column_beginMonth0"].HeaderText);
         Assert.Equal(Kwh(0, 0, month.AddMonths(-23)), CellNumber(grid, "Column_beginMonth23", 0), 4);
         Assert.Equal(Kwh(0, 1, line.Meters[0].Now.Date), CellNumber(grid, "Column_beginday0", 1), 4);
-        Assert.NotNull(Grid("dataGridView5")["Column_EA0", 1].Value);
+        Assert.Equal(Enumerable.Range(0, 4).Sum(t => Kwh(1, t, line.Meters[1].Now)), CellNumber(Grid("dataGridView5"), "Column_ESummaA", 1), 0.05);   // each register once
 
         int requests = line.Requests;
         Answer(Press("Отмена"));
@@ -168,6 +168,11 @@ public partial class MainFormTests
         Assert.StartsWith("Тариф;Актив. фаза А;", lines[0]);
         Assert.Contains(lines, l => l.StartsWith("T2 +;" + grid["Column_AA", 5].Value + ";" + grid["Column_AB", 5].Value + ";"));
         File.Delete(file);
+
+        Pump(1000);   // the window reads at most once a second; a second read in the same minute is a reading of its own
+        tools.Items.Cast<ToolStripItem>().First(b => b.Text == "Прочитать").PerformClick();
+        Exchange();
+        Assert.Equal(2, dates.Items.Count);
     }
 
     /// <summary>J17 power, voltage, current and frequency into the fourth page; J18 the diagrams window draws them</summary>

@@ -271,6 +271,10 @@ public partial class MainFormTests
         Assert.Equal(new DateTime(2021, 4, 5, 6, 7, 8), m.Created);
         Assert.Equal(new[] { "PCH-3ART.07.132.3", "20200001" }, new[] { m.TypeName, m.Serial });
         Assert.Equal("NotCorrect", Status(0, "SerialNumber"));
+        Get<MyControls.ControlMaskBox>("controlPlantNumber").DataSource = "12345678";
+        Click("controlPlantNumber");
+        Exchange();
+        Assert.Equal("12345678", Grid("dataGridView1")["Column_PlantNamber", 0].Value);   // the number written, not the answer
         Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);   // 002's group password is not the program's 00000
         Click("controlSbrosVNull");
         Exchange();
@@ -313,6 +317,7 @@ public partial class MainFormTests
     public void WriteChannelIsOpenedAndLockedAfterThreeWrongPasswords()
     {
         Search();
+        Click("button8");   // the write page, whose grid a user clicks
         DataGridView grid = Grid("dataGridViewWriteData");
         MouseClick("dataGridViewWriteData", "Column_CustomDevice", -1, 1);
         Assert.Equal(new object[] { true, true }, Column(grid, "Column_CustomDevice"));
@@ -341,7 +346,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { false, false }, Column(grid, "Column_CustomDevice"));
     }
 
-    /// <summary>J37 a running read aborted by the status label and by Esc (the rest stays queued); the port closed and opened by its status label</summary>
+    /// <summary>J37 a running read aborted by the status label and by Esc (the rest is dropped); the port closed and opened by its status label</summary>
     [Fact]
     public void TransferIsAbortedAndThePortClosedAndOpened()
     {
@@ -362,7 +367,7 @@ public partial class MainFormTests
 
             WaitFor(() => abort.Text == "");
             Assert.Equal(TransceiverStates.Idle, Get<Manager>("manager").EvoTransceiver.States);
-            Assert.NotEqual(0, SendQueuePacks.Count);
+            Assert.Equal(0, SendQueuePacks.Count);
         }
 
         Assert.Equal("Открыт", port.Text);

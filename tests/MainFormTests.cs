@@ -262,6 +262,8 @@ public partial class MainFormTests : IDisposable
         Answer(Fill("Пароль открытия канала", "222222"));
         Click("доступКСчетчикуToolStripMenuItem1");
         Assert.Equal("222222", Control.Devices[1].PasswordOpenChannel);
+        Click("button3");   // the energy page shown for the first time keeps the selected meter
+        Assert.Equal(1, Control.SelectDeviceIndex);
 
         string list = data + "meters" + Environment.TickCount + ".csv";
         Answer(FileName(list, "Save"), Press("OK"));
@@ -270,9 +272,16 @@ public partial class MainFormTests : IDisposable
         Answer(Press("Yes"));
         Click("удалитьВсеToolStripMenuItem");
         WaitFor(() => Grid("dataGridView1").RowCount == 0);
+        File.WriteAllText(list + ".csv", "Тариф;Актив. фаза А\n");   // a csv that is no meter list
+        Answer(FileName(list + ".csv", "Open"), Press("OK"));
+        Click("загрузитьИзФайлаToolStripMenuItem");
+        Assert.Equal("Возникла ошибка при загрузке", said.Last());
+        File.Delete(list + ".csv");
         Answer(FileName(list, "Open"), Press("OK"));
         Click("загрузитьИзФайлаToolStripMenuItem");
         WaitFor(() => Grid("dataGridView1").RowCount == 3);
+        Click("событияToolStripMenuItem");   // main data of the loaded meters keep their plant numbers
+        Exchange();
         Assert.Equal(new object[] { "20200001", "20200002", "20200045" }, Column(Grid("dataGridView1"), "Column_PlantNamber"));
         Assert.Equal("222222", Control.Devices[1].PasswordOpenChannel);
 
@@ -283,6 +292,13 @@ public partial class MainFormTests : IDisposable
         Assert.Equal(new[] { "00000002", "45454045" }, Control.Devices.Select(d => d.PasswordAndAddress));
         Assert.Equal(new[] { "Информация о счетчиках загружена", "Вы точно желаете удалить счетчик с номером: 00000001" }, said.Skip(said.Count - 2));
         File.Delete(list);
+
+        Click("добавитьToolStripMenuItem");   // an ART meter added by hand: its plant number comes with its identity
+        Fill("Пароль и адрес", "00000001")(Application.OpenForms.OfType<ModifDeviceForm>().Single());
+        WaitFor(() => Grid("dataGridView1").RowCount == 3);
+        Click("событияToolStripMenuItem");
+        Exchange();
+        Assert.Equal("20200001", Grid("dataGridView1")["Column_PlantNamber", 2].Value);
     }
 
     /// <summary>J8 current values, J9 settings, J10 tariff schedule: the read menus fill the columns of tabs 01-04</summary>
@@ -295,7 +311,7 @@ public partial class MainFormTests : IDisposable
         m.LimitE = "1234";
         m.Plan = "01";
         m.OneT1 = 'O';
-        foreach (string item in new[] { "текущиеПоказанияВремяЭнергияМощностьToolStripMenuItem", "установкиToolStripMenuItem", "тарифноеРасписаниеToolStripMenuItem" })
+        foreach (string item in new[] { "текущиеПоказанияВремяЭнергияМощностьToolStripMenuItem", "тарифноеРасписаниеToolStripMenuItem", "установкиToolStripMenuItem" })
         {
             Click(item);
             Exchange();
@@ -306,6 +322,7 @@ public partial class MainFormTests : IDisposable
         Assert.InRange(double.Parse((string)energy.Rows[1].Cells["Column_EA0"].Value) - m.Energy(0, m.Now, true) / 1e5, -0.1, 0);
         Assert.Equal(new object[] { "1.2", "3.5" }, Column(power, "Column_P3"));
         Assert.Equal(new object[] { "9999", "1234" }, Column(settings, "Column_LimitEnergy"));
+        Assert.Equal(32, Control.Devices[1].Weekend.CountRead);   // the meter's 32 holidays, each held once
         Assert.Equal(new object[] { "Телеметрия", "01", "0600", "O", "F" }, new[] { "Column_Loading", "Column_KK", "Column_LimitPower0", "Column_OneTarif1", "Column_OneTarif4" }.Select(c => settings.Rows[1].Cells[c].Value));
         Assert.NotEqual(settings.Rows[0].Cells["Column_tarifplan"].Value, settings.Rows[1].Cells["Column_tarifplan"].Value);
     }

@@ -572,7 +572,12 @@ namespace DalroVik.Forms
 
         private void DataGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            SelectCell(e.RowIndex);
+            // A grid shown for the first time makes its row 0 current before it is Created: that is
+            // no choice of a meter, so a tab switch keeps the selected one.
+            if (((Control)sender).Created)
+            {
+                SelectCell(e.RowIndex);
+            }
         }
 
         /// <summary>
@@ -966,6 +971,8 @@ namespace DalroVik.Forms
         private void statusCancelSend_Click(object sender, EventArgs e)
         {
             Stop();
+            // The aborted job's requests not sent yet are dropped, so the next job does not send them.
+            SendQueuePacks.Clear();
         }
         
         private void comboBoxTemplate_SelectedIndexChanged(object sender, EventArgs e)
