@@ -193,7 +193,7 @@ public partial class MainFormTests
     }
 
     /// <summary>J26: Чтение → Тест compares both meters with the template ("Верно" green, "Ложно" red), a result cell opens the comparison;
-    /// the file source without a file asks for one and runs nothing when declined</summary>
+    /// the file source without a file asks for one and runs nothing when declined; user data is tested as typed</summary>
     [Fact]
     public void MetersAreTestedAgainstTheTemplate()
     {
@@ -227,6 +227,15 @@ public partial class MainFormTests
         Assert.True(compare.Visible);
         Assert.Equal("лимит энергии", compare.Text);
         Assert.Equal(new object[] { "1234", "9999" }, All(compare).OfType<DataGridView>().Single().Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+
+        // user data: the typed category is tested as typed and stays in its input
+        MyControls.ControlMaskBox category = Get<MyControls.ControlMaskBox>("controlCategory");
+        category.DataSource = "02";
+        Answer(d => { ((RadioButton)d.Controls.Find("selectUser", true)[0]).Checked = true; return Press("Выполнить тест")(d); });
+        Click("тестУстановокToolStripMenuItem");
+        Exchange();
+        Assert.Equal(new object[] { "Ложно", "Ложно" }, Column(t, "Column_TestKK"));
+        Assert.Equal("02", category.DataSource);
     }
 
     /// <summary>J27: the reference data on the write tab: user values are editable and saved to a file in Data, the template is read-only,

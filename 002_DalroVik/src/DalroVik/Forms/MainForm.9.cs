@@ -770,7 +770,8 @@ namespace DalroVik.Forms
 				manager.DataFileName = form.FileName;
 				DataNameToTitle();
 				comboBoxTemplate.Enabled = false;
-				ViewWriteData(manager.Control.StdDevice);
+				if (!form.IsSelectUserData)
+					ViewWriteData(manager.Control.StdDevice);
 				SetAllDataToDevice();
 				manager.Control.SetReadingField(FieldsName.WorkDateTime);
 				manager.Control.SetReadingField(FieldsName.LimitEnegry);
