@@ -239,7 +239,7 @@ public partial class MainFormTests
     }
 
     /// <summary>J27: the reference data on the write tab: user values are editable and saved to a file in Data, the template is read-only,
-    /// the file source asks for a file, refuses one that is not reference data and loads the saved one</summary>
+    /// the file source asks for a file, loads the saved one and keeps it when one that is not reference data is refused</summary>
     [Fact]
     public void ReferenceDataIsChosenSavedAndLoaded()
     {
@@ -259,13 +259,13 @@ public partial class MainFormTests
 
         template.CheckState = CheckState.Checked;
         Assert.Equal("TrueFalseFalseTrue 9999 [Стандартный] ", state());
-        Answer(Press("OK"), FileName(other, "Open"), Press("OK"), FileName(saved, "Open"), Press("OK"));
+        Answer(Press("OK"), FileName(saved, "Open"), Press("OK"), FileName(other, "Open"), Press("OK"));
         file.CheckState = CheckState.Checked;
         Click("buttonOpenFile");
         Click("buttonOpenFile");
         File.Delete(saved);
         File.Delete(other);
-        Assert.Equal(new[] { "Файл данных не выбран." + Environment.NewLine + "Выберите файл данных.", "Данные не загружены.", "Данные загружены." }, said.Where((x, i) => i % 2 == 1));
+        Assert.Equal(new[] { "Файл данных не выбран." + Environment.NewLine + "Выберите файл данных.", "Данные загружены.", "Данные не загружены." }, said.Where((x, i) => i % 2 == 1));
         Assert.Equal("FalseTrueFalseTrue 1234 [" + Path.GetFileName(saved) + "] ", state());
         Assert.Equal("1234", Control.StdDevice.limitEnergy.ListValueWrite[0]);
     }

@@ -687,12 +687,12 @@ namespace DalroVik.Forms
 			{
 				try
 				{
-					manager.DataFileName = openDialog.FileName;
-					DataNameToTitle();
-					// The parameters are applied to both standard devices only when the first read
-					// succeeds.
-					if (manager.Control.StdDevice.ReadParamsFromFile(manager.DataFileName))
+					// The parameters are applied to both standard devices, and the file becomes the
+					// data file, only when the first read succeeds.
+					if (manager.Control.StdDevice.ReadParamsFromFile(openDialog.FileName))
 					{
+						manager.DataFileName = openDialog.FileName;
+						DataNameToTitle();
 						manager.Control.StdSebDevice.ReadParamsFromFile(manager.DataFileName);
 						ViewWriteData(manager.Control.StdDevice);
 
