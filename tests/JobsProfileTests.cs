@@ -35,7 +35,7 @@ public partial class MainFormTests
         return Enumerable.Range(0, image.Width * image.Height / 16).Count(k => image.GetPixel(k * 4 % image.Width, k * 4 / image.Width * 4).ToArgb() == color.ToArgb());
     }
 
-    /// <summary>J19 read the profile of both meters and show the selected one's, J20 page it (day, track bar, picker), hide a series;
+    /// <summary>J19 read the profile of both meters and show the selected one's, J20 page it (day, track bar, picker), hide a series (hidden on another meter too);
     /// J21 the printed page, J22 its csv in Data; a period over 60 days is refused</summary>
     [Fact]
     public void ProfileOfTheSelectedMeterIsReadDrawnPagedPrintedAndExported()
@@ -71,14 +71,14 @@ public partial class MainFormTests
         Assert.Equal(day.AddHours(5.5), Get<Manager>("manager").TimeStart);
         power.Checked = false;
         Assert.Equal(0, ColorPixels(graph, power.BackColor));
+        Cell("dataGridView8", "CellEnter", "Column_Counter8", 1);
+        Assert.Equal(48, full("3.5"));
+        Assert.Equal(0, ColorPixels(graph, power.BackColor));
         power.Checked = true;
         Get<ColorDialog>("colorDialog1").Color = Color.Gold;
         Answer(Press("OK"));
         RunHandler("buttonBackColor1_Click");
         Assert.Equal(Color.Gold, Get<Button>("buttonBackColor1").BackColor);
-
-        Cell("dataGridView8", "CellEnter", "Column_Counter8", 1);
-        Assert.Equal(48, full("3.5"));
 
         // Mono's preview wants an installed printer and says so: the preview (and that message) is closed, and the page
         // the document's PrintPage handler draws is looked at in a bitmap: title lines and the graph as shown

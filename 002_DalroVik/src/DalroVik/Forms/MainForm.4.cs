@@ -605,10 +605,10 @@ namespace DalroVik.Forms
             for (int i = 0; i < 48; i++)
                 {
                 ItemSeries item_48 = new ItemSeries(i);
-                item_48.AddValueY(0, null, checkBox6.BackColor, true);
-                item_48.AddValueY(0, null, checkBox7.BackColor, true);
-                item_48.AddValueY(0, null, checkBox8.BackColor, true);
-                item_48.AddValueY(0, null, checkBox9.BackColor, true);
+                item_48.AddValueY(0, null, checkBox6.BackColor, checkBox6.Checked);
+                item_48.AddValueY(0, null, checkBox7.BackColor, checkBox7.Checked);
+                item_48.AddValueY(0, null, checkBox8.BackColor, checkBox8.Checked);
+                item_48.AddValueY(0, null, checkBox9.BackColor, checkBox9.Checked);
                 item_48.GetMPoint(1).enableArrow = true;
                 item_48.GetMPoint(1).priorety    = 1;
                 item_48.GetMPoint(3).enableArrow = true;
