@@ -96,7 +96,8 @@ namespace Meter
             return string.Concat(Enumerable.Repeat((v < 0 ? v + 65535 : v).ToString("X4"), 3));
         }
 
-        /// <summary>Half-hour "NNNN": odd months 1..1488, even months 1489..2976, in the last month of that parity</summary>
+        /// <summary>Half-hour "NNNN": odd months 1..1488, even months 1489..2976, in the last month of that parity
+        /// (31 days a month: the program reads the last half-hour of a shorter odd month at 1488)</summary>
         private static string Profile(MeterState m, string d)
         {
             if (!int.TryParse(d, out int n) || n < 1 || n > 2976)
@@ -110,9 +111,9 @@ namespace Meter
                 month = month.AddMonths(-1);
             }
 
-            int s = (n - 1) % 1488;
+            int days = DateTime.DaysInMonth(month.Year, month.Month), s = n == 1488 ? days * 48 - 1 : (n - 1) % 1488;
             DateTime end = month.AddDays(s / 48).AddMinutes(s % 48 * 30 + 30);
-            bool done = s / 48 < DateTime.DaysInMonth(month.Year, month.Month) && end <= m.Now;
+            bool done = s / 48 < days && end <= m.Now;
             int a = done ? m.P : 0, r = done ? m.Q : 0;
             return (done ? month.Month : 0).ToString("X1") + (a * 50).ToString("X6") + a.ToString("X4") + (r * 50).ToString("X6") + r.ToString("X4");
         }

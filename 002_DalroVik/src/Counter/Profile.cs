@@ -225,10 +225,6 @@ namespace PG.Counter
                 {
                     en = end_Data.Month;
                 }
-                if (en > 12)
-                {
-                    en -= 12;
-                }
                 // When the period crosses a year, only the start month and the end month are
                 // accepted, not the months between.
                 if (start_Data.Year == end_Data.Year)
@@ -433,7 +429,9 @@ namespace PG.Counter
                     pac.SetData = Utilites.AddZeroToStr(buf.ToString(), 4);
                     pac.PreparationTransfer();
                     AddPacs(pac);
-                    s++;
+                    // After a month's last half-hour, read at 1488, the next month follows: the slots
+                    // of days the month doesn't have are not read.
+                    s = Math.Max(s, buf) + 1;
                 }
             }
             CountIsReading = CountOfPacks;
