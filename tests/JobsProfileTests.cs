@@ -53,7 +53,7 @@ public partial class MainFormTests
         Func<string, int> full = power => p.Rows[1].Cells.Cast<DataGridViewCell>().Count(c => power.Equals(c.Value));
         Assert.Equal(day.AddDays(1).ToString("dd/MM/yy") + " 00:00-00:30", first());
         Assert.Equal(48, full("1.2"));
-        Assert.Equal(96 * 0.6, double.Parse((string)p.Rows[0].Cells[0].Value), 6);
+        Assert.Equal("57.6", p.Rows[0].Cells[0].Value);
         Bitmap graph = Get<Bitmap>("bitMapProfile");
         CheckBox power = Get<CheckBox>("checkBox7");
         Assert.True(ColorPixels(graph, power.BackColor) > 100);

@@ -87,7 +87,7 @@ namespace PG.Counter
         public PhaseTarifEnergy PhaseTarifEnergy = new PhaseTarifEnergy();
         public EnergyBeginDay energyBeginDay = new EnergyBeginDay();
         public EnergyForMonth energyForMonth = new EnergyForMonth();
-        public Profile profile = new Profile();
+        public Profile profile = new Profile { format_I = "0.#####", format_P = "0.###" };
         public Journal journal_0 = new Journal(), journal_1 = new Journal(), journal_2 = new Journal(), journal_3 = new Journal();
         public Journal journal_4 = new Journal(), journal_5 = new Journal(), journal_6 = new Journal(), journal_7 = new Journal();
         public Journal journal_8 = new Journal(), journal_9 = new Journal(), journal_10 = new Journal(), journal_11 = new Journal();
