@@ -36,7 +36,7 @@ public partial class MainFormTests
     }
 
     /// <summary>J19 read the profile of both meters and show the selected one's, J20 page it (day, track bar, picker), hide a series (hidden on another meter too);
-    /// J21 the printed page, J22 its csv in Data; a period over 60 days is refused; one across a 30-day month end is read whole</summary>
+    /// J21 the printed page, J22 its csv in Data; a period over 60 days is refused; one across a 30-day month end (odd or even month) is read whole</summary>
     [Fact]
     public void ProfileOfTheSelectedMeterIsReadDrawnPagedPrintedAndExported()
     {
@@ -115,14 +115,18 @@ public partial class MainFormTests
         Assert.StartsWith("Недопустимый интервал времени.", said.Last());
         Assert.Equal(0, PG.NetKernel.SendQueuePacks.Count);
 
-        // across the end of a 30-day month: its last half-hour is counted, a day it doesn't have adds no row
+        // across the end of a 30-day month, odd (November) and even (June): its last half-hour is counted once, a day it
+        // doesn't have adds no row
         int year = DateTime.Today.Year;
-        line.Meters[1].Clock = new DateTime(year, 12, 2) - DateTime.Now;
-        Answer(ProfilePeriod(new DateTime(year, 11, 29), new DateTime(year, 12, 1), false));
-        Click("профильМощностиToolStripMenuItem");
-        Exchange();
-        Assert.Equal(144, Control.Devices[1].profile.List.Count);
-        Assert.Equal(252, Control.Devices[1].profile.SummaA, 6);
+        foreach (int month in new[] { 12, 7 })
+        {
+            line.Meters[1].Clock = new DateTime(year, month, 2) - DateTime.Now;
+            Answer(ProfilePeriod(new DateTime(year, month - 1, 29), new DateTime(year, month, 1), false));
+            Click("профильМощностиToolStripMenuItem");
+            Exchange();
+            Assert.Equal(144, Control.Devices[1].profile.List.Count);
+            Assert.Equal(252, Control.Devices[1].profile.SummaA, 6);
+        }
     }
 
     /// <summary>J23: Экспорт данных → Энергетические показания writes each meter's info and energy table to a csv in Data (nothing without meters)</summary>

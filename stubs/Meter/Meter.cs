@@ -97,21 +97,21 @@ namespace Meter
         }
 
         /// <summary>Half-hour "NNNN": odd months 1..1488, even months 1489..2976, in the last month of that parity
-        /// (31 days a month: the program reads the last half-hour of a shorter odd month at 1488)</summary>
+        /// (31 days a month: the program reads the last half-hour of a shorter odd month at 1488, of an even month at 0)</summary>
         private static string Profile(MeterState m, string d)
         {
-            if (!int.TryParse(d, out int n) || n < 1 || n > 2976)
+            if (!int.TryParse(d, out int n) || n < 0 || n > 2976)
             {
                 return null;
             }
 
             DateTime month = new DateTime(m.Now.Year, m.Now.Month, 1);
-            if ((month.Month % 2 == 0) != (n > 1488))
+            if ((month.Month % 2 == 0) != (n > 1488 || n == 0))
             {
                 month = month.AddMonths(-1);
             }
 
-            int days = DateTime.DaysInMonth(month.Year, month.Month), s = n == 1488 ? days * 48 - 1 : (n - 1) % 1488;
+            int days = DateTime.DaysInMonth(month.Year, month.Month), s = n == 1488 || n == 0 ? days * 48 - 1 : (n - 1) % 1488;
             DateTime end = month.AddDays(s / 48).AddMinutes(s % 48 * 30 + 30);
             bool done = s / 48 < days && end <= m.Now;
             int a = done ? m.P : 0, r = done ? m.Q : 0;

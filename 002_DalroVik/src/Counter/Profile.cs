@@ -396,7 +396,8 @@ namespace PG.Counter
             int s = startIndex;
 
             // When the period wraps from an even month back into an odd one, the loop reads up to
-            // 2×1488 and then goes on from 0 to endIndex.
+            // the even month's last half-hour, read at 0, and then goes on from 1 to endIndex: the
+            // slots of days the month doesn't have are not read.
             if (startIndex > endIndex && startIndex > 1488)
             {
                 for (; s <= 1488 * 2; s++)
@@ -407,8 +408,10 @@ namespace PG.Counter
                     pac.SetData = Utilites.AddZeroToStr(buf.ToString(), 4);
                     pac.PreparationTransfer();
                     AddPacs(pac);
+                    if (buf == 0)
+                        break;
                 }
-                s = 0;
+                s = 1;
                 for (; s <= endIndex; s++)
                 {
                     Packet pac = new Packet(GetDefaultPack);
