@@ -35,8 +35,8 @@ public partial class MainFormTests
         return Enumerable.Range(0, image.Width * image.Height / 16).Count(k => image.GetPixel(k * 4 % image.Width, k * 4 / image.Width * 4).ToArgb() == color.ToArgb());
     }
 
-    /// <summary>J19 read the profile of both meters and show the selected one's, J20 page it (day, track bar, picker), hide a series;
-    /// J21 the printed page, J22 its csv in Data; a period over 60 days is refused</summary>
+    /// <summary>J19 read the profile of both meters and show the selected one's, J20 page it (day, track bar, picker), hide a series (hidden on another meter too);
+    /// J21 the printed page, J22 its csv in Data; a period over 60 days is refused; one across a 30-day month end (odd or even month) is read whole</summary>
     [Fact]
     public void ProfileOfTheSelectedMeterIsReadDrawnPagedPrintedAndExported()
     {
@@ -53,7 +53,7 @@ public partial class MainFormTests
         Func<string, int> full = power => p.Rows[1].Cells.Cast<DataGridViewCell>().Count(c => power.Equals(c.Value));
         Assert.Equal(day.AddDays(1).ToString("dd/MM/yy") + " 00:00-00:30", first());
         Assert.Equal(48, full("1.2"));
-        Assert.Equal(96 * 0.6, double.Parse((string)p.Rows[0].Cells[0].Value), 6);
+        Assert.Equal("57.6", p.Rows[0].Cells[0].Value);
         Bitmap graph = Get<Bitmap>("bitMapProfile");
         CheckBox power = Get<CheckBox>("checkBox7");
         Assert.True(ColorPixels(graph, power.BackColor) > 100);
@@ -71,14 +71,14 @@ public partial class MainFormTests
         Assert.Equal(day.AddHours(5.5), Get<Manager>("manager").TimeStart);
         power.Checked = false;
         Assert.Equal(0, ColorPixels(graph, power.BackColor));
+        Cell("dataGridView8", "CellEnter", "Column_Counter8", 1);
+        Assert.Equal(48, full("3.5"));
+        Assert.Equal(0, ColorPixels(graph, power.BackColor));
         power.Checked = true;
         Get<ColorDialog>("colorDialog1").Color = Color.Gold;
         Answer(Press("OK"));
         RunHandler("buttonBackColor1_Click");
         Assert.Equal(Color.Gold, Get<Button>("buttonBackColor1").BackColor);
-
-        Cell("dataGridView8", "CellEnter", "Column_Counter8", 1);
-        Assert.Equal(48, full("3.5"));
 
         // Mono's preview wants an installed printer and says so: the preview (and that message) is closed, and the page
         // the document's PrintPage handler draws is looked at in a bitmap: title lines and the graph as shown
@@ -114,6 +114,19 @@ public partial class MainFormTests
         Click("профильМощностиToolStripMenuItem");
         Assert.StartsWith("Недопустимый интервал времени.", said.Last());
         Assert.Equal(0, PG.NetKernel.SendQueuePacks.Count);
+
+        // across the end of a 30-day month, odd (November) and even (June): its last half-hour is counted once, a day it
+        // doesn't have adds no row
+        int year = DateTime.Today.Year;
+        foreach (int month in new[] { 12, 7 })
+        {
+            line.Meters[1].Clock = new DateTime(year, month, 2) - DateTime.Now;
+            Answer(ProfilePeriod(new DateTime(year, month - 1, 29), new DateTime(year, month, 1), false));
+            Click("профильМощностиToolStripMenuItem");
+            Exchange();
+            Assert.Equal(144, Control.Devices[1].profile.List.Count);
+            Assert.Equal(252, Control.Devices[1].profile.SummaA, 6);
+        }
     }
 
     /// <summary>J23: Экспорт данных → Энергетические показания writes each meter's info and energy table to a csv in Data (nothing without meters)</summary>
@@ -193,7 +206,7 @@ public partial class MainFormTests
     }
 
     /// <summary>J26: Чтение → Тест compares both meters with the template ("Верно" green, "Ложно" red), a result cell opens the comparison;
-    /// the file source without a file asks for one and runs nothing when declined</summary>
+    /// the file source without a file asks for one and runs nothing when declined; user data is tested as typed</summary>
     [Fact]
     public void MetersAreTestedAgainstTheTemplate()
     {
@@ -227,10 +240,19 @@ public partial class MainFormTests
         Assert.True(compare.Visible);
         Assert.Equal("лимит энергии", compare.Text);
         Assert.Equal(new object[] { "1234", "9999" }, All(compare).OfType<DataGridView>().Single().Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+
+        // user data: the typed category is tested as typed and stays in its input
+        MyControls.ControlMaskBox category = Get<MyControls.ControlMaskBox>("controlCategory");
+        category.DataSource = "02";
+        Answer(d => { ((RadioButton)d.Controls.Find("selectUser", true)[0]).Checked = true; return Press("Выполнить тест")(d); });
+        Click("тестУстановокToolStripMenuItem");
+        Exchange();
+        Assert.Equal(new object[] { "Ложно", "Ложно" }, Column(t, "Column_TestKK"));
+        Assert.Equal("02", category.DataSource);
     }
 
     /// <summary>J27: the reference data on the write tab: user values are editable and saved to a file in Data, the template is read-only,
-    /// the file source asks for a file, refuses one that is not reference data and loads the saved one</summary>
+    /// the file source asks for a file, loads the saved one and keeps it when one that is not reference data is refused</summary>
     [Fact]
     public void ReferenceDataIsChosenSavedAndLoaded()
     {
@@ -250,13 +272,13 @@ public partial class MainFormTests
 
         template.CheckState = CheckState.Checked;
         Assert.Equal("TrueFalseFalseTrue 9999 [Стандартный] ", state());
-        Answer(Press("OK"), FileName(other, "Open"), Press("OK"), FileName(saved, "Open"), Press("OK"));
+        Answer(Press("OK"), FileName(saved, "Open"), Press("OK"), FileName(other, "Open"), Press("OK"));
         file.CheckState = CheckState.Checked;
         Click("buttonOpenFile");
         Click("buttonOpenFile");
         File.Delete(saved);
         File.Delete(other);
-        Assert.Equal(new[] { "Файл данных не выбран." + Environment.NewLine + "Выберите файл данных.", "Данные не загружены.", "Данные загружены." }, said.Where((x, i) => i % 2 == 1));
+        Assert.Equal(new[] { "Файл данных не выбран." + Environment.NewLine + "Выберите файл данных.", "Данные загружены.", "Данные не загружены." }, said.Where((x, i) => i % 2 == 1));
         Assert.Equal("FalseTrueFalseTrue 1234 [" + Path.GetFileName(saved) + "] ", state());
         Assert.Equal("1234", Control.StdDevice.limitEnergy.ListValueWrite[0]);
     }

@@ -225,10 +225,6 @@ namespace PG.Counter
                 {
                     en = end_Data.Month;
                 }
-                if (en > 12)
-                {
-                    en -= 12;
-                }
                 // When the period crosses a year, only the start month and the end month are
                 // accepted, not the months between.
                 if (start_Data.Year == end_Data.Year)
@@ -400,7 +396,8 @@ namespace PG.Counter
             int s = startIndex;
 
             // When the period wraps from an even month back into an odd one, the loop reads up to
-            // 2×1488 and then goes on from 0 to endIndex.
+            // the even month's last half-hour, read at 0, and then goes on from 1 to endIndex: the
+            // slots of days the month doesn't have are not read.
             if (startIndex > endIndex && startIndex > 1488)
             {
                 for (; s <= 1488 * 2; s++)
@@ -411,8 +408,10 @@ namespace PG.Counter
                     pac.SetData = Utilites.AddZeroToStr(buf.ToString(), 4);
                     pac.PreparationTransfer();
                     AddPacs(pac);
+                    if (buf == 0)
+                        break;
                 }
-                s = 0;
+                s = 1;
                 for (; s <= endIndex; s++)
                 {
                     Packet pac = new Packet(GetDefaultPack);
@@ -433,7 +432,9 @@ namespace PG.Counter
                     pac.SetData = Utilites.AddZeroToStr(buf.ToString(), 4);
                     pac.PreparationTransfer();
                     AddPacs(pac);
-                    s++;
+                    // After a month's last half-hour, read at 1488, the next month follows: the slots
+                    // of days the month doesn't have are not read.
+                    s = Math.Max(s, buf) + 1;
                 }
             }
             CountIsReading = CountOfPacks;
