@@ -58,8 +58,11 @@ public partial class MainFormTests
         CheckBox power = Get<CheckBox>("checkBox7");
         Assert.True(ColorPixels(graph, power.BackColor) > 100);
 
+        bool headers = false;
+        p.Invalidated += (s, e) => headers |= e.InvalidRect.Top < p.ColumnHeadersHeight;
         Click("buttonDownDay");
         Assert.Equal(day.ToString("dd/MM/yy") + " 00:00-00:30", first());
+        Assert.True(headers); // the headers are repainted with the day paged to
         Click("buttonDownDay");
         Assert.Equal(0, full("1.2"));
         Click("buttonUpDay");

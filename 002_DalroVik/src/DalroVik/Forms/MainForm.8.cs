@@ -255,6 +255,7 @@ namespace DalroVik.Forms
 					ViewGraphProfileNull(i);
 				}
 			}
+			dataGridViewProfile.Invalidate(); // Mono repaints no header whose text changed
 			DrawProfile();
 		}
 
