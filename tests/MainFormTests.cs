@@ -307,7 +307,7 @@ public partial class MainFormTests : IDisposable
     {
         Search();
         MeterState m = line.Meters[1];
-        m.Clock = TimeSpan.FromMinutes(-5);
+        m.Clock = TimeSpan.FromMinutes(-5 - 3 * 1440);   // 3 days behind: the difference shows its days
         m.LimitE = "1234";
         m.Plan = "01";
         m.OneT1 = 'O';
@@ -318,7 +318,7 @@ public partial class MainFormTests : IDisposable
         }
 
         DataGridView main = Grid("dataGridView1"), settings = Grid("dataGridView3"), energy = Grid("dataGridView5"), power = Grid("dataGridView12");
-        Assert.InRange(TimeSpan.Parse((string)main.Rows[1].Cells["Column_DateTimeDuration"].Value).TotalSeconds, -302, -298);
+        Assert.InRange(TimeSpan.Parse((string)main.Rows[1].Cells["Column_DateTimeDuration"].Value).TotalSeconds, -259502, -259498);
         Assert.InRange(double.Parse((string)energy.Rows[1].Cells["Column_EA0"].Value) - m.Energy(0, m.Now, true) / 1e5, -0.1, 0);
         Assert.Equal(new object[] { "1.2", "3.5" }, Column(power, "Column_P3"));
         Assert.Equal(new object[] { "9999", "1234" }, Column(settings, "Column_LimitEnergy"));

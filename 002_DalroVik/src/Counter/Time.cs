@@ -76,9 +76,9 @@ namespace PG.Counter
         public double TotalSeconds { get { return (timeCounter - timeComp).TotalSeconds; } }
 
         /// <summary>
-        /// расхождение для показа, например "-00:01:15"
+        /// расхождение для показа, например "-00:01:15" или "+3.00:01:15" (дни)
         /// </summary>
-        public string Difference { get { return (TotalSeconds < 0 ? "-" : "+") + (timeCounter - timeComp).Duration().ToString(@"hh\:mm\:ss"); } }
+        public string Difference { get { return (TotalSeconds < 0 ? "-" : "+") + TimeSpan.FromSeconds(Math.Floor(Math.Abs(TotalSeconds))); } }
 
         /// <summary>
         /// время снятия показаний со счетчика
