@@ -246,6 +246,19 @@ public partial class MainFormTests : IDisposable
     public void MeterListIsAddedReadSavedLoadedAndRemoved()
     {
         Search();
+        Cell("dataGridView1", "CellEnter", "Column_Counter", 0);   // row 001 pointed at meter 045 keeps 045's plant number
+        Answer(Fill("Пароль и адрес", "45454045", "Пароль открытия канала", "454545", "Групповой пароль", "45450"));
+        Click("доступКСчетчикуToolStripMenuItem1");
+        Click("событияToolStripMenuItem");
+        Exchange();
+        string list = data + "meters" + Environment.TickCount + ".csv";
+        Answer(FileName(list, "Save"), Press("OK"));
+        Click("сохранитьВФайлToolStripMenuItem");
+        Assert.StartsWith("45454045;454545;45450;CEO-1.15D.202;20200045;", File.ReadAllLines(list)[0]);
+        File.Delete(list);
+        Answer(Fill("Пароль и адрес", "00000001", "Пароль открытия канала", "000000", "Групповой пароль", "00000"));
+        Click("доступКСчетчикуToolStripMenuItem1");
+
         Click("добавитьToolStripMenuItem");
         Form add = Application.OpenForms.OfType<ModifDeviceForm>().Single();
         Fill("Пароль и адрес", "45454", "Пароль открытия канала", "454545", "Групповой пароль", "45450")(add);
@@ -265,7 +278,6 @@ public partial class MainFormTests : IDisposable
         Click("button3");   // the energy page shown for the first time keeps the selected meter
         Assert.Equal(1, Control.SelectDeviceIndex);
 
-        string list = data + "meters" + Environment.TickCount + ".csv";
         Answer(FileName(list, "Save"), Press("OK"));
         Click("сохранитьВФайлToolStripMenuItem");
         Assert.Equal(3, File.ReadAllLines(list).Length);

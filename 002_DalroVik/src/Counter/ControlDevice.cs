@@ -400,7 +400,7 @@ namespace PG.Counter
                         listOfDevice[i].IsConnected = field.Result != StatesResult.NoAnswer;
 
                         // показываем заводской номер (после записи - записанный, а не ответ на запись)
-                        if (listOfDevice[i].plantNamber.Result == StatesResult.Correct && listOfDevice[i].plantNamber.CountRead > 0)
+                        if (field == listOfDevice[i].plantNamber && listOfDevice[i].plantNamber.Result == StatesResult.Correct && listOfDevice[i].plantNamber.CountRead > 0)
                         {
                             listOfDevice[i].ZavodNamber = listOfDevice[i].plantNamber.EnableWrite ? listOfDevice[i].plantNamber.GetDefaultPack.GetData : listOfDevice[i].plantNamber.GetValueFromRead(0);
                         }
