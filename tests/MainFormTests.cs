@@ -262,8 +262,13 @@ public partial class MainFormTests : IDisposable
         Answer(Fill("Пароль открытия канала", "222222"));
         Click("доступКСчетчикуToolStripMenuItem1");
         Assert.Equal("222222", Control.Devices[1].PasswordOpenChannel);
-        Click("button3");   // the energy page shown for the first time keeps the selected meter
+        Click("button3");   // the energy page shown for the first time keeps the selected meter and marks its row
+        Pump(100);
         Assert.Equal(1, Control.SelectDeviceIndex);
+        DataGridView energy = Grid("dataGridView5");
+        Assert.Equal(1, energy.CurrentCell.RowIndex);
+        energy.CurrentCell = energy[energy.CurrentCell.ColumnIndex, 0];   // as a click on 001's row makes its cell current
+        Assert.Equal(0, Control.SelectDeviceIndex);
 
         string list = data + "meters" + Environment.TickCount + ".csv";
         Answer(FileName(list, "Save"), Press("OK"));

@@ -573,10 +573,16 @@ namespace DalroVik.Forms
         private void DataGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             // A grid shown for the first time makes its row 0 current before it is Created: that is
-            // no choice of a meter, so a tab switch keeps the selected one.
-            if (((Control)sender).Created)
+            // no choice of a meter, so a tab switch keeps the selected one, and the grid marks its row
+            // once shown (else row 0 stays marked and a click on it enters no cell under Mono).
+            DataGridView grid = (DataGridView)sender;
+            if (grid.Created)
             {
                 SelectCell(e.RowIndex);
+            }
+            else if (manager.Control.SelectDeviceIndex < grid.RowCount)
+            {
+                BeginInvoke(new Action(() => grid.CurrentCell = grid[e.ColumnIndex, manager.Control.SelectDeviceIndex]));
             }
         }
 
