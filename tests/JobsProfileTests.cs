@@ -36,7 +36,7 @@ public partial class MainFormTests
     }
 
     /// <summary>J19 read the profile of both meters and show the selected one's, J20 page it (day, track bar, picker), hide a series (hidden on another meter too);
-    /// J21 the printed page, J22 its csv in Data; a period over 60 days is refused; one across a 30-day month end (odd or even month) is read whole</summary>
+    /// J21 the printed page, J22 its csv in Data; a period over 60 days or three months is refused; one across a 30-day month end (odd or even month) is read whole</summary>
     [Fact]
     public void ProfileOfTheSelectedMeterIsReadDrawnPagedPrintedAndExported()
     {
@@ -113,10 +113,13 @@ public partial class MainFormTests
         Assert.Equal(DateTime.Today.ToString("dd/MM/yy") + " 00:00-00:30", first());
         Assert.InRange(full("3.5"), before, done());
 
-        Answer(ProfilePeriod(day.AddDays(-61), day, false), Press("OK"));
-        Click("профильМощностиToolStripMenuItem");
-        Assert.StartsWith("Недопустимый интервал времени.", said.Last());
-        Assert.Equal(0, PG.NetKernel.SendQueuePacks.Count);
+        foreach (DateTime[] period in new[] { new[] { day.AddDays(-61), day }, new[] { new DateTime(day.Year, 9, 30), new DateTime(day.Year, 11, 29) } })
+        {
+            Answer(ProfilePeriod(period[0], period[1], false), Press("OK"));
+            Click("профильМощностиToolStripMenuItem");
+            Assert.StartsWith("Недопустимый интервал времени.", said.Last());
+            Assert.Equal(0, PG.NetKernel.SendQueuePacks.Count);
+        }
 
         // across the end of a 30-day month, odd (November) and even (June): its last half-hour is counted once, a day it
         // doesn't have adds no row
@@ -129,6 +132,17 @@ public partial class MainFormTests
             Exchange();
             Assert.Equal(144, Control.Devices[1].profile.List.Count);
             Assert.Equal(252, Control.Devices[1].profile.SummaA, 6);
+        }
+
+        // a month's last half-hour not yet recorded (read at 1488, at 0) keeps its date: 30 November, 31 December 23:30
+        foreach (int month in new[] { 11, 12 })
+        {
+            DateTime last = new DateTime(year, month, 1).AddMonths(1).AddMinutes(-30);
+            line.Meters[1].Clock = last - DateTime.Now;
+            Answer(ProfilePeriod(last.Date.AddDays(-1), last, false));
+            Click("профильМощностиToolStripMenuItem");
+            Exchange();
+            Assert.Equal(last, Control.Devices[1].profile.List.Last().Lasttime);
         }
     }
 

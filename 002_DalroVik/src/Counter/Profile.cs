@@ -125,9 +125,11 @@ namespace PG.Counter
             for (DateTime d = start_Data.Date; d <= end_Data.Date; d = d.AddDays(1))
             {
                 int first = GetIndexOnDate(d);
-                if (first <= mn && mn < first + 48)
+                // A month's last half-hour, read at 1488 or 0 (GetDayInHalf), is dated on its last day, whatever its result.
+                int at = mn == GetDayInHalf(first + 47) ? first + 47 : mn;
+                if (first <= at && at < first + 48)
                 {
-                    item.Lasttime = d.AddMinutes((mn - first) * 30);
+                    item.Lasttime = d.AddMinutes((at - first) * 30);
                 }
             }
             item.Time = item.Lasttime.AddMinutes(30);

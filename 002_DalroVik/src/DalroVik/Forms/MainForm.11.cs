@@ -185,8 +185,9 @@ namespace DalroVik.Forms
 
 					// TimeSpan.Days truncates toward zero, so a span of 60 days and 23 hours still
 					// passes; an end before the start gives negative Days and is rejected. The
-					// message text mentions 62 days, but the check allows at most 60.
-					if (dataTimeInterval.Days >= 0 && dataTimeInterval.Days <= 60)
+					// message text mentions 62 days, but the check allows at most 60. The read covers a
+					// start month and an end month only, so a period over three calendar months is rejected.
+					if (dataTimeInterval.Days >= 0 && dataTimeInterval.Days <= 60 && manager.TimeEnd.Year * 12 + manager.TimeEnd.Month - manager.TimeStart.Year * 12 - manager.TimeStart.Month <= 1)
 					{
 
 						// With all meters selected, every meter's profile sum is reset and given
