@@ -150,6 +150,11 @@ public partial class MainFormTests
             Assert.Equal(i == 0 ? "NotCorrect" : "Correct", Status(1, "KK"));
         }
 
+        Cell("dataGridViewWriteData", "CellEnter", "Column_Counter2", 1);   // 002: its group password is not the program's 00000, the time refused, the date stored
+        Click(items[0]);
+        Exchange();
+        Assert.Equal(new object[] { "NotCorrect", date.DataSource }, new object[] { Status(1, "Time"), line.Meters[1].Now.Date });
+
         Get<Form>("statusWindow").Visible = false;
         Click("окноСтатусаЗаписиДанныхToolStripMenuItem");
         Assert.True(Get<Form>("statusWindow").Visible);

@@ -102,6 +102,13 @@ public class KernelTests : IDisposable
         Exchange(wrong);
         Assert.Equal("не записано", wrong.AnswerWrite);
         Assert.Equal('T', line.Meters[1].Mode);
+
+        Loading group = Make<Loading>("00200000", "L", 9);
+        group.WriteGroup("F");
+        int before = line.Requests;
+        Exchange(group);
+        Assert.Equal(StatesResult.NotCorrect, group.Result);
+        Assert.Equal(1, line.Requests - before);
     }
 
     [Fact]

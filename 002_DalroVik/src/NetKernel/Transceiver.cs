@@ -162,7 +162,7 @@ namespace PG.NetKernel
             p.Result = StatesResult.NoAnswer;
             try
             {
-                for (int i = setting.EnableRetry ? 2 : 1; i > 0 && p.Result != StatesResult.Correct; i--)
+                for (int i = setting.EnableRetry ? 2 : 1; i > 0 && p.Result == StatesResult.NoAnswer; i--)
                 {
                     Log.Message(LogLevel.DEBUG, Channel.Name + " -> " + p.Frame);
                     Channel.Send(p.Frame);

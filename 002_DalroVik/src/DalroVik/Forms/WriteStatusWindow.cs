@@ -52,6 +52,7 @@ namespace DalroVik.Forms
             if (row >= grid.RowCount) AddFill();
             string name = field.Name.ToString();
             if (!grid.Columns.Contains(name)) grid.Columns.Add(name, name);
+            if (StatesResult.NotCorrect.ToString().Equals(grid[name, row].Value)) return; // a refused part of this write job (time, date) stays shown
             grid[name, row].Value = field.Result.ToString();
             grid[name, row].Style.BackColor = field.Result == StatesResult.Correct ? Color.LightGreen : Color.LightPink;
         }
