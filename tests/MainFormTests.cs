@@ -282,6 +282,12 @@ public partial class MainFormTests : IDisposable
         Assert.Equal(1, energy.CurrentCell.RowIndex);
         energy.CurrentCell = energy[energy.CurrentCell.ColumnIndex, 0];   // as a click on 001's row makes its cell current
         Assert.Equal(0, Control.SelectDeviceIndex);
+        Click("button1");   // 002 chosen on the first tab: the energy grid, shown before, marks 002's row again
+        DataGridView main = Grid("dataGridView1");
+        main.CurrentCell = main[main.CurrentCell.ColumnIndex, 1];
+        Click("button3");
+        Pump(100);
+        Assert.Equal(1, energy.CurrentCell.RowIndex);
 
         Answer(FileName(list, "Save"), Press("OK"));
         Click("сохранитьВФайлToolStripMenuItem");

@@ -692,9 +692,17 @@ namespace DalroVik.Forms
                     всеПараметрыToolStripMenuItem.Text = "Все параметры в выделенный счетчик";
 
                     // Dependent views reload only when the selection actually changes. Reselecting
-                    // the same row keeps the data already shown.
+                    // the same row keeps the data already shown. The meter grids shown before mark
+                    // the new row in their current column (their CellEnter selects the same index again).
                     if (LastSelectIndex != manager.Control.SelectDeviceIndex)
                         {
+                        foreach (DataGridView grid in new[] { dataGridView1, dataGridViewWriteData, dataGridView3, dataGridViewTestResult, dataGridView5, dataGridView12, dataGridView8, dataGridView11 })
+                            {
+                            if (grid.Created && (grid.CurrentCell != null) && (manager.Control.SelectDeviceIndex < grid.RowCount))
+                                {
+                                grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, manager.Control.SelectDeviceIndex];
+                                }
+                            }
                         energyWindow.CleanGrid();
                         energyWindow.Device = manager.Control.SelectDevice;
                         if (energyWindow.Device != null)
