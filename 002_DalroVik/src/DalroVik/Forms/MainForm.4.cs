@@ -698,7 +698,7 @@ namespace DalroVik.Forms
                         {
                         foreach (DataGridView grid in new[] { dataGridView1, dataGridViewWriteData, dataGridView3, dataGridViewTestResult, dataGridView5, dataGridView12, dataGridView8, dataGridView11 })
                             {
-                            if (grid.Created && (grid.CurrentCell != null) && (manager.Control.SelectDeviceIndex < grid.RowCount))
+                            if (grid.Created && (grid.CurrentCell != null) && (grid.CurrentCell.RowIndex != manager.Control.SelectDeviceIndex) && (manager.Control.SelectDeviceIndex < grid.RowCount))
                                 {
                                 grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, manager.Control.SelectDeviceIndex];
                                 }
