@@ -98,6 +98,21 @@ public class GraphicsEngineTests
         Assert.True(Is(bmp.GetPixel(113, 82), 0));
         Assert.True(Is(bmp.GetPixel(100, 120), 2));
         Assert.True(White(bmp.GetPixel(87, 82)));
+
+        // A non-square area puts the origin at (100,120): the blue tip at (100,165), and a sector's name
+        // a quarter of 110 out along its middle, 30° below +X: from (124,134).
+        engine = new GraphicsEngine.GraphicsEngine(80, 60, 200, 200) { EnableDrawAxes = false };
+        engine.AddGraphicsObject(vectors);
+        Assert.True(Is(Draw(engine, 200).GetPixel(100, 155), 2));
+        engine.ClearGraphicsObject();
+        circle.Clear();
+        circle.AddPoint(90, 60, Color.Red, "");
+        engine.AddGraphicsObject(circle);
+        var blank = Draw(engine, 200);
+        circle.ListOfPoint[0].Name = "88";
+        bmp = Draw(engine, 200);
+        var rows = Enumerable.Range(0, 40000).Where(i => bmp.GetPixel(i % 200, i / 200) != blank.GetPixel(i % 200, i / 200)).Select(i => i / 200).ToList();
+        Assert.True(rows.Count > 0 && rows.Min() >= 130 && rows.Max() < 155, string.Join(",", rows.Distinct()));
     }
 
     static string Order(ItemSeries s) => string.Join(",", s.listY.Select(p => p.indexDraw));

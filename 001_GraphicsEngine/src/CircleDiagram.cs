@@ -96,7 +96,7 @@ namespace GraphicsEngine
 
                         // Names are placed halfway out along the sector's middle angle.
                         float p3 = (float)(LocationX + (d / 4.0) * Math.Cos(middleAngel / 180.0 * Math.PI));
-                        float p4 = (float)(LocationX + (d / 4.0) * Math.Sin(middleAngel / 180.0 * Math.PI));
+                        float p4 = (float)(LocationY + (d / 4.0) * Math.Sin(middleAngel / 180.0 * Math.PI));
 
                         graphics.DrawString(ListOfPoint[i].Name, font2, solidBrush, p3, p4);
                     }

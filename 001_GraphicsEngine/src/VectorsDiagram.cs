@@ -101,12 +101,12 @@ namespace GraphicsEngine
                         pen = new Pen(Color.FromArgb(150, 0, 0, 0), ListOfPoint[i].Size + 1);
                         pen.StartCap = LineCap.NoAnchor;
                         pen.EndCap = LineCap.ArrowAnchor;
-                        graphics.DrawLine(pen, (float)this.LocationX, (float)this.LocationY, (float)(this.LocationX + pX * 1.01f), (float)(this.LocationX + pY * 1.01f));
+                        graphics.DrawLine(pen, (float)this.LocationX, (float)this.LocationY, (float)(this.LocationX + pX * 1.01f), (float)(this.LocationY + pY * 1.01f));
 
                         pen = new Pen(Color.FromArgb(255, ListOfPoint[i].Color), ListOfPoint[i].Size);
                         pen.StartCap = LineCap.NoAnchor;
                         pen.EndCap = LineCap.ArrowAnchor;
-                        graphics.DrawLine(pen, (float)this.LocationX, (float)this.LocationY, (float)(this.LocationX + pX), (float)(this.LocationX + pY));
+                        graphics.DrawLine(pen, (float)this.LocationX, (float)this.LocationY, (float)(this.LocationX + pX), (float)(this.LocationY + pY));
 
                         if (enbaleArc)
                         {
@@ -150,7 +150,7 @@ namespace GraphicsEngine
                         {
                             // The label offset is multiplied by the point's DeltaSize, so values
                             // above 1 move the label further from the centre.
-                            graphics.DrawString(this.ListOfPoint[i].Name, myFont2, solidBrush, (float)(this.LocationX + (pX + deltaxInt) * this.ListOfPoint[i].DeltaSize), (float)(this.LocationX + (pY - deltayInt) * this.ListOfPoint[i].DeltaSize));
+                            graphics.DrawString(this.ListOfPoint[i].Name, myFont2, solidBrush, (float)(this.LocationX + (pX + deltaxInt) * this.ListOfPoint[i].DeltaSize), (float)(this.LocationY + (pY - deltayInt) * this.ListOfPoint[i].DeltaSize));
                         }
                     }                   
                 }
@@ -173,7 +173,7 @@ namespace GraphicsEngine
 
             if (x == 0)
             {
-                pX0 = this.LocationY - Math.Abs(y);
+                pX0 = this.LocationX - Math.Abs(y);
                 w = Math.Abs(y * 2);
             }
             else if (Math.Abs(x) > Math.Abs(y))
@@ -182,15 +182,14 @@ namespace GraphicsEngine
             }
             else if (Math.Abs(x) < Math.Abs(y))
             {
-                pX0 = this.LocationY - Math.Abs(y);
+                pX0 = this.LocationX - Math.Abs(y);
                 w = Math.Abs(y * 2);
             }
 
             float R = w / 2;
 
-            // The rectangle uses pX0 for both X and Y, so the circle is centred on (LocationX,
-            // LocationX) or (LocationY, LocationY) depending on the branch.
-            Rectangle rec = new Rectangle((int)(pX0), (int)(pX0), (int)(w), (int)(w));
+            // The rectangle is the circle of radius R around (LocationX, LocationY).
+            Rectangle rec = new Rectangle((int)(pX0), (int)(this.LocationY - R), (int)(w), (int)(w));
 
             if (rec.Height > 0 && rec.Width > 0)
             {
@@ -201,7 +200,7 @@ namespace GraphicsEngine
                 float p1 = (float)(R * Math.Cos((this.ListOfPoint[index].AngleStart + (-1 * this.ListOfPoint[index].AngleEnd) * 0.5f) / 180.0 * Math.PI));
                 float p2 = -(float)(R * Math.Sin((this.ListOfPoint[index].AngleStart + (-1 * this.ListOfPoint[index].AngleEnd) * 0.5f) / 180.0 * Math.PI));
 
-                graphics.DrawString(this.ListOfPoint[index].AngleEnd.ToString("N0") + "°", myFont, solidBrush, (float)(this.LocationX + p1), (float)(this.LocationX + p2));
+                graphics.DrawString(this.ListOfPoint[index].AngleEnd.ToString("N0") + "°", myFont, solidBrush, (float)(this.LocationX + p1), (float)(this.LocationY + p2));
             }
         }
 
@@ -237,7 +236,7 @@ namespace GraphicsEngine
 
                 if (x == 0)
                 {
-                    pX0 = this.LocationY - Math.Abs(y);
+                    pX0 = this.LocationX - Math.Abs(y);
                     w = Math.Abs(y * 2);
                 }
 
@@ -246,7 +245,7 @@ namespace GraphicsEngine
                 float p1 = (float)(R * Math.Cos((a * 0.5) / 180.0 * Math.PI));
                 float p2 = -(float)(R * Math.Sin((a * 0.5) / 180.0 * Math.PI));
 
-                Rectangle rec = new Rectangle((int)(pX0), (int)(pX0), (int)(w), (int)(w));
+                Rectangle rec = new Rectangle((int)(pX0), (int)(this.LocationY - R), (int)(w), (int)(w));
 
                 if (rec.Height > 0 && rec.Width > 0)
                 {
@@ -255,7 +254,7 @@ namespace GraphicsEngine
                     // A negative sweep runs counter-clockwise on screen, matching the
                     // upward-positive Y used for the arrows.
                     graphics.DrawArc(pen, rec, 0, -a);
-                    graphics.DrawString(Math.Abs(a).ToString("N0") + "°", myFont, solidBrush, (float)(this.LocationX + p1), (float)(this.LocationX + p2));
+                    graphics.DrawString(Math.Abs(a).ToString("N0") + "°", myFont, solidBrush, (float)(this.LocationX + p1), (float)(this.LocationY + p2));
                 }
             }
         }
