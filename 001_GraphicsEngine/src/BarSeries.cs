@@ -160,10 +160,12 @@ namespace GraphicsEngine
                                 // Drawn first, one pixel wider and dark, so it shows as an outline
                                 // around the coloured arrow drawn over it. Both arrows are centred
                                 // half a width into the shifted slot.
-                                Pen shadowP2 = new Pen(Color.FromArgb(130, 0, 0, 0), (float)(width * 0.3f + 1f));
-                                shadowP2.StartCap = System.Drawing.Drawing2D.LineCap.NoAnchor;
-                                shadowP2.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
-                                graphics.DrawLine(shadowP2, pX + width * 0.5f + sign * width, (float)this.LocationY, pX + width * 0.5f + sign * width, pY);
+                                using (Pen shadowP2 = new Pen(Color.FromArgb(130, 0, 0, 0), (float)(width * 0.3f + 1f)))
+                                {
+                                    shadowP2.StartCap = System.Drawing.Drawing2D.LineCap.NoAnchor;
+                                    shadowP2.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
+                                    graphics.DrawLine(shadowP2, pX + width * 0.5f + sign * width, (float)this.LocationY, pX + width * 0.5f + sign * width, pY);
+                                }
 
                                 shadowP.StartCap = System.Drawing.Drawing2D.LineCap.NoAnchor;
                                 shadowP.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;

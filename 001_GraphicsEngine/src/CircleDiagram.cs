@@ -93,6 +93,7 @@ namespace GraphicsEngine
                         // the bottom.
                         LinearGradientBrush lgr = new LinearGradientBrush(rec, Color.FromArgb(0, ListOfPoint[i].Color), Color.FromArgb(150, ListOfPoint[i].Color), 90);                        
                         graphics.FillPie(lgr, rec, startAngel, sweepAngel);
+                        lgr.Dispose();
 
                         // Names are placed halfway out along the sector's middle angle.
                         float p3 = (float)(LocationX + (d / 4.0) * Math.Cos(middleAngel / 180.0 * Math.PI));
@@ -100,6 +101,13 @@ namespace GraphicsEngine
 
                         graphics.DrawString(ListOfPoint[i].Name, font2, solidBrush, p3, p4);
                     }
+
+                    pen.Dispose();
+                    pen1.Dispose();
+                    font1.Dispose();
+                    font2.Dispose();
+                    solidBrush.Dispose();
+                    solidBrushBlue.Dispose();
                 }
                 catch
                 {

@@ -52,7 +52,8 @@ namespace GraphicsEngine
 			DrawFrame();
 			// The clip is set after the frame so that axes, labels and legend are not cut off.
 			// Only the series are clipped to the plot area.
-			graphics.Clip=new Region(screenRectangle);
+			using (Region region=new Region(screenRectangle))
+				graphics.Clip=region;
 			if (graphicsObject.Count>0)
 			{
 				// Every object runs BeforDraw before any object draws.
@@ -231,6 +232,7 @@ namespace GraphicsEngine
 								}
 							}
 						}
+						pen.Dispose();
 					}
 					graphics.DrawRectangle(yellowGreen,screenRectangle);
 				}
@@ -249,12 +251,12 @@ namespace GraphicsEngine
 							{
 								// The box width is estimated at 7 px per character, not measured.
 								Rectangle rect=new Rectangle(tempx,4,6+text.Length*7,(int)font4.Size+10);
-								SolidBrush br=new SolidBrush(Color.FromArgb(100,(int)graphicsObject[i].BaseColor.R,(int)graphicsObject[i].BaseColor.G,(int)graphicsObject[i].BaseColor.B));
-								graphics.FillRectangle(br,rect);
-								Pen pen=new Pen(Color.Black);
-								graphics.DrawRectangle(pen,rect);
-								br=new SolidBrush(Color.Black);
-								graphics.DrawString(text,font5,br,tempx+2,6);
+								using (SolidBrush br=new SolidBrush(Color.FromArgb(100,(int)graphicsObject[i].BaseColor.R,(int)graphicsObject[i].BaseColor.G,(int)graphicsObject[i].BaseColor.B)))
+									graphics.FillRectangle(br,rect);
+								using (Pen pen=new Pen(Color.Black))
+									graphics.DrawRectangle(pen,rect);
+								using (SolidBrush br=new SolidBrush(Color.Black))
+									graphics.DrawString(text,font5,br,tempx+2,6);
 								// The next box starts 12+len*7+10 px further on. A null name is
 								// skipped and takes no space.
 								tempx=tempx+12+text.Length*7+10;

@@ -79,6 +79,13 @@ namespace GraphicsEngine
                     pY = (float)this.ListOfPoint[i2].Y - 6.0f;
                     graphics.DrawString(this.Name, myFont, solidBrush1, dxS + pX, pY);
                 }                
+
+                pen.Dispose();
+                pen3.Dispose();
+                pen4.Dispose();
+                myFont.Dispose();
+                solidBrush1.Dispose();
+                solidBrush2.Dispose();
             }
         }
     }

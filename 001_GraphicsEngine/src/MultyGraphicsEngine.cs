@@ -176,7 +176,7 @@ namespace GraphicsEngine
         {
             int sign = -1;
             // The coloured arrow is drawn over a black one 1 px wider, which gives it an outline;
-            // 0.3 of the bar width sets the shaft width. These pens are not disposed.
+            // 0.3 of the bar width sets the shaft width.
             Pen pSard = new Pen(Color.FromArgb(255, pointColor), w * 0.3f);
             Pen pSard1 = new Pen(Color.FromArgb(255, 0, 0, 0), w * 0.3f + 1.0f);
             pSard1.StartCap = LineCap.NoAnchor;
@@ -188,6 +188,8 @@ namespace GraphicsEngine
             pSard.StartCap = LineCap.NoAnchor;
             pSard.EndCap = LineCap.ArrowAnchor;
             graphics.DrawLine(pSard, xx, this.LocationY, xx, y);
+            pSard.Dispose();
+            pSard1.Dispose();
         }
         private void DrawRectangle(Graphics graphics, float x, float y, float w, float rY, Color pointColor)
         {

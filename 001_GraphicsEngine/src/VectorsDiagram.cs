@@ -50,6 +50,7 @@ namespace GraphicsEngine
                 float d = ScreenRectange.Width - delta * 2;
                 Rectangle rec = new Rectangle(ScreenRectange.X + delta, ScreenRectange.Y + delta, (int)d, (int)d);
 
+                pen.Dispose();
                 pen = new Pen(Color.FromArgb(50, 50, 50, 50), 2);
                 graphics.DrawEllipse(pen, rec);
 
@@ -60,8 +61,8 @@ namespace GraphicsEngine
                     radian[i] = (float)Math.Sqrt(ListOfPoint[i].rX * ListOfPoint[i].rX + ListOfPoint[i].rY * ListOfPoint[i].rY);
                 }
 
-                // Stays 1 for an empty list. If every vector has length 0 the maximum is 0 and the
-                // scaling divides by zero.
+                // Stays 1 for an empty list, and is 1 when every vector has length 0, so the scaling
+                // never divides by zero.
                 float maxRadian = 1;
                 if (radian.Length > 0)
                 {
@@ -73,11 +74,16 @@ namespace GraphicsEngine
                             maxRadian = radian[i];
                         }
                     }
+                    if (maxRadian == 0)
+                    {
+                        maxRadian = 1;
+                    }
                 }
 
 
                 if (EnableDrawValueX)
                 {                    
+                    pen.Dispose();
                     pen = new Pen(Color.FromArgb(100, 0, 0, 0));
                     graphics.DrawLine(pen, rec.Left, rec.Top, rec.Right, rec.Bottom);
                     graphics.DrawLine(pen, rec.Right, rec.Top, rec.Left, rec.Bottom);
@@ -98,11 +104,13 @@ namespace GraphicsEngine
 
                         // A darker arrow one unit wider and 1% longer is drawn first, so the
                         // coloured arrow on top gets a visible outline.
+                        pen.Dispose();
                         pen = new Pen(Color.FromArgb(150, 0, 0, 0), ListOfPoint[i].Size + 1);
                         pen.StartCap = LineCap.NoAnchor;
                         pen.EndCap = LineCap.ArrowAnchor;
                         graphics.DrawLine(pen, (float)this.LocationX, (float)this.LocationY, (float)(this.LocationX + pX * 1.01f), (float)(this.LocationY + pY * 1.01f));
 
+                        pen.Dispose();
                         pen = new Pen(Color.FromArgb(255, ListOfPoint[i].Color), ListOfPoint[i].Size);
                         pen.StartCap = LineCap.NoAnchor;
                         pen.EndCap = LineCap.ArrowAnchor;
@@ -159,6 +167,7 @@ namespace GraphicsEngine
                 pen.Dispose();
                 solidBrush.Dispose();
                 myFont1.Dispose();
+                myFont2.Dispose();
             }
         }
 
@@ -196,6 +205,7 @@ namespace GraphicsEngine
                 Pen pen = new Pen(Color.FromArgb(100, 0, 0, 0), 1);
                 pen.DashPattern = new float[] { 5.0f, 2.5f };
                 graphics.DrawArc(pen, rec, -this.ListOfPoint[index].AngleStart, this.ListOfPoint[index].AngleEnd);
+                pen.Dispose();
 
                 float p1 = (float)(R * Math.Cos((this.ListOfPoint[index].AngleStart + (-1 * this.ListOfPoint[index].AngleEnd) * 0.5f) / 180.0 * Math.PI));
                 float p2 = -(float)(R * Math.Sin((this.ListOfPoint[index].AngleStart + (-1 * this.ListOfPoint[index].AngleEnd) * 0.5f) / 180.0 * Math.PI));
@@ -254,6 +264,7 @@ namespace GraphicsEngine
                     // A negative sweep runs counter-clockwise on screen, matching the
                     // upward-positive Y used for the arrows.
                     graphics.DrawArc(pen, rec, 0, -a);
+                    pen.Dispose();
                     graphics.DrawString(Math.Abs(a).ToString("N0") + "°", myFont, solidBrush, (float)(this.LocationX + p1), (float)(this.LocationY + p2));
                 }
             }

@@ -44,7 +44,7 @@ namespace DalroVik.Forms
                 GPoint u = new GPoint(0, 0, colors[i], "U" + phase + " " + value[3 + i], 2);
                 u.rX = (float)(value[3 + i] * Math.Cos(angle));
                 u.rY = (float)(value[3 + i] * Math.Sin(angle));
-                // A diagram of zero-length vectors only would be scaled by zero.
+                // A zero-length vector has no direction, so it is left out.
                 if (value[3 + i] > 0) voltage.AddPoint(u);
                 current.AddPoint(i + 1, value[i], colors[i], "I" + phase);
             }
