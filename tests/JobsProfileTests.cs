@@ -220,6 +220,18 @@ public partial class MainFormTests
         Assert.Equal("0000000000000001", first("viewIndicationForm").Cells[0].Value);
         Assert.Equal("06:30 B", first("tarifForm").Cells["Column_C0"].Value);
         Assert.Equal(new object[] { 8, "Март" }, first("formWeekend").Cells.Cast<DataGridViewCell>().Take(2).Select(c => c.Value));
+
+        // the open windows follow a later read of the meters' settings
+        foreach (MeterState x in line.Meters.Take(2))
+        {
+            x.Indication = "00003" + x.Indication.Substring(5);
+            x.Holidays = "0109027" + x.Holidays.Substring(7);
+        }
+
+        Click("установкиToolStripMenuItem");
+        Exchange();
+        Assert.Equal("0000000000000011", first("viewIndicationForm").Cells[0].Value);
+        Assert.Equal(new object[] { 9, "Февраль" }, first("formWeekend").Cells.Cast<DataGridViewCell>().Take(2).Select(c => c.Value));
     }
 
     /// <summary>J26: Чтение → Тест compares both meters with the template ("Верно" green, "Ложно" red), a result cell opens the comparison;

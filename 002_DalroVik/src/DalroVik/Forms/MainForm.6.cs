@@ -483,7 +483,7 @@ namespace DalroVik.Forms
 			#region Indication
 			if (device.Indication.IsChange)
 			{
-				device.Indication.IsChange = false;
+				// the Indication block below clears the flag once it has updated the indication window
 				try
 				{
 					if (device.Indication.EnableRead)
@@ -971,7 +971,7 @@ namespace DalroVik.Forms
 			#region Weekend
 			if (device.Weekend.IsChange)
 			{
-				device.Weekend.IsChange = false;
+				// the Weekend block below clears the flag once it has updated the weekend window
 				try
 				{
 					if (device.Weekend.EnableRead)

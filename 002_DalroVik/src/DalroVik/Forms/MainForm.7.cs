@@ -456,7 +456,7 @@ namespace DalroVik.Forms
 					}
 					if(manager.Control.Devices[i].Indication.IsChange)
 					{
-						manager.Control.Devices[i].Indication.IsChange = false;
+						// the Indication check below clears the flag once it has updated the indication window
 						try
 						{
 							if(manager.Control.Devices[i].Indication.EnableRead)
@@ -893,7 +893,7 @@ namespace DalroVik.Forms
 
 					if(manager.Control.Devices[i].Weekend.IsChange)
 					{
-						manager.Control.Devices[i].Weekend.IsChange = false;
+						// the Weekend check below clears the flag once it has updated the weekend window
 						try
 						{
 							if(manager.Control.Devices[i].Weekend.EnableRead)
