@@ -380,6 +380,13 @@ public partial class MainFormTests
         WaitFor(() => port.Text == "Закрыт" && !Get<Manager>("manager").Channel.IsConnect);
         port.PerformClick();
         WaitFor(() => port.Text == "Открыт" && Get<Manager>("manager").Channel.IsConnect);
+
+        // the serial port enabled, then disabled: the transceiver keeps no channel (it kept the closed port)
+        Manager manager = Get<Manager>("manager");
+        manager.StateConnect = Manager.TypeConnect.RS485;
+        manager.InitNet(true);
+        manager.InitNet(false);
+        Assert.Null(manager.EvoTransceiver.Channel);
     }
 
     /// <summary>J38 Сетевые параметры (OK saves the settings file), Настройки, Связь через коммуникаторы, Протокол обмена</summary>

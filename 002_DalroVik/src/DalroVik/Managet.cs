@@ -304,20 +304,20 @@ namespace PG.Counter
             sec = endTime.Second;
             min = endTime.Minute;
             hour = endTime.Hour;
-            int time1 = miliSec + (100 * sec) + (100 * 60 * min) + (100 * 60 * 60 * hour);
+            int time1 = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
 
             miliSec = startTime.Millisecond;
             sec = startTime.Second;
             min = startTime.Minute;
             hour = startTime.Hour;
-            int time0 = miliSec + (100 * sec) + (100 * 60 * min) + (100 * 60 * 60 * hour);
+            int time0 = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
 
             int time2 = time1 - time0;
 
-            hour = time2 / (60 * 60 * 100); 
-            min = (time2 / (60 * 100)) - (hour * 60);
-            sec = (time2 / (60 * 60 * 100)) - (min * 60);
-            miliSec = (time2) - (sec * 100);
+            hour = time2 / (60 * 60 * 1000); 
+            min = (time2 / (60 * 1000)) - (hour * 60);
+            sec = (time2 / 1000) - (hour * 60 * 60) - (min * 60);
+            miliSec = (time2) - ((time2 / 1000) * 1000);
 
 
             time = "время: " + hour +":"+ min+":"+sec+":"+miliSec;
@@ -359,10 +359,10 @@ namespace PG.Counter
                 Logger.S.Report("Подключение через TCP: " + channel.Name);
             }
 
+            // The one transceiver is kept; it is given the new channel (none when the port is disabled).
+            transceiver.Channel = channel;
             if (channel != null)
             {
-                // The one transceiver is kept; it is given the new channel.
-                transceiver.Channel = channel;
                 // Copies the stored timeouts into the transceiver and the channel. A value set
                 // through TimeOut or TimeOutEnd only reaches them on the next InitNet.
                 SetTimeOutAnswer = TimeOut;
@@ -422,6 +422,7 @@ namespace PG.Counter
         public bool StartTransmit()
         {
             SetCommands();
+            startTime = DateTime.Now;
 
             // Open writes its status text into isOpen, which IsOpenChannelStr shows.
             if (!channel.IsOpen)
