@@ -13,11 +13,11 @@ namespace DalroVik
 			{
 				if (this.OwnedForms.Length > 0)
 				{
-					// Each pass closes the last owned form, which drops it from OwnedForms; the
-					// loop reads Length again each time, so it ends before every form is closed.
-					for (int j = 0; this.OwnedForms.Length > 0 && j < this.OwnedForms.Length; j++)
+					// Runs from the last owned form down to the first; closing one drops it from
+					// OwnedForms and leaves the ones before it in place.
+					for (int j = this.OwnedForms.Length - 1; j >= 0; j--)
 					{
-						int index = this.OwnedForms.Length - 1;
+						int index = j;
 						if (index > -1 && this.OwnedForms[index] is BaseWindow)
 						{
 							((BaseWindow)this.OwnedForms[index]).isClose = true;

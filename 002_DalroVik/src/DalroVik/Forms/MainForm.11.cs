@@ -226,8 +226,8 @@ namespace DalroVik.Forms
 					MessageBox.Show(TopWindow(), "Подключите счетчики");
 			}
 
-			// Clearing the reference does not dispose the dialog; it only drops the local
-			// variable.
+			// The dialog is disposed once its values are taken.
+			formDataProfile.Dispose();
 			formDataProfile = null;
 		}
 
@@ -539,6 +539,7 @@ namespace DalroVik.Forms
 		{
 			ModifPasswordWindow modificationPassword = new ModifPasswordWindow(manager);
 			modificationPassword.ShowDialog(TopWindow());
+			modificationPassword.Dispose();
 			modificationPassword = null;
 		}
 
@@ -646,6 +647,7 @@ namespace DalroVik.Forms
 		{
 			AboutBox1 aboutBox = new AboutBox1();
 			aboutBox.ShowDialog(TopWindow());
+			aboutBox.Dispose();
 
 		}
 

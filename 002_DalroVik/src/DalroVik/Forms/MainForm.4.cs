@@ -163,6 +163,7 @@ namespace DalroVik.Forms
                 }
             if (bitMapProfile != null)
                 { e.Graphics.DrawImage(bitMapProfile, 20, 60, 640, 480); }
+            font.Dispose();
             }
         //системные методы
         DateTime timedraw = DateTime.MinValue;

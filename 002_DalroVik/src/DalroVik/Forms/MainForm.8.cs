@@ -474,6 +474,8 @@ namespace DalroVik.Forms
 		/// </summary>
 		private void AddEvents()
 		{
+			// attached ones are dropped first, so a nested FillChangeTarif does not attach them twice
+			DeleteEvents();
 			chT11.CheckedChanged += new EventHandler(TarifAssignmentChanged);
 			chT12.CheckedChanged += new EventHandler(TarifAssignmentChanged);
 			chT13.CheckedChanged += new EventHandler(TarifAssignmentChanged);
