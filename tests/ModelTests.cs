@@ -72,6 +72,23 @@ public class ModelTests : LineTest
         Assert.Equal("PCH-3ART.07.132", dev.DeviceName);
         Assert.Equal("20200002", dev.SerialNumber);
         Assert.Equal("002", dev.Address);
+
+        // a search started on another thread while an answer is routed waits for it: the list the routing walks stays
+        int during = -1;
+        manager.Control.OnDevicePropertyChange += (d, i) =>
+        {
+            if (during < 0)
+            {
+                Thread search = new Thread(() => manager.Control.SearchDevice("00000", "000000", "00000", 0, 0));
+                search.Start();
+                search.Join(1000);
+                during = manager.Control.CountDevice;
+            }
+        };
+        manager.Control.SetReadingField(FieldsName.Time, 0);
+        Send();
+        SpinWait.SpinUntil(() => during >= 0, 5000);
+        Assert.Equal(2, during);
     }
 
     [Fact]

@@ -13,6 +13,8 @@ namespace PG.Counter
         private readonly Transceiver transceiver;
         /// <summary>Поток обработки ответов</summary>
         private System.Threading.Thread worker;
+        /// <summary>Список счетчиков, поле поиска и таблицу полей меняют и поток UI, и поток обработки ответов: оба под этой блокировкой</summary>
+        private readonly object sync = new object();
 
         /// <summary>Список счетчиков</summary>
         private List<Device> listOfDevice = new List<Device>();
@@ -303,7 +305,8 @@ namespace PG.Counter
         private void DoExecute()
         {
             // Polls the transceiver (it waits a millisecond when it has no answer). listOfField,
-            // which the UI thread fills, is a concurrent dictionary.
+            // which the UI thread fills, is a concurrent dictionary; each answer is routed under
+            // sync, which a search or a rebuild of the fields on the UI thread also takes.
             while (IsProgramRunning)
             {
                 Packet pack = null;
@@ -311,7 +314,10 @@ namespace PG.Counter
                 {
                     try
                     {
-                        FindAndComputing(pack);
+                        lock (sync)
+                        {
+                            FindAndComputing(pack);
+                        }
                     }
                     catch (Exception e)
                     {
@@ -572,23 +578,26 @@ namespace PG.Counter
             {
                 pack.IsOpenWrite = false;
             }
-            int k = 0;
-            // поиск наличия этого счетчика в программе
-            for (; k < listOfDevice.Count; k++)
+            lock (sync)
             {
-                if (listOfDevice[k].SerialNamber == pack.SerialNamber)
+                int k = 0;
+                // поиск наличия этого счетчика в программе
+                for (; k < listOfDevice.Count; k++)
                 {
-                    break;
+                    if (listOfDevice[k].SerialNamber == pack.SerialNamber)
+                    {
+                        break;
+                    }
                 }
-            }
 
-            if (k < listOfDevice.Count)
-            {
-                Logger.S.Report("Этот счетчик уже добавлен: " + pack.SerialNamber);
-                return;
+                if (k < listOfDevice.Count)
+                {
+                    Logger.S.Report("Этот счетчик уже добавлен: " + pack.SerialNamber);
+                    return;
+                }
+                listOfDevice.Add(pack);
+                Logger.S.Report(@"Добавлен новый счетчик: # " + listOfDevice.Count + "; " + pack.SerialNamber);
             }
-            listOfDevice.Add(pack);
-            Logger.S.Report(@"Добавлен новый счетчик: # " + listOfDevice.Count + "; " + pack.SerialNamber);
         }
         /// <summary>Список счетчиков в CSV: идентификатор;пароль канала;пароль группы;имя;заводской номер;тип;версия</summary>
         public Boolean SaveDevicesToFile(String filename)
@@ -641,10 +650,13 @@ namespace PG.Counter
         /// <summary> Удаляет все счетчики из таблицы </summary>
         public void ClearDevice()
         {
-            listOfDevice.Clear();
-            // Clearing devices also clears the field dictionary. Search answers are then dropped
-            // until SetDeviceField is called again.
-            ClearAllField();
+            lock (sync)
+            {
+                listOfDevice.Clear();
+                // Clearing devices also clears the field dictionary. Search answers are then dropped
+                // until SetDeviceField is called again.
+                ClearAllField();
+            }
             Logger.S.Report("Device clear");
         }
         /// <summary>Добавление полей для чтения принадлежащих одному счетчику </summary>
@@ -664,14 +676,17 @@ namespace PG.Counter
            
             // Rebuilds the dictionary from scratch. The version field goes in first, so search
             // answers resolve even when no devices exist.
-            listOfField.Clear();
-            AddField(version);
-
-            if (listOfDevice != null)
+            lock (sync)
             {
-                for (int i = 0; i < listOfDevice.Count; i++)
+                listOfField.Clear();
+                AddField(version);
+
+                if (listOfDevice != null)
                 {
-                    AddFields(listOfDevice[i].GetListField);
+                    for (int i = 0; i < listOfDevice.Count; i++)
+                    {
+                        AddFields(listOfDevice[i].GetListField);
+                    }
                 }
             }
             Logger.S.Report("SetDeviceField");
@@ -783,55 +798,26 @@ namespace PG.Counter
         /// <param name="n2">Адрес по который продолжается поиск</param> 
         public void SearchDevice(String Small_Password, String W_password, String G_Password, int n1, int n2)
         {
-            enableSearchDevice = true;
-            
-            // при поиске очищаем задачи по записи
-            listOfDevice.Clear();
-            
-            String M = null;
-            // The group password travels in the third parameter and the channel password in the
-            // second.
-            String pass = G_Password;
-            // n1 sets the address of the shared version field. The per-address packets below carry
-            // their own addresses.
-            M = Utilites.AddZeroToStr(n1, 3);
-            String mp = M + Small_Password;
-            version.ClearValueFromRead();
-            // для текущего адреса
-            version.EnableRead = true;
-            version.SetParameters(
-                mp,// адрес
-                W_password,// пароль доступа к счетчику
-                pass,// пароль доступа
-                "Поиск", // имя поля данных
-                "#",// тип данных
-                "R", // операция
-                true, // только если таймаут выше
-                10,    // таймаут общий 10 не монжо. так как не пройдут тесты
-                null,// значение для отправики в счетчик
-                null, // разделитель при заполнении значений в сетку
-                false,// признак что значения будут заменены и их надо перезаполнить
-                0, // диапозон индексов
-                null, // блиц для показа какого то сообщения которое зависит от адреса или номера
-                null // функция обработки пакета для своих нужд
-                );
-
-            version.Read(); // готовим команды для чтения
-
-            // The field dictionary must hold version before answers arrive. Otherwise
-            // FindAndComputing drops search answers.
-            SetDeviceField();
-            // n2 is exclusive. For example, n1 = 1 and n2 = 4 queues addresses "001", "002" and
-            // "003". If n2 <= n1, nothing is queued.
-            for (int i = n1; i < n2; i++)
+            lock (sync)
             {
-                M = Utilites.AddZeroToStr(i, 3);
-                String mp1 = M + Small_Password;
-                Packet pack = new Packet();
+                enableSearchDevice = true;
+            
+                // при поиске очищаем задачи по записи
+                listOfDevice.Clear();
+            
+                String M = null;
+                // The group password travels in the third parameter and the channel password in the
+                // second.
+                String pass = G_Password;
+                // n1 sets the address of the shared version field. The per-address packets below carry
+                // their own addresses.
+                M = Utilites.AddZeroToStr(n1, 3);
+                String mp = M + Small_Password;
+                version.ClearValueFromRead();
                 // для текущего адреса
-                pack.EnableRead = true;
-                pack.SetParams(
-                    mp1,// адрес
+                version.EnableRead = true;
+                version.SetParameters(
+                    mp,// адрес
                     W_password,// пароль доступа к счетчику
                     pass,// пароль доступа
                     "Поиск", // имя поля данных
@@ -847,11 +833,43 @@ namespace PG.Counter
                     null // функция обработки пакета для своих нужд
                     );
 
-                // готовим пакеты для передачи
-                pack.PreparationTransfer();
-                // Packets are only queued here. The transceiver that takes them is outside this
-                // class.
-                SendQueuePacks.Deposit(pack);
+                version.Read(); // готовим команды для чтения
+
+                // The field dictionary must hold version before answers arrive. Otherwise
+                // FindAndComputing drops search answers.
+                SetDeviceField();
+                // n2 is exclusive. For example, n1 = 1 and n2 = 4 queues addresses "001", "002" and
+                // "003". If n2 <= n1, nothing is queued.
+                for (int i = n1; i < n2; i++)
+                {
+                    M = Utilites.AddZeroToStr(i, 3);
+                    String mp1 = M + Small_Password;
+                    Packet pack = new Packet();
+                    // для текущего адреса
+                    pack.EnableRead = true;
+                    pack.SetParams(
+                        mp1,// адрес
+                        W_password,// пароль доступа к счетчику
+                        pass,// пароль доступа
+                        "Поиск", // имя поля данных
+                        "#",// тип данных
+                        "R", // операция
+                        true, // только если таймаут выше
+                        10,    // таймаут общий 10 не монжо. так как не пройдут тесты
+                        null,// значение для отправики в счетчик
+                        null, // разделитель при заполнении значений в сетку
+                        false,// признак что значения будут заменены и их надо перезаполнить
+                        0, // диапозон индексов
+                        null, // блиц для показа какого то сообщения которое зависит от адреса или номера
+                        null // функция обработки пакета для своих нужд
+                        );
+
+                    // готовим пакеты для передачи
+                    pack.PreparationTransfer();
+                    // Packets are only queued here. The transceiver that takes them is outside this
+                    // class.
+                    SendQueuePacks.Deposit(pack);
+                }
             }
         }
 
@@ -862,41 +880,44 @@ namespace PG.Counter
         /// <param name="n1">Адрес с которого начинаем поиск</param>
         public void TestConnectDevice(String Small_Password, String W_password, String G_Password, int n1)
         {
-            enableTestConnectDevice = true;
-            isConnectDevice = false;
-            String M = null;
-            String pass = G_Password;
-            // Any pending search or read packets are discarded, so only the test packet is sent.
-            SendQueuePacks.Clear();
-            M = Utilites.AddZeroToStr(n1, 3);
-            String mp = M + Small_Password;
-            // Only version is registered, so answers to other fields are ignored until
-            // SetDeviceField runs again.
-            listOfField.Clear();
-            version.ClearValueFromRead();
-            version.EnableRead = true;
-            version.SetParameters(
-                mp,// адрес
-                W_password,// пароль доступа к счетчику
-                pass,// пароль доступа
-                "Тест подключения", // имя поля данных
-                "#",// тип данных
-                "R", // операция
-                true, // только если таймаут выше
-                10,    // таймаут общий 10 не монжо. так как не пройдут тесты
-                null,// значение для отправики в счетчик
-                null, // разделитель при заполнении значений в сетку
-                false,// признак что значения будут заменены и их надо перезаполнить
-                0, // диапозон индексов
-                null, // блиц для показа какого то сообщения которое зависит от адреса или номера
-                null // функция обработки пакета для своих нужд
-                );
-            // Registered under its own key, unlike a search, so the answer reaches it through the
-            // normal key lookup.
-            listOfField[version.Key()] = version;
-            version.Read(); // готовим команды для чтения
+            lock (sync)
+            {
+                enableTestConnectDevice = true;
+                isConnectDevice = false;
+                String M = null;
+                String pass = G_Password;
+                // Any pending search or read packets are discarded, so only the test packet is sent.
+                SendQueuePacks.Clear();
+                M = Utilites.AddZeroToStr(n1, 3);
+                String mp = M + Small_Password;
+                // Only version is registered, so answers to other fields are ignored until
+                // SetDeviceField runs again.
+                listOfField.Clear();
+                version.ClearValueFromRead();
+                version.EnableRead = true;
+                version.SetParameters(
+                    mp,// адрес
+                    W_password,// пароль доступа к счетчику
+                    pass,// пароль доступа
+                    "Тест подключения", // имя поля данных
+                    "#",// тип данных
+                    "R", // операция
+                    true, // только если таймаут выше
+                    10,    // таймаут общий 10 не монжо. так как не пройдут тесты
+                    null,// значение для отправики в счетчик
+                    null, // разделитель при заполнении значений в сетку
+                    false,// признак что значения будут заменены и их надо перезаполнить
+                    0, // диапозон индексов
+                    null, // блиц для показа какого то сообщения которое зависит от адреса или номера
+                    null // функция обработки пакета для своих нужд
+                    );
+                // Registered under its own key, unlike a search, so the answer reaches it through the
+                // normal key lookup.
+                listOfField[version.Key()] = version;
+                version.Read(); // готовим команды для чтения
 
-            SendQueuePacks.Deposit(version.GetDefaultPack);
+                SendQueuePacks.Deposit(version.GetDefaultPack);
+            }
         }
         #endregion
 
