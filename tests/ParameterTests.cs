@@ -96,6 +96,12 @@ public class ParameterTests : LineTest
         Assert.InRange(Enumerable.Range(0, 4).Sum(t => m.Energy(t, m.Now, true)) * 0.00001 - em.sumA, 0, 0.01);
         Assert.Equal(m.Energy(3, m.Now, true) / 3 * 0.00001, em.sumPMA[3, 1], 0.001);
         Assert.Equal("50.00", dev.frequency.GetValueFromRead(0));
+
+        // a current reading that fails (the meter silent) gives no month's consumption, not minus the month's start
+        m.ReadPwd = "11111";
+        Read(FieldsName.СurrentReadingsEnergy);
+        dev.energyForMonth.Calculate(dev.energy);
+        Assert.All(dev.energyForMonth.PotEnergy.Take(4), e => Assert.True(double.IsNaN(e.Active) && double.IsNaN(e.Reactive)));
     }
 
     [Fact]

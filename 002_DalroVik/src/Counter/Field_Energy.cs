@@ -182,7 +182,8 @@ namespace PG.Counter
             potEnergyM.Clear();
             // This runs only when all 4 tariffs were read (8 values, alternating A and R). It also
             // needs EnergyM to hold at least 4 entries, since the first pass indexes it from 0 to
-            // 3.
+            // 3. A value that is no number (the result name of a failed reply) gives NaN, so that
+            // tariff's month shows no consumption rather than minus its start.
             if (energy != null && energy.CountRead == 8)
             {
                 double am, ar;
@@ -193,11 +194,13 @@ namespace PG.Counter
                 {
                     if (i % 2 == 0)
                     {
-                        double.TryParse(energy.ListValueRead[i], out am);
+                        if (!double.TryParse(energy.ListValueRead[i], out am))
+                            am = double.NaN;
                     }
                     else
                     {
-                        double.TryParse(energy.ListValueRead[i], out ar);
+                        if (!double.TryParse(energy.ListValueRead[i], out ar))
+                            ar = double.NaN;
 
                         //производим вычисления
                         double a = am - EnergyM[index].Active;
