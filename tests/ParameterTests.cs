@@ -130,6 +130,19 @@ public class ParameterTests : LineTest
         dev.SaveProfileToCSVFile(csv);
         Assert.Equal(dev.profile.List.Count + 1, File.ReadAllLines(csv).Length);
         File.Delete(csv);
+
+        // a period across the year's end up to 31 January, read on 1 February: its last day (the period's last 48
+        // requests) is counted whole, with January's last half-hour read at 1488
+        DateTime end = new DateTime(day.Year + 1, 1, 31);
+        line.Meters[0].Clock = end.AddDays(1).AddMinutes(30) - DateTime.Now;
+        Assert.True(dev.profile.SetDateTime(new DateTime(day.Year, 12, 31), end));
+        manager.Control.SetReadingField(FieldsName.Profile, 0);
+        Packet[] last = dev.profile.GetPacs.Skip(dev.profile.GetPacs.Count - 48).ToArray();
+        SendQueuePacks.Clear();
+        Array.ForEach(last, SendQueuePacks.Deposit);
+        Send();
+        Assert.Equal(end.AddHours(23.5), dev.profile.List.Last().Lasttime);
+        Assert.Equal(28.8, dev.profile.SummaA, 5);
     }
 
     [Fact]

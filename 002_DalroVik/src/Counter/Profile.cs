@@ -217,11 +217,11 @@ namespace PG.Counter
             {
                 int st = start_Data.Month;
                 int en;
-                // Indexes 0 and 1488 are the wrap slots that GetDayInHalf produces. They may
-                // belong to the month after the end month, so en is moved one month ahead.
+                // Indexes 0 and 1488 are the wrap slots that GetDayInHalf produces: the last
+                // half-hour of the start or the end month, so en stays the end month.
                 if (index == 1488 || index == 0)
                 {
-                    en = end_Data.Month+1;
+                    en = end_Data.Month;
                 }
                 else
                 {
