@@ -329,6 +329,11 @@ public class ParameterTests : LineTest
         Assert.False(dev.sezon.IsTest);
         Assert.False(dev.category.IsTest);
         Assert.True(dev.limitEnergy.IsTest);
+
+        // a value read as null (none) is unlike the reference, and the comparison does not throw
+        Field none = new Field { CountIsReading = 1 };
+        none.AddValueToRead(null);
+        Assert.False(manager.Control.Testing(Std.limitEnergy, none));
     }
 
     [Fact]

@@ -444,14 +444,14 @@ namespace PG.Counter
             {
                 this.isProgress = false;
                 // Each read value must appear somewhere in the write list, so order is ignored and
-                // duplicates are not counted.
+                // duplicates are not counted. A null read value (none read) matches nothing.
                 if (this.listFromRead.Count == this.listFromWrite.Count)
                 {
                     int i = 0;
                     bool res = true;
                     for (; i < this.ListValueRead.Count; i++)
                     {
-                        if (!(this.listFromWrite.Exists(this.listFromRead[i].Equals)))
+                        if (this.listFromRead[i] == null || !(this.listFromWrite.Exists(this.listFromRead[i].Equals)))
                         {
                             res = false;
                         }
