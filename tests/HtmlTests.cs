@@ -19,6 +19,8 @@ public class HtmlTests
         var doc = new HtmlDocument("Отчёт");
         doc.Body.Insert(table.Table);
         doc.Body.Insert(new SimpyTable(null, true, "class=h", data).Table);
+        var plain = new Table(data);
+        Assert.Equal(plain.Get.ToString(), plain.Get.ToString()); // read twice, its rows once
         string path = Path.Combine(Path.GetTempPath(), "HtmlTests.html");
         doc.SaveToFile(path);
         string text = File.ReadAllText(path, Encoding.GetEncoding(1251)).Replace("\r", "").Replace("\n", "");

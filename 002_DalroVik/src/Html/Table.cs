@@ -20,7 +20,7 @@ namespace Html
         public Element Get
         {
             // Reading this property runs Fill before returning the element, so the data must be
-            // assigned before it is read.
+            // assigned before it is read. Fill builds the rows anew on each read.
             get { this.Fill(); return table; }
         }
 
@@ -38,6 +38,7 @@ namespace Html
         {
             // Nothing is rendered without columns, not even a header. A table with columns but no
             // rows yields just the header line.
+            this.table.ClearElements();
             if (this.data != null && this.data.Columns.Count > 0)
             {
                 Element Row = new Element("tr");
