@@ -46,7 +46,10 @@ namespace Html
 			htm.Insert(body);
 		}
 
-		public void SaveToFile(string filename)
+		/// <summary>
+		/// Saves the page in code page 1251; false when the file could not be written.
+		/// </summary>
+		public bool SaveToFile(string filename)
 		{
 			try
 			{
@@ -69,13 +72,14 @@ namespace Html
 					System.IO.File.Delete(filename);
 				}
 
-				StreamWriter hfstream = new StreamWriter(filename, false, win1251);
-				string content = htm.ToString();
-				hfstream.Write(content);
-				hfstream.Close();
-
+				using (StreamWriter hfstream = new StreamWriter(filename, false, win1251))
+				{
+					string content = htm.ToString();
+					hfstream.Write(content);
+				}
+				return true;
 			}
-			catch { }
+			catch { return false; }
 		}
 	}
 
