@@ -93,7 +93,7 @@ namespace Meter
         private static string Phases(int w)
         {
             int v = (int)Math.Round(w / 3.0 * 6.4);
-            return string.Concat(Enumerable.Repeat((v < 0 ? v + 65535 : v).ToString("X4"), 3));
+            return string.Concat(Enumerable.Repeat((v < 0 ? v + 65536 : v).ToString("X4"), 3));
         }
 
         /// <summary>Half-hour "NNNN": odd months 1..1488, even months 1489..2976, in the last month of that parity

@@ -52,11 +52,11 @@ namespace PG.Counter
 
                     if (int.TryParse(temp.Substring(4, 4), System.Globalization.NumberStyles.HexNumber, null, out buf))
                     {
-                        // Values of 32767 and up are made negative by subtracting 65535. For
-                        // example, FFFF (65535) gives 0.
-                        if (buf >= 32767)
+                        // Values above 32767 are made negative by subtracting 65536 (16-bit two's
+                        // complement). For example, FFFF (65535) gives -1.
+                        if (buf > 32767)
                         {
-                            buf -= 65535;
+                            buf -= 65536;
                         }
                     }
                     else
@@ -66,9 +66,9 @@ namespace PG.Counter
                     am = buf * scale2;
                     if (int.TryParse(temp.Substring(8, 4), System.Globalization.NumberStyles.HexNumber, null, out buf))
                     {
-                        if (buf >= 32767)
+                        if (buf > 32767)
                         {
-                            buf -= 65535;
+                            buf -= 65536;
                         }
                     }
                     else
@@ -78,9 +78,9 @@ namespace PG.Counter
                     rp = buf * scale2;
                     if (int.TryParse(temp.Substring(12, 4), System.Globalization.NumberStyles.HexNumber, null, out buf))
                     {
-                        if (buf >= 32767)
+                        if (buf > 32767)
                         {
-                            buf -= 65535;
+                            buf -= 65536;
                         }
                     }
                     else
@@ -96,9 +96,9 @@ namespace PG.Counter
                         rq = 0;
                     if (int.TryParse(temp.Substring(20, 4), System.Globalization.NumberStyles.HexNumber, null, out buf))
                     {
-                        if (buf >= 32767)
+                        if (buf > 32767)
                         {
-                            buf -= 65535;
+                            buf -= 65536;
                         }
                     }
                     else
@@ -108,9 +108,9 @@ namespace PG.Counter
                     rpc = buf * scale2;
                     if (int.TryParse(temp.Substring(24, 4), System.Globalization.NumberStyles.HexNumber, null, out buf))
                     {
-                        if (buf >= 32767)
+                        if (buf > 32767)
                         {
-                            buf -= 65535;
+                            buf -= 65536;
                         }
                     }
                     else
@@ -120,9 +120,9 @@ namespace PG.Counter
                     rmc = buf * scale2;
                     if (int.TryParse(temp.Substring(28, 4), System.Globalization.NumberStyles.HexNumber, null, out buf))
                     {
-                        if (buf >= 32767)
+                        if (buf > 32767)
                         {
-                            buf -= 65535;
+                            buf -= 65536;
                         }
                     }
                     else
