@@ -169,6 +169,11 @@ namespace PG.Counter
                 {
                     Result = StatesResult.NotCorrect;
                 }
+                // A day past the end of its month (31.04, 30.02) is no date either.
+                if (Result == StatesResult.Correct && day > DateTime.DaysInMonth(year, month))
+                {
+                    Result = StatesResult.NotCorrect;
+                }
 
                 if (Result == StatesResult.Correct)
                 {
