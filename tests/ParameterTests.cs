@@ -96,6 +96,12 @@ public class ParameterTests : LineTest
         Assert.InRange(Enumerable.Range(0, 4).Sum(t => m.Energy(t, m.Now, true)) * 0.00001 - em.sumA, 0, 0.01);
         Assert.Equal(m.Energy(3, m.Now, true) / 3 * 0.00001, em.sumPMA[3, 1], 0.001);
         Assert.Equal("50.00", dev.frequency.GetValueFromRead(0));
+
+        // a current reading that fails (the meter silent) gives no month's consumption, not minus the month's start
+        m.ReadPwd = "11111";
+        Read(FieldsName.СurrentReadingsEnergy);
+        dev.energyForMonth.Calculate(dev.energy);
+        Assert.All(dev.energyForMonth.PotEnergy.Take(4), e => Assert.True(double.IsNaN(e.Active) && double.IsNaN(e.Reactive)));
     }
 
     [Fact]
@@ -124,6 +130,19 @@ public class ParameterTests : LineTest
         dev.SaveProfileToCSVFile(csv);
         Assert.Equal(dev.profile.List.Count + 1, File.ReadAllLines(csv).Length);
         File.Delete(csv);
+
+        // a period across the year's end up to 31 January, read on 1 February: its last day (the period's last 48
+        // requests) is counted whole, with January's last half-hour read at 1488
+        DateTime end = new DateTime(day.Year + 1, 1, 31);
+        line.Meters[0].Clock = end.AddDays(1).AddMinutes(30) - DateTime.Now;
+        Assert.True(dev.profile.SetDateTime(new DateTime(day.Year, 12, 31), end));
+        manager.Control.SetReadingField(FieldsName.Profile, 0);
+        Packet[] last = dev.profile.GetPacs.Skip(dev.profile.GetPacs.Count - 48).ToArray();
+        SendQueuePacks.Clear();
+        Array.ForEach(last, SendQueuePacks.Deposit);
+        Send();
+        Assert.Equal(end.AddHours(23.5), dev.profile.List.Last().Lasttime);
+        Assert.Equal(28.8, dev.profile.SummaA, 5);
     }
 
     [Fact]
@@ -310,6 +329,11 @@ public class ParameterTests : LineTest
         Assert.False(dev.sezon.IsTest);
         Assert.False(dev.category.IsTest);
         Assert.True(dev.limitEnergy.IsTest);
+
+        // a value read as null (none) is unlike the reference, and the comparison does not throw
+        Field none = new Field { CountIsReading = 1 };
+        none.AddValueToRead(null);
+        Assert.False(manager.Control.Testing(Std.limitEnergy, none));
     }
 
     [Fact]
