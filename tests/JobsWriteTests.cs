@@ -60,6 +60,12 @@ public partial class MainFormTests
         Cell("dataGridViewShedule", "CellEnter", "T2", 3);
         Cell("dataGridViewShedule", "CellDoubleClick", "T2", 3);
         Assert.Equal(new object[] { "Среда", "08:30-10:00", "3" }, new[] { "День", "T2", "D2" }.Select(c => grid.Rows[3].Cells[c].Value));
+        int shown = said.Count;   // a start without minutes is refused as an input error, and can be typed again
+        Answer(d => { d.Controls.Find("maskedTextBoxTime", true)[0].Text = "08"; return PressOrClose("Применить")(d); }, Press("OK"),
+            d => { d.Controls.Find("maskedTextBoxTime", true)[0].Text = "0830"; return Press("Применить")(d); });
+        Cell("dataGridViewShedule", "CellDoubleClick", "T2", 3);
+        Assert.Equal("Ошибка ввода минут, вводимое значение долно лежать в интервале от 0 до 59 минут", said[shown + 1]);
+        Assert.Equal("08:30-10:00", grid.Rows[3].Cells["T2"].Value);
         Assert.Equal("Начало - окончание пиковой зоны", grid.Columns["T2"].HeaderText);
         WaitFor(() => grid.Rows[3].Cells["T1"].Style.BackColor == System.Drawing.Color.FromArgb(200, 200, 200));   // painted: tariff columns shaded by pairs
         Answer(d =>

@@ -160,6 +160,26 @@ public partial class MainFormTests : IDisposable
         };
     }
 
+    /// <summary>A step: press the button with this text; an error of its click (which Press's BeginInvoke loses, leaving the dialog open) closes the dialog</summary>
+    static Func<Form, bool> PressOrClose(string button)
+    {
+        return d =>
+        {
+            d.BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    Buttons(d).First(x => x.Text == button).PerformClick();
+                }
+                catch (Exception)
+                {
+                    d.Close();
+                }
+            }));
+            return true;
+        };
+    }
+
     /// <summary>A step: set the inputs named so (dialog labels) and press OK</summary>
     static Func<Form, bool> Fill(params string[] nameValue)
     {

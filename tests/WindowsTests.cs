@@ -313,6 +313,16 @@ public class WindowsTests : IDisposable
         Bitmap image = (Bitmap)circle.Controls.OfType<PictureBox>().First().Image;
         int green = Enumerable.Range(0, image.Width * image.Height).Select(i => image.GetPixel(i % image.Width, i / image.Width)).Count(c => c.G - c.R > 60 && c.G - c.B > 60);
         Assert.True(green > 100, "green " + green);
+
+        // zone 0 (the day column) shows its start and, as its end, zone 1's start, and keeps both
+        EditTarifForm day = new EditTarifForm(shedule, 1, 1, 0);
+        day.Show();
+        Assert.Equal(new[] { "07:00", "23:00" }, new[] { "maskedTextBox1", "maskedTextBox2" }.Select(n => Find<MaskedTextBox>(day, n).Text));
+        Find<MaskedTextBox>(day, "maskedTextBox1").Text = "0600";
+        Find<MaskedTextBox>(day, "maskedTextBox2").Text = "2200";
+        Find<Button>(day, "button_Ok").PerformClick();
+        Shedule.TarifDay monday = shedule.Tarifs.Find(d => d.Month == 1 && d.DayOfWeek == 1);
+        Assert.Equal(new[] { 6, 0, 22, 0 }, new[] { monday.zones[0].Hour, monday.zones[0].Minute, monday.zones[1].Hour, monday.zones[1].Minute });
     }
 
     [Fact]

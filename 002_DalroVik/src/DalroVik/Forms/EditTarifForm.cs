@@ -471,14 +471,14 @@ namespace DalroVik.Forms
                     {
                         if (0 <= indexZone && indexZone < this.shedule.Tarifs[i].zones.Count)
                         {
-                            if (indexZone == 1)
+                            if (indexZone <= 1)
                             {
-                                // The end of zone 1 is shown as the start of zone 0, so both boxes
-                                // read from different zones.
+                                // The end of zone 1 is shown as the start of zone 0 and the end of
+                                // zone 0 as the start of zone 1, so both boxes read from different zones.
                                 this.maskedTextBox1.Text = this.shedule.Tarifs[i].zones[indexZone].Hour.ToString("00") + ":"
                                                           + this.shedule.Tarifs[i].zones[indexZone].Minute.ToString("00");
-                                this.maskedTextBox2.Text = this.shedule.Tarifs[i].zones[0].Hour.ToString("00") + ":"
-                                                      + this.shedule.Tarifs[i].zones[0].Minute.ToString("00");
+                                this.maskedTextBox2.Text = this.shedule.Tarifs[i].zones[1 - indexZone].Hour.ToString("00") + ":"
+                                                      + this.shedule.Tarifs[i].zones[1 - indexZone].Minute.ToString("00");
                             }
 
                             if (indexZone > 1)
@@ -540,7 +540,8 @@ namespace DalroVik.Forms
         /// <summary>
         /// Each field is checked in order and written straight into the schedule. A rejected field
         /// is written as 0 and the method returns, so earlier fields keep their new values and the
-        /// dialog stays open. For indexZone 0 nothing is written and the dialog closes with OK.
+        /// dialog stays open. Zones 0 and 1 take a start and an end, the end being the other
+        /// zone's start.
         /// </summary>
         private void button_Ok_Click(object sender, EventArgs e)
         {
@@ -549,11 +550,12 @@ namespace DalroVik.Forms
                 int hour = 0;
                 int minute = 0;
                 int period = 0;
-                if (this.indexZone == 1)
+                if (this.indexZone <= 1)
                 {
                     // Text keeps the ':' literal of the "00:00" mask, so hours are characters 0-1
-                    // and minutes 3-4; "07:30" gives 7 and 30.
-                    if (int.TryParse(maskedTextBox1.Text.Substring(0, 2), out hour) && (0 <= hour && hour < 24))
+                    // and minutes 3-4; "07:30" gives 7 and 30. A short text ("08:") is padded, so
+                    // an empty part is rejected below.
+                    if (int.TryParse(maskedTextBox1.Text.PadRight(5).Substring(0, 2), out hour) && (0 <= hour && hour < 24))
                     {
                         this.shedule.Tarifs[this.selectIndex].zones[this.indexZone].Hour = hour;
                     }
@@ -565,7 +567,7 @@ namespace DalroVik.Forms
                                         "Ошибка");
                         return;
                     }
-                    if (int.TryParse(maskedTextBox1.Text.Substring(3, 2), out minute) && (0 <= minute && minute < 60))
+                    if (int.TryParse(maskedTextBox1.Text.PadRight(5).Substring(3, 2), out minute) && (0 <= minute && minute < 60))
                     {
                         this.shedule.Tarifs[this.selectIndex].zones[this.indexZone].Minute = minute;
                     }
@@ -580,9 +582,10 @@ namespace DalroVik.Forms
 
                     hour = 0;
                     minute = 0;
-                    // This local shadows the field: the end time is stored as the start of zone 0.
-                    int indexZone = 0;
-                    if (int.TryParse(maskedTextBox2.Text.Substring(0, 2), out hour) && hour < 24)
+                    // This local shadows the field: the end time is stored as the start of the
+                    // other zone of the pair 0 and 1.
+                    int indexZone = 1 - this.indexZone;
+                    if (int.TryParse(maskedTextBox2.Text.PadRight(5).Substring(0, 2), out hour) && hour < 24)
                     {
                         this.shedule.Tarifs[this.selectIndex].zones[indexZone].Hour = hour;
                     }
@@ -594,7 +597,7 @@ namespace DalroVik.Forms
                                         "Ошибка");
                         return;
                     }
-                    if (int.TryParse(maskedTextBox2.Text.Substring(3, 2), out minute) && (0 <= minute && minute < 60))
+                    if (int.TryParse(maskedTextBox2.Text.PadRight(5).Substring(3, 2), out minute) && (0 <= minute && minute < 60))
                     {
                         this.shedule.Tarifs[this.selectIndex].zones[indexZone].Minute = minute;
                     }
@@ -610,12 +613,12 @@ namespace DalroVik.Forms
                     // Both zones are recalculated only after both start times are set, because
                     // zone 0 begins where zone 1 ends.
                     this.shedule.Tarifs[this.selectIndex].zones[this.indexZone].CalculateRevisedTariff();
-                    this.shedule.Tarifs[this.selectIndex].zones[0].CalculateRevisedTariff();
+                    this.shedule.Tarifs[this.selectIndex].zones[indexZone].CalculateRevisedTariff();
                 }
 
                 if (this.indexZone > 1)
                 {
-                    if (int.TryParse(maskedTextBoxTime.Text.Substring(0, 2), out hour) && (0 <= hour && hour < 24))
+                    if (int.TryParse(maskedTextBoxTime.Text.PadRight(5).Substring(0, 2), out hour) && (0 <= hour && hour < 24))
                     {
                         this.shedule.Tarifs[this.selectIndex].zones[this.indexZone].Hour = hour;
                     }
@@ -627,7 +630,7 @@ namespace DalroVik.Forms
                                         "Ошибка");
                         return;
                     }
-                    if (int.TryParse(maskedTextBoxTime.Text.Substring(3, 2), out minute) && (0 <= minute && minute < 60))
+                    if (int.TryParse(maskedTextBoxTime.Text.PadRight(5).Substring(3, 2), out minute) && (0 <= minute && minute < 60))
                     {
                         this.shedule.Tarifs[this.selectIndex].zones[this.indexZone].Minute = minute;
                     }
