@@ -234,6 +234,33 @@ public partial class MainFormTests
         Assert.Equal("Файл с данными не задан. Загрузить файл?", said[2]);
         Assert.Equal(0, PG.NetKernel.SendQueuePacks.Count);
 
+        // no Data folder, and none can be made (a file has its name): Load says so and the picker opens all the same
+        string folder = data.TrimEnd(Path.DirectorySeparatorChar), aside = folder + "_aside" + Environment.TickCount;
+        bool had = Directory.Exists(folder);
+        int shown = said.Count;
+        if (had)
+        {
+            Directory.Move(folder, aside);
+        }
+
+        File.WriteAllText(folder, "");
+        try
+        {
+            Answer(d => { ((RadioButton)d.Controls.Find("selectFile", true)[0]).Checked = true; return PressOrClose("Загрузить")(d); }, Press("OK"), Press("Cancel"), d => { d.Close(); return true; });
+            Click("тестУстановокToolStripMenuItem");
+        }
+        finally
+        {
+            File.Delete(folder);
+            if (had)
+            {
+                Directory.Move(aside, folder);
+            }
+        }
+
+        Assert.StartsWith("При загрузке данных произошла ошибка: ", said[shown + 1]);
+        Assert.Equal(0, PG.NetKernel.SendQueuePacks.Count);
+
         Answer(d => { ((RadioButton)d.Controls.Find("selectTemplate", true)[0]).Checked = true; return Press("Выполнить тест")(d); });
         Click("тестУстановокToolStripMenuItem");
         Exchange();

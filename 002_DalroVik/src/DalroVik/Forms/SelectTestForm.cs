@@ -358,11 +358,19 @@ namespace DalroVik.Forms
             openFileDialog1.AddExtension = true;
             openFileDialog1.Filter = "Файл данных(csv)|*.csv";
             // BaseDirectory ends with a separator, so this is the Data subfolder next to the
-            // executable. It is created so the picker can open there.
+            // executable. It is created so the picker can open there; when it cannot be, the error
+            // is shown and the picker opens all the same.
             string InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + @"Data";
-            if (Directory.Exists(InitialDirectory) != true)
+            try
             {
-                Directory.CreateDirectory(InitialDirectory);
+                if (Directory.Exists(InitialDirectory) != true)
+                {
+                    Directory.CreateDirectory(InitialDirectory);
+                }
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show("При загрузке данных произошла ошибка: " + err.Message);
             }
             openFileDialog1.InitialDirectory = InitialDirectory;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -389,6 +397,7 @@ namespace DalroVik.Forms
                     MessageBox.Show("При загрузке данных произошла ошибка: " + err.Message);
                 }
             }
+            openFileDialog1.Dispose();
         }
         /// <summary>
         /// KeyPreview is on, so Escape reaches this handler even when a child control has focus.
