@@ -211,6 +211,10 @@ namespace DalroVik
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                bm.Dispose();
+            }
             base.Dispose(disposing);
         }
 
