@@ -160,7 +160,14 @@ namespace PG.Counter
             System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
             dialog.Filter = "Файл данных(csv)|*.csv";
             dialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "Data";
-            System.IO.Directory.CreateDirectory(dialog.InitialDirectory);
+            try
+            {
+                System.IO.Directory.CreateDirectory(dialog.InitialDirectory);
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show("При сохранении данных произошла ошибка: " + ex.Message);
+            }
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();

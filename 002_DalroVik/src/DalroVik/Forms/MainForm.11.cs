@@ -391,12 +391,19 @@ namespace DalroVik.Forms
 
 			string fileName;
 			// The Data folder under the program directory is created on demand, so the dialog
-			// always opens in an existing folder.
+			// opens in it; when it cannot be made, the error is shown and the dialog opens all the same.
 			string profileDir = AppDomain.CurrentDomain.BaseDirectory + "Data";
 
-			if (!Directory.Exists(profileDir))
+			try
 			{
-				Directory.CreateDirectory(profileDir);
+				if (!Directory.Exists(profileDir))
+				{
+					Directory.CreateDirectory(profileDir);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(TopWindow(), "При сохранении данных произошла ошибка: " + ex.Message);
 			}
 
 			dialog.InitialDirectory = profileDir;
@@ -432,9 +439,16 @@ namespace DalroVik.Forms
 			string fileName;
 			string profileDir = AppDomain.CurrentDomain.BaseDirectory + "Data";
 
-			if (!Directory.Exists(profileDir))
+			try
 			{
-				Directory.CreateDirectory(profileDir);
+				if (!Directory.Exists(profileDir))
+				{
+					Directory.CreateDirectory(profileDir);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(TopWindow(), "При загрузке данных произошла ошибка: " + ex.Message);
 			}
 
 			dialog.InitialDirectory = profileDir;
@@ -662,9 +676,16 @@ namespace DalroVik.Forms
 				dialog.Filter = "Файл данных(csv)|*.csv";
 
 				string path = AppDomain.CurrentDomain.BaseDirectory + "Data";
-				if ( !Directory.Exists( path ) )
+				try
 				{
-					Directory.CreateDirectory( path );
+					if ( !Directory.Exists( path ) )
+					{
+						Directory.CreateDirectory( path );
+					}
+				}
+				catch ( Exception ex )
+				{
+					MessageBox.Show( TopWindow(), "При сохранении данных произошла ошибка: " + ex.Message );
 				}
 
 				dialog.InitialDirectory = path;
@@ -694,9 +715,16 @@ namespace DalroVik.Forms
 				dialog.Filter = "Файл данных(csv)|*.csv";
 
 				string path = AppDomain.CurrentDomain.BaseDirectory + "Data";
-				if ( !Directory.Exists( path ) )
+				try
 				{
-					Directory.CreateDirectory( path );
+					if ( !Directory.Exists( path ) )
+					{
+						Directory.CreateDirectory( path );
+					}
+				}
+				catch ( Exception ex )
+				{
+					MessageBox.Show( TopWindow(), "При сохранении данных произошла ошибка: " + ex.Message );
 				}
 
 				dialog.InitialDirectory = path;

@@ -677,9 +677,16 @@ namespace DalroVik.Forms
 			openDialog.AddExtension = true;
 			openDialog.Filter = "Файл данных(csv)|*.csv";
 			string strDirDefaultPath = AppDomain.CurrentDomain.BaseDirectory + "Data";
-			if (!Directory.Exists(strDirDefaultPath))
+			try
 			{
-				Directory.CreateDirectory(strDirDefaultPath);
+				if (!Directory.Exists(strDirDefaultPath))
+				{
+					Directory.CreateDirectory(strDirDefaultPath);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(TopWindow(), "При загрузке данных произошла ошибка: " + ex.Message);
 			}
 			openDialog.InitialDirectory = strDirDefaultPath;
 
@@ -733,9 +740,16 @@ namespace DalroVik.Forms
 			saveDialog.AddExtension = true;
 			saveDialog.Filter = "Файл данных(csv)|*.csv";
 			string strDirDefaultPath = AppDomain.CurrentDomain.BaseDirectory + "Data";
-			if (!Directory.Exists(strDirDefaultPath))
+			try
 			{
-				Directory.CreateDirectory(strDirDefaultPath);
+				if (!Directory.Exists(strDirDefaultPath))
+				{
+					Directory.CreateDirectory(strDirDefaultPath);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(TopWindow(), "При сохранении данных произошла ошибка: " + ex.Message);
 			}
 			saveDialog.InitialDirectory = strDirDefaultPath;
 
