@@ -216,17 +216,9 @@ namespace PG.Counter
             if (month > 0)
             {
                 int st = start_Data.Month;
-                int en;
-                // Indexes 0 and 1488 are the wrap slots that GetDayInHalf produces: the last
-                // half-hour of the start or the end month, so en stays the end month.
-                if (index == 1488 || index == 0)
-                {
-                    en = end_Data.Month;
-                }
-                else
-                {
-                    en = end_Data.Month;
-                }
+                // The wrap slots 0 and 1488 that GetDayInHalf produces are the last half-hour of
+                // the start or the end month, so they too are checked against the end month.
+                int en = end_Data.Month;
                 // When the period crosses a year, only the start month and the end month are
                 // accepted, not the months between.
                 if (start_Data.Year == end_Data.Year)
