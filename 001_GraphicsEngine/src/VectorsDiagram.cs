@@ -54,29 +54,29 @@ namespace GraphicsEngine
                 pen = new Pen(Color.FromArgb(50, 50, 50, 50), 2);
                 graphics.DrawEllipse(pen, rec);
 
-                float[] radian = new float[ListOfPoint.Count];
+                float[] lengths = new float[ListOfPoint.Count];
                 for (int i = 0; i < this.ListOfPoint.Count; i++)
                 {
                     // Vector length from rX and rY, e.g. (3, 4) gives 5.
-                    radian[i] = (float)Math.Sqrt(ListOfPoint[i].rX * ListOfPoint[i].rX + ListOfPoint[i].rY * ListOfPoint[i].rY);
+                    lengths[i] = (float)Math.Sqrt(ListOfPoint[i].rX * ListOfPoint[i].rX + ListOfPoint[i].rY * ListOfPoint[i].rY);
                 }
 
                 // Stays 1 for an empty list, and is 1 when every vector has length 0, so the scaling
                 // never divides by zero.
-                float maxRadian = 1;
-                if (radian.Length > 0)
+                float maxLength = 1;
+                if (lengths.Length > 0)
                 {
-                    maxRadian = radian[0];
-                    for (int i = 1; i < radian.Length; i++)
+                    maxLength = lengths[0];
+                    for (int i = 1; i < lengths.Length; i++)
                     {
-                        if (radian[i] > maxRadian)
+                        if (lengths[i] > maxLength)
                         {
-                            maxRadian = radian[i];
+                            maxLength = lengths[i];
                         }
                     }
-                    if (maxRadian == 0)
+                    if (maxLength == 0)
                     {
-                        maxRadian = 1;
+                        maxLength = 1;
                     }
                 }
 
@@ -98,9 +98,9 @@ namespace GraphicsEngine
                         float pRX = ListOfPoint[i].rX;
                         float pRY = ListOfPoint[i].rY;
                         // Screen Y points down, so rY is negated to draw positive values upward.
-                        // With maxRadian 5 and d 200, (3, 4) maps to (60, -80).
-                        float pX = (float)(pRX / maxRadian * d * 0.5f);
-                        float pY = (float)(-pRY / maxRadian * d * 0.5f);
+                        // With maxLength 5 and d 200, (3, 4) maps to (60, -80).
+                        float pX = (float)(pRX / maxLength * d * 0.5f);
+                        float pY = (float)(-pRY / maxLength * d * 0.5f);
 
                         // A darker arrow one unit wider and 1% longer is drawn first, so the
                         // coloured arrow on top gets a visible outline.
