@@ -165,7 +165,7 @@ namespace GraphicsEngine
 				//Закрашиваем внутреннюю область
 				graphics.FillPath(sb1, gp1);
 			}
-			using (Pen yellowGreen=new Pen(Color.FromArgb(20,255,0,0),0.1f))
+			using (Pen screenRectanglePen=new Pen(Color.FromArgb(20,255,0,0),0.1f))
 			{
 				using (Font font2=new Font("Calibri",6f,FontStyle.Bold))
 				using (Font font3=new Font("Calibri",10f,FontStyle.Bold))
@@ -176,7 +176,7 @@ namespace GraphicsEngine
 				if (enableDrawAxes)
 				using (Pen greenPen=new Pen(Color.FromArgb(100,0,0,50)))
 				using (SolidBrush brushRed=new SolidBrush(Color.FromArgb(255,255,0,0)))
-				using (SolidBrush brushViolet=new SolidBrush(Color.FromArgb(200,70,70,0)))
+				using (SolidBrush brushTickLabel=new SolidBrush(Color.FromArgb(200,70,70,0)))
 			    using (Pen blackPen=new Pen(Color.FromArgb(150,0,0,50),axesWidth))
 				{
 					blackPen.StartCap=LineCap.Square;
@@ -210,7 +210,7 @@ namespace GraphicsEngine
 							float posX=centerX+step*i;//x позиция метки
 							if (posX>=locationImageX && i%2==0)
 							{
-								graphics.DrawString(tm.ToString("N1"),font2,brushViolet,posX,screenCenterY+4);
+								graphics.DrawString(tm.ToString("N1"),font2,brushTickLabel,posX,screenCenterY+4);
 								graphics.DrawLine(pen,posX,screenCenterY,posX,screenCenterY+5);
 							}
 						}
@@ -227,14 +227,14 @@ namespace GraphicsEngine
 								if (posY<screenRectangle.Bottom)
 									if (tm!=0 && i%2==0)
 								{
-									graphics.DrawString(tm.ToString("N2"),font3,brushViolet,centerX-30,posY-10);
+									graphics.DrawString(tm.ToString("N2"),font3,brushTickLabel,centerX-30,posY-10);
 									graphics.DrawLine(pen,centerX-10,posY,imageRectangleMin.Right,posY);
 								}
 							}
 						}
 						pen.Dispose();
 					}
-					graphics.DrawRectangle(yellowGreen,screenRectangle);
+					graphics.DrawRectangle(screenRectanglePen,screenRectangle);
 				}
 				
 				if (graphicsObject.Count>0)
