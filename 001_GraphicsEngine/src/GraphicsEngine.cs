@@ -239,27 +239,25 @@ namespace GraphicsEngine
 				
 				if (graphicsObject.Count>0)
 				{
-					int x=10;
-					int tempx=x;
+					int legendX=10;
 					if (enableDrawObjectName)
 					{
 						for (int i=0;i<graphicsObject.Count;i++)
 						{
-							string text=null;
-							text=graphicsObject[i].Name;
+							string text=graphicsObject[i].Name;
 							if (text!=null)
 							{
 								// The box width is estimated at 7 px per character, not measured.
-								Rectangle rect=new Rectangle(tempx,4,6+text.Length*7,(int)font4.Size+10);
+								Rectangle rect=new Rectangle(legendX,4,6+text.Length*7,(int)font4.Size+10);
 								using (SolidBrush br=new SolidBrush(Color.FromArgb(100,(int)graphicsObject[i].BaseColor.R,(int)graphicsObject[i].BaseColor.G,(int)graphicsObject[i].BaseColor.B)))
 									graphics.FillRectangle(br,rect);
 								using (Pen pen=new Pen(Color.Black))
 									graphics.DrawRectangle(pen,rect);
 								using (SolidBrush br=new SolidBrush(Color.Black))
-									graphics.DrawString(text,font5,br,tempx+2,6);
+									graphics.DrawString(text,font5,br,legendX+2,6);
 								// The next box starts 12+len*7+10 px further on. A null name is
 								// skipped and takes no space.
-								tempx=tempx+12+text.Length*7+10;
+								legendX=legendX+12+text.Length*7+10;
 							}
 						}
 					}
