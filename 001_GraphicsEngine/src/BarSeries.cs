@@ -97,14 +97,14 @@ namespace GraphicsEngine
                 using (Pen pen2 = new Pen(Color.FromArgb(50, Color.Black)))
                 using (Pen pen3 = new Pen(Color.FromArgb(20, Color.Black)))
                 using (Font myFont = new Font("Calibri", 8, FontStyle.Regular))
-                using (SolidBrush solidBrush1 = new SolidBrush(Color.FromArgb(150, (int)BaseColor.R, (int)BaseColor.G, (int)BaseColor.B)))
+                using (SolidBrush solidBrush1 = new SolidBrush(Color.FromArgb(150, BaseColor.R, BaseColor.G, BaseColor.B)))
                 using (SolidBrush solidBrush2 = new SolidBrush(Color.FromArgb(150, Color.Black)))
-                using (Pen shadowP = new Pen(Color.FromArgb(230, (int)BaseColor.R, (int)BaseColor.G, (int)BaseColor.B), (float)(width * 0.3f)))
+                using (Pen shadowP = new Pen(Color.FromArgb(230, BaseColor.R, BaseColor.G, BaseColor.B), width * 0.3f))
                 {
                     for (int i = 0; i < this.ListOfPoint.Count; i++)
                     {
-                        pX = (float)this.ListOfPoint[i].X;
-                        pY = (float)this.ListOfPoint[i].Y;
+                        pX = this.ListOfPoint[i].X;
+                        pY = this.ListOfPoint[i].Y;
                         // Points up to one width outside the screen rectangle still draw, so bars
                         // shifted by sign stay visible at the edges.
                         if (ScreenRectange.Left - width <= pX && pX < ScreenRectange.Right + width)
@@ -129,7 +129,7 @@ namespace GraphicsEngine
                                     height = (int)(pY - LocationY);
                                     gangle = 270.0f;
 
-                                    rec = new Rectangle((int)(pX + sign * width), (int)LocationY, (int)width, height);
+                                    rec = new Rectangle((int)(pX + sign * width), LocationY, (int)width, height);
                                 }
 
                                 // A zero or negative height means the point lies on the wrong side
@@ -146,7 +146,7 @@ namespace GraphicsEngine
                                     }
                                     else
                                     {
-                                        using (LinearGradientBrush lgb = new LinearGradientBrush(rec, Color.FromArgb(190, (int)BaseColor.R, (int)BaseColor.G, (int)BaseColor.B), Color.FromArgb(10, (int)BaseColor.R, (int)BaseColor.G, (int)BaseColor.B), gangle))
+                                        using (LinearGradientBrush lgb = new LinearGradientBrush(rec, Color.FromArgb(190, BaseColor.R, BaseColor.G, BaseColor.B), Color.FromArgb(10, BaseColor.R, BaseColor.G, BaseColor.B), gangle))
                                         {
                                             graphics.FillRectangle(lgb, rec);
                                         }
@@ -160,16 +160,16 @@ namespace GraphicsEngine
                                 // Drawn first, one pixel wider and dark, so it shows as an outline
                                 // around the coloured arrow drawn over it. Both arrows are centred
                                 // half a width into the shifted slot.
-                                using (Pen shadowP2 = new Pen(Color.FromArgb(130, 0, 0, 0), (float)(width * 0.3f + 1f)))
+                                using (Pen shadowP2 = new Pen(Color.FromArgb(130, 0, 0, 0), width * 0.3f + 1f))
                                 {
                                     shadowP2.StartCap = System.Drawing.Drawing2D.LineCap.NoAnchor;
                                     shadowP2.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
-                                    graphics.DrawLine(shadowP2, pX + width * 0.5f + sign * width, (float)this.LocationY, pX + width * 0.5f + sign * width, pY);
+                                    graphics.DrawLine(shadowP2, pX + width * 0.5f + sign * width, this.LocationY, pX + width * 0.5f + sign * width, pY);
                                 }
 
                                 shadowP.StartCap = System.Drawing.Drawing2D.LineCap.NoAnchor;
                                 shadowP.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
-                                graphics.DrawLine(shadowP, pX + width * 0.5f + sign * width, (float)this.LocationY, pX + width * 0.5f + sign * width, pY);
+                                graphics.DrawLine(shadowP, pX + width * 0.5f + sign * width, this.LocationY, pX + width * 0.5f + sign * width, pY);
 
                             }
 
@@ -213,8 +213,8 @@ namespace GraphicsEngine
         {
             if (EnableDrawValueX)
             {
-                graphics.DrawLine(pen3, (float)this.ScreenRectange.X, y, (float)this.ScreenRectange.Width + this.ScreenRectange.X, y);             
-                graphics.DrawLine(pen3, x, (float)(this.LocationY + dxS), x, (float)this.ScreenRectange.Y);
+                graphics.DrawLine(pen3, this.ScreenRectange.X, y, (float)this.ScreenRectange.Width + this.ScreenRectange.X, y);             
+                graphics.DrawLine(pen3, x, this.LocationY + dxS, x, this.ScreenRectange.Y);
                 // The transform is pushed into a container and saved state so the translate and
                 // rotate never leak into later drawing; Restore must come before EndContainer.
                 GraphicsContainer currentContainer = graphics.BeginContainer();
@@ -224,7 +224,7 @@ namespace GraphicsEngine
                 // otherwise only even indices get a label, 6 px left.
                 if(enableDrawAllXValue)
                 {
-                    graphics.TranslateTransform(x - 24, (float)LocationY + dxS * 1.5f * 4);
+                    graphics.TranslateTransform(x - 24, LocationY + dxS * 1.5f * 4);
                     graphics.RotateTransform(-90.0f);                                      
                     DrawValueX(graphics, myFont, solidBrush, 0, 0, i);
                 }
@@ -232,7 +232,7 @@ namespace GraphicsEngine
                 {
                     if (i % 2 == 0)
                     {
-                        graphics.TranslateTransform(x - 6, (float)LocationY + dxS * 5);
+                        graphics.TranslateTransform(x - 6, LocationY + dxS * 5);
                         graphics.RotateTransform(-90.0f);
                         DrawValueX(graphics, myFont, solidBrush, 0, 0, i);
                     }

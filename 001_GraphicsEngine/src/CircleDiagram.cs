@@ -50,8 +50,8 @@ namespace GraphicsEngine
                         // run clockwise. Hour 6 lands at 0 degrees, on the right.
                         float Angle = (i * 15 - 90);
 
-                        float x1 = (float)LocationX;
-                        float y1 = (float)LocationY;
+                        float x1 = LocationX;
+                        float y1 = LocationY;
 
                         // Ticks run from 10 px inside the circle to 10 px outside; hour numbers
                         // sit 18 px out and are shifted 6 px back toward their centre.
@@ -82,8 +82,8 @@ namespace GraphicsEngine
                     {
                         // Sector angles get the same -90 shift as the dial, so rX = 0 starts a
                         // sector at the top.
-                        float startAngel = (float)ListOfPoint[i].rX-90.0f;
-                        float sweepAngel = (float)ListOfPoint[i].rY;
+                        float startAngel = ListOfPoint[i].rX-90.0f;
+                        float sweepAngel = ListOfPoint[i].rY;
 
                         float middleAngel = startAngel + sweepAngel / 2;
 

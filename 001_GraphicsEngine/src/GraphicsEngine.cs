@@ -206,7 +206,7 @@ namespace GraphicsEngine
 						{
 							// Ticks run from -11/12 to +11/12 of maxX. Only even steps are
 							// labelled, and steps left of locationImageX are skipped.
-							float tm=maxX/countLine*(float)i;
+							float tm=maxX/countLine*i;
 							float posX=centerX+step*i;//x позиция метки
 							if (posX>=locationImageX && i%2==0)
 							{
@@ -222,7 +222,7 @@ namespace GraphicsEngine
 							{
 								// The value is negated because screen y grows downward while i
 								// grows. Zero is not labelled, which avoids a label at the origin.
-								float tm=maxY/countLine*(float)i*-1f;
+								float tm=maxY/countLine*i*-1f;
 								float posY=screenCenterY+step*i;//y позиция метки
 								if (posY<screenRectangle.Bottom)
 									if (tm!=0 && i%2==0)
@@ -249,7 +249,7 @@ namespace GraphicsEngine
 							{
 								// The box width is estimated at 7 px per character, not measured.
 								Rectangle rect=new Rectangle(legendX,4,6+text.Length*7,(int)font4.Size+10);
-								using (SolidBrush br=new SolidBrush(Color.FromArgb(100,(int)graphicsObject[i].BaseColor.R,(int)graphicsObject[i].BaseColor.G,(int)graphicsObject[i].BaseColor.B)))
+								using (SolidBrush br=new SolidBrush(Color.FromArgb(100,graphicsObject[i].BaseColor.R,graphicsObject[i].BaseColor.G,graphicsObject[i].BaseColor.B)))
 									graphics.FillRectangle(br,rect);
 								using (Pen pen=new Pen(Color.Black))
 									graphics.DrawRectangle(pen,rect);

@@ -56,8 +56,8 @@ namespace GraphicsEngine
 
                     for (int i = 0; i < this.ListOfPoint.Count; i++)
                     {
-                        pX = (float)this.ListOfPoint[i].X;
-                        pY = (float)this.ListOfPoint[i].Y;
+                        pX = this.ListOfPoint[i].X;
+                        pY = this.ListOfPoint[i].Y;
 
                         points[i].X = pX;
                         points[i].Y = pY;
@@ -75,8 +75,8 @@ namespace GraphicsEngine
                     // The caption starts 2 px right of the last point (-10 + dxS) and 6 px above
                     // it.
                     int i2 = this.ListOfPoint.Count - 1;
-                    pX = (float)this.ListOfPoint[i2].X - 10.0f;
-                    pY = (float)this.ListOfPoint[i2].Y - 6.0f;
+                    pX = this.ListOfPoint[i2].X - 10.0f;
+                    pY = this.ListOfPoint[i2].Y - 6.0f;
                     graphics.DrawString(this.Name, myFont, solidBrush1, dxS + pX, pY);
                 }                
 

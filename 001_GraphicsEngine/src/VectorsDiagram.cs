@@ -99,8 +99,8 @@ namespace GraphicsEngine
                         float pRY = ListOfPoint[i].rY;
                         // Screen Y points down, so rY is negated to draw positive values upward.
                         // With maxLength 5 and d 200, (3, 4) maps to (60, -80).
-                        float pX = (float)(pRX / maxLength * d * 0.5f);
-                        float pY = (float)(-pRY / maxLength * d * 0.5f);
+                        float pX = pRX / maxLength * d * 0.5f;
+                        float pY = -pRY / maxLength * d * 0.5f;
 
                         // A darker arrow one unit wider and 1% longer is drawn first, so the
                         // coloured arrow on top gets a visible outline.
@@ -108,13 +108,13 @@ namespace GraphicsEngine
                         pen = new Pen(Color.FromArgb(150, 0, 0, 0), ListOfPoint[i].Size + 1);
                         pen.StartCap = LineCap.NoAnchor;
                         pen.EndCap = LineCap.ArrowAnchor;
-                        graphics.DrawLine(pen, (float)this.LocationX, (float)this.LocationY, (float)(this.LocationX + pX * 1.01f), (float)(this.LocationY + pY * 1.01f));
+                        graphics.DrawLine(pen, this.LocationX, this.LocationY, this.LocationX + pX * 1.01f, this.LocationY + pY * 1.01f);
 
                         pen.Dispose();
                         pen = new Pen(Color.FromArgb(255, ListOfPoint[i].Color), ListOfPoint[i].Size);
                         pen.StartCap = LineCap.NoAnchor;
                         pen.EndCap = LineCap.ArrowAnchor;
-                        graphics.DrawLine(pen, (float)this.LocationX, (float)this.LocationY, (float)(this.LocationX + pX), (float)(this.LocationY + pY));
+                        graphics.DrawLine(pen, this.LocationX, this.LocationY, this.LocationX + pX, this.LocationY + pY);
 
                         if (enbaleArc)
                         {
@@ -158,7 +158,7 @@ namespace GraphicsEngine
                         {
                             // The label offset is multiplied by the point's DeltaSize, so values
                             // above 1 move the label further from the centre.
-                            graphics.DrawString(this.ListOfPoint[i].Name, myFont2, solidBrush, (float)(this.LocationX + (pX + deltaxInt) * this.ListOfPoint[i].DeltaSize), (float)(this.LocationY + (pY - deltayInt) * this.ListOfPoint[i].DeltaSize));
+                            graphics.DrawString(this.ListOfPoint[i].Name, myFont2, solidBrush, this.LocationX + (pX + deltaxInt) * this.ListOfPoint[i].DeltaSize, this.LocationY + (pY - deltayInt) * this.ListOfPoint[i].DeltaSize);
                         }
                     }                   
                 }
@@ -210,7 +210,7 @@ namespace GraphicsEngine
                 float p1 = (float)(R * Math.Cos((this.ListOfPoint[index].AngleStart + (-1 * this.ListOfPoint[index].AngleEnd) * 0.5f) / 180.0 * Math.PI));
                 float p2 = -(float)(R * Math.Sin((this.ListOfPoint[index].AngleStart + (-1 * this.ListOfPoint[index].AngleEnd) * 0.5f) / 180.0 * Math.PI));
 
-                graphics.DrawString(this.ListOfPoint[index].AngleEnd.ToString("N0") + "°", myFont, solidBrush, (float)(this.LocationX + p1), (float)(this.LocationY + p2));
+                graphics.DrawString(this.ListOfPoint[index].AngleEnd.ToString("N0") + "°", myFont, solidBrush, this.LocationX + p1, this.LocationY + p2);
             }
         }
 
@@ -223,7 +223,7 @@ namespace GraphicsEngine
             // Atan only covers -90 to 90 degrees, so the quadrant fixes below add 180 or 360. For
             // (-1, 1) atan gives -45 and the result is 135; for (1, -1) it gives -45 and the
             // result is 315.
-            float a = (float)(Math.Atan((double)(ry / rx)) * 180.0 / Math.PI);
+            float a = (float)(Math.Atan(ry / rx) * 180.0 / Math.PI);
             if (rx < 0 && ry > 0)
             {
                 a = 180 + a;
@@ -265,7 +265,7 @@ namespace GraphicsEngine
                     // upward-positive Y used for the arrows.
                     graphics.DrawArc(pen, rec, 0, -a);
                     pen.Dispose();
-                    graphics.DrawString(Math.Abs(a).ToString("N0") + "°", myFont, solidBrush, (float)(this.LocationX + p1), (float)(this.LocationY + p2));
+                    graphics.DrawString(Math.Abs(a).ToString("N0") + "°", myFont, solidBrush, this.LocationX + p1, this.LocationY + p2);
                 }
             }
         }
