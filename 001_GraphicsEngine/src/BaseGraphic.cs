@@ -177,19 +177,19 @@ namespace GraphicsEngine
             int sign = -1;
             // The coloured arrow is drawn over a black one 1 px wider, which gives it an outline;
             // 0.3 of the bar width sets the shaft width.
-            Pen pSard = new Pen(Color.FromArgb(255, pointColor), w * 0.3f);
-            Pen pSard1 = new Pen(Color.FromArgb(255, 0, 0, 0), w * 0.3f + 1.0f);
-            pSard1.StartCap = LineCap.NoAnchor;
-            pSard1.EndCap = LineCap.ArrowAnchor;
+            Pen arrowPen = new Pen(Color.FromArgb(255, pointColor), w * 0.3f);
+            Pen outlinePen = new Pen(Color.FromArgb(255, 0, 0, 0), w * 0.3f + 1.0f);
+            outlinePen.StartCap = LineCap.NoAnchor;
+            outlinePen.EndCap = LineCap.ArrowAnchor;
             // With sign -1: x + 0.5w - w = x - 0.5w, the centre of the bar, which spans [x - w,
             // x].
             float xx = x + (w * 0.5f) + sign * w;
-            graphics.DrawLine(pSard1, xx, this.LocationY, xx, y);
-            pSard.StartCap = LineCap.NoAnchor;
-            pSard.EndCap = LineCap.ArrowAnchor;
-            graphics.DrawLine(pSard, xx, this.LocationY, xx, y);
-            pSard.Dispose();
-            pSard1.Dispose();
+            graphics.DrawLine(outlinePen, xx, this.LocationY, xx, y);
+            arrowPen.StartCap = LineCap.NoAnchor;
+            arrowPen.EndCap = LineCap.ArrowAnchor;
+            graphics.DrawLine(arrowPen, xx, this.LocationY, xx, y);
+            arrowPen.Dispose();
+            outlinePen.Dispose();
         }
         private void DrawRectangle(Graphics graphics, float x, float y, float w, float rY, Color pointColor)
         {
@@ -220,9 +220,9 @@ namespace GraphicsEngine
                 {
                     graphics.FillRectangle(linearGradientBrush, rect);
                 }
-                using (Pen pSard = new Pen(Color.Black))
+                using (Pen outlinePen = new Pen(Color.Black))
                 {
-                    graphics.DrawRectangle(pSard, rect);
+                    graphics.DrawRectangle(outlinePen, rect);
                 }
             }
         }
