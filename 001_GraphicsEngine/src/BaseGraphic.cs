@@ -343,12 +343,11 @@ namespace GraphicsEngine
         /// <param name="Color">point color</param>
         /// <param name="Name">Name</param>
         /// <param name="Size">Size</param>
-        /// <param name="A1">Ae</param>
-        /// <param name="A2">Ai</param>
-        public void AddPoint(float X, float Y, System.Drawing.Color Color, string Name, float Size, float A1, float A2)
+        /// <param name="AngleStart">Ae</param>
+        /// <param name="AngleEnd">Ai</param>
+        public void AddPoint(float X, float Y, System.Drawing.Color Color, string Name, float Size, float AngleStart, float AngleEnd)
         {
-            GPoint p = new GPoint(X, Y, Color, Name, Size, A1, A2);
-            listOfPoint.Add(p);
+            listOfPoint.Add(new GPoint(X, Y, Color, Name, Size, AngleStart, AngleEnd));
         }   /// <summary>
         /// add the point
         /// </summary>
@@ -382,11 +381,11 @@ namespace GraphicsEngine
         /// <param name="Name">Name</param>
         /// <param name="Size">Size</param>
         /// <param name="DeltaSize">DeltaSize</param>
-        /// <param name="A1">Ae</param>
-        /// <param name="A2">Ai</param>
-        public void AddPoint(float X, float Y, System.Drawing.Color Color, string Name, float Size, float DeltaSize, float A1, float A2)
+        /// <param name="AngleStart">Ae</param>
+        /// <param name="AngleEnd">Ai</param>
+        public void AddPoint(float X, float Y, System.Drawing.Color Color, string Name, float Size, float DeltaSize, float AngleStart, float AngleEnd)
         {
-            listOfPoint.Add(new GPoint(X, Y, Color, Name, Size, DeltaSize, A1, A2));
+            listOfPoint.Add(new GPoint(X, Y, Color, Name, Size, DeltaSize, AngleStart, AngleEnd));
         }
         /// <summary>
         /// zooms the MaxX And the MaxY
