@@ -129,8 +129,8 @@ namespace GraphicsEngine
         /// Sets the value by index
         /// </summary>
         /// <param name="index">Item Index</param>
-        /// <param name="valueY">Real Y</param>
-        public void SetY(int index, float valueY)
+        /// <param name="Y">Real Y</param>
+        public void SetY(int index, float Y)
         {
             if (index > -1 && index < listY.Count)
             {
@@ -139,7 +139,7 @@ namespace GraphicsEngine
                     if (index == listY[i].indexDraw)
                     {
                         // Only rY changes here; Y keeps its old screen value until the next Zoom.
-                        listY[i].rY = valueY;
+                        listY[i].rY = Y;
                     }
                 }
                 if (listY.Count > 1)
