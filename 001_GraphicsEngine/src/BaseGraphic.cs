@@ -92,8 +92,7 @@ namespace GraphicsEngine
                 }
                 else
                 {
-                    Rectangle rect = ScreenRectange;
-                    dx = rect.Width - this.LocationX;
+                    dx = ScreenRectange.Width - this.LocationX;
                 }
                 for (int i = 0; i < ListOfPoint.Count; i++)
                 {
