@@ -28,7 +28,7 @@ namespace DalroVik
         /// Used as the alpha channel of every zone colour in AddTarifToCircle, so all sectors share
         /// the same partial transparency.
         /// </summary>
-        const int W = 200;
+        const int ZoneAlpha = 200;
         /// <summary>
         /// Счетчик с зонами, который нужно нарисовать
         /// </summary>
@@ -78,17 +78,17 @@ namespace DalroVik
             circle.Clear();
             if (device != null && device.shedule != null)
             {
-                bool flag = false;
+                bool found = false;
                 // Stops at the first entry matching both month and weekday; later duplicates are
                 // ignored.
-                for (int i = 0; i < device.shedule.Tarifs.Count && flag == false; i++)
+                for (int i = 0; i < device.shedule.Tarifs.Count && found == false; i++)
                 {
                     if (device.shedule.Tarifs[i].DayOfWeek == Day &&
                         device.shedule.Tarifs[i].Month == Month)
                     {
                         List<PG.Counter.Shedule.Zone> zones = device.shedule.Tarifs[i].zones;
                         GetCoordinat(zones);
-                        flag = true;
+                        found = true;
                     }
                 }
             }
@@ -174,30 +174,30 @@ namespace DalroVik
         {
             // Unknown tariff types keep this default, which matches tariff 1's colour; the label
             // still shows the actual type number.
-            Color clr = Color.FromArgb(W, 255, 255, 0);
+            Color clr = Color.FromArgb(ZoneAlpha, 255, 255, 0);
             string str = zones[i].TarifType.ToString();
 
             if (zones[i].TarifType == 1)
             {
-                clr = Color.FromArgb(W, 255, 255, 0);
+                clr = Color.FromArgb(ZoneAlpha, 255, 255, 0);
             }
             if (zones[i].TarifType == 2)
             {
-                clr = Color.FromArgb(W, 55, 55, 55);
+                clr = Color.FromArgb(ZoneAlpha, 55, 55, 55);
             }
             if (zones[i].TarifType == 3)
             {
-                clr = Color.FromArgb(W, 0, 255, 0);
+                clr = Color.FromArgb(ZoneAlpha, 0, 255, 0);
             }
             if (zones[i].TarifType == 4)
             {
-                clr = Color.FromArgb(W, 0, 255, 255);
+                clr = Color.FromArgb(ZoneAlpha, 0, 255, 255);
             }
             // Hours are mapped to degrees at 15° per hour, so a start at 6:30 becomes 97.5°.
-            float h31 = (float)(x * 360.0f / 24.0f);
-            float h41 = (float)(y * 360.0f / 24.0f);
+            float startAngle = (float)(x * 360.0f / 24.0f);
+            float sweepAngle = (float)(y * 360.0f / 24.0f);
 
-            circle.AddPoint(h31, h41, clr, str);
+            circle.AddPoint(startAngle, sweepAngle, clr, str);
             circle.EnableDrawValueX = true;
             circle.EnableDrawValueY = true;
         }
