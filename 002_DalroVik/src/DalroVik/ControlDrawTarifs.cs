@@ -156,7 +156,7 @@ namespace DalroVik
                     h3 = zones[i].Hour + zones[i].Minute / 60f;
                     // The length is given in minutes and converted to hours, e.g. 90 min gives 1.5
                     // h.
-                    h4 = (float)(zones[i].PeriodMin / 60.0f);
+                    h4 = zones[i].PeriodMin / 60.0f;
                     AddTarifToCircle(zones, h3, h4, i);
                 }
             }
@@ -194,8 +194,8 @@ namespace DalroVik
                 clr = Color.FromArgb(ZoneAlpha, 0, 255, 255);
             }
             // Hours are mapped to degrees at 15° per hour, so a start at 6:30 becomes 97.5°.
-            float startAngle = (float)(x * 360.0f / 24.0f);
-            float sweepAngle = (float)(y * 360.0f / 24.0f);
+            float startAngle = x * 360.0f / 24.0f;
+            float sweepAngle = y * 360.0f / 24.0f;
 
             circle.AddPoint(startAngle, sweepAngle, clr, str);
             circle.EnableDrawValueX = true;
