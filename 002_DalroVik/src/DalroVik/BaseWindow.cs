@@ -15,9 +15,8 @@ namespace DalroVik
 				{
 					// Runs from the last owned form down to the first; closing one drops it from
 					// OwnedForms and leaves the ones before it in place.
-					for (int j = this.OwnedForms.Length - 1; j >= 0; j--)
+					for (int index = this.OwnedForms.Length - 1; index >= 0; index--)
 					{
-						int index = j;
 						if (index > -1 && this.OwnedForms[index] is BaseWindow)
 						{
 							((BaseWindow)this.OwnedForms[index]).isClose = true;
