@@ -488,9 +488,8 @@ namespace DalroVik
                 // Expects "left,top,right,bottom". Any other number of parts draws nothing, and a
                 // part that fails to parse counts as 0.
                 string[] arr = border.Split(new char[] { ',' });
-                int arrLen = arr.Length;
 
-                if (arrLen == 4)
+                if (arr.Length == 4)
                 {
                     int left = 0;
                     int top = 0;
