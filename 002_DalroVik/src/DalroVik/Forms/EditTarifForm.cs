@@ -582,16 +582,15 @@ namespace DalroVik.Forms
 
                     hour = 0;
                     minute = 0;
-                    // This local shadows the field: the end time is stored as the start of the
-                    // other zone of the pair 0 and 1.
-                    int indexZone = 1 - this.indexZone;
+                    // The end time is stored as the start of the other zone of the pair 0 and 1.
+                    int otherIndexZone = 1 - this.indexZone;
                     if (int.TryParse(maskedTextBox2.Text.PadRight(5).Substring(0, 2), out hour) && hour < 24)
                     {
-                        this.shedule.Tarifs[this.selectIndex].zones[indexZone].Hour = hour;
+                        this.shedule.Tarifs[this.selectIndex].zones[otherIndexZone].Hour = hour;
                     }
                     else
                     {
-                        this.shedule.Tarifs[this.selectIndex].zones[indexZone].Hour = 0;
+                        this.shedule.Tarifs[this.selectIndex].zones[otherIndexZone].Hour = 0;
                         MessageBox.Show(
                                         "Ошибка ввода часа, вводимое значение долно лежать в интервале от 0 до 23 часов",
                                         "Ошибка");
@@ -599,11 +598,11 @@ namespace DalroVik.Forms
                     }
                     if (int.TryParse(maskedTextBox2.Text.PadRight(5).Substring(3, 2), out minute) && (0 <= minute && minute < 60))
                     {
-                        this.shedule.Tarifs[this.selectIndex].zones[indexZone].Minute = minute;
+                        this.shedule.Tarifs[this.selectIndex].zones[otherIndexZone].Minute = minute;
                     }
                     else
                     {
-                        this.shedule.Tarifs[this.selectIndex].zones[indexZone].Minute = 0;
+                        this.shedule.Tarifs[this.selectIndex].zones[otherIndexZone].Minute = 0;
                         MessageBox.Show(
                                         "Ошибка ввода минут, вводимое значение долно лежать в интервале от 0 до 59 минут",
                                         "Ошибка");
@@ -613,7 +612,7 @@ namespace DalroVik.Forms
                     // Both zones are recalculated only after both start times are set, because
                     // zone 0 begins where zone 1 ends.
                     this.shedule.Tarifs[this.selectIndex].zones[this.indexZone].CalculateRevisedTariff();
-                    this.shedule.Tarifs[this.selectIndex].zones[indexZone].CalculateRevisedTariff();
+                    this.shedule.Tarifs[this.selectIndex].zones[otherIndexZone].CalculateRevisedTariff();
                 }
 
                 if (this.indexZone > 1)
