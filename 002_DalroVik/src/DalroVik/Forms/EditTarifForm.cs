@@ -465,7 +465,7 @@ namespace DalroVik.Forms
         {
             if (this.shedule != null)
             {
-                for (int i = 0, j = 0; i < this.shedule.Tarifs.Count && j == 0; i++)
+                for (int i = 0, found = 0; i < this.shedule.Tarifs.Count && found == 0; i++)
                 {
                     if (this.shedule.Tarifs[i].Month == month && this.shedule.Tarifs[i].DayOfWeek == dayOfWeek)
                     {
@@ -513,7 +513,7 @@ namespace DalroVik.Forms
                             }
 
                             this.selectIndex = i;
-                            j = 1;
+                            found = 1;
                         }
                     }
                 }
