@@ -353,10 +353,10 @@ namespace DalroVik.Forms
         {
             // A separate dialog with a csv filter is used here, not the designer field set up for
             // sd2.
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.DefaultExt = "*.csv";
-            openFileDialog1.AddExtension = true;
-            openFileDialog1.Filter = "Файл данных(csv)|*.csv";
+            OpenFileDialog csvDialog = new OpenFileDialog();
+            csvDialog.DefaultExt = "*.csv";
+            csvDialog.AddExtension = true;
+            csvDialog.Filter = "Файл данных(csv)|*.csv";
             // BaseDirectory ends with a separator, so this is the Data subfolder next to the
             // executable. It is created so the picker can open there; when it cannot be, the error
             // is shown and the picker opens all the same.
@@ -372,19 +372,19 @@ namespace DalroVik.Forms
             {
                 MessageBox.Show("При загрузке данных произошла ошибка: " + err.Message);
             }
-            openFileDialog1.InitialDirectory = InitialDirectory;
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            csvDialog.InitialDirectory = InitialDirectory;
+            if (csvDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    this.textBoxFile.Text = Path.GetFileName(openFileDialog1.FileName);
+                    this.textBoxFile.Text = Path.GetFileName(csvDialog.FileName);
                     // The path is stored before reading, so after a failed read Start will retry
                     // the same file.
-                    this.filename = openFileDialog1.FileName;
+                    this.filename = csvDialog.FileName;
 
-                    if (manager.Control.StdDevice.ReadParamsFromFile(openFileDialog1.FileName) == true)
+                    if (manager.Control.StdDevice.ReadParamsFromFile(csvDialog.FileName) == true)
                     {
-                        manager.Control.StdSebDevice.ReadParamsFromFile(openFileDialog1.FileName);
+                        manager.Control.StdSebDevice.ReadParamsFromFile(csvDialog.FileName);
                         MessageBox.Show("Данные загружены.");
                     }
                     else
@@ -397,7 +397,7 @@ namespace DalroVik.Forms
                     MessageBox.Show("При загрузке данных произошла ошибка: " + err.Message);
                 }
             }
-            openFileDialog1.Dispose();
+            csvDialog.Dispose();
         }
         /// <summary>
         /// KeyPreview is on, so Escape reaches this handler even when a child control has focus.
