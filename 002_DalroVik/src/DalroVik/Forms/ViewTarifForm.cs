@@ -95,16 +95,16 @@ namespace DalroVik.Forms
         void View(System.Collections.Generic.List<string> lines, string column, int DayOfWeek, ref DataGridView grid)
         {
             // Line of month MM and day type d goes to row MM-1, zone z to column z.
-            foreach (string zon in lines)
+            foreach (string line in lines)
             {
                 int rowIndex = 0;
-                if (zon != null && zon.Length >= 43 && zon[2] - '0' == DayOfWeek && int.TryParse(zon.Substring(0, 2), out rowIndex) && 1 <= rowIndex && rowIndex <= 12)
+                if (line != null && line.Length >= 43 && line[2] - '0' == DayOfWeek && int.TryParse(line.Substring(0, 2), out rowIndex) && 1 <= rowIndex && rowIndex <= 12)
                 {
                     for (int columnIndex = 0; columnIndex < 5; columnIndex++)
                     {
-                        string p = zon.Substring(3 + columnIndex * 8, 8);
-                        grid.Rows[rowIndex - 1].Cells[column + columnIndex].Value = p.Substring(0, 2) + ":" + p.Substring(2, 2)
-                            + (columnIndex > 1 ? " " + int.Parse(p.Substring(4, 3)) + " мин." : "") + " " + p.Substring(7, 1);
+                        string zone = line.Substring(3 + columnIndex * 8, 8);
+                        grid.Rows[rowIndex - 1].Cells[column + columnIndex].Value = zone.Substring(0, 2) + ":" + zone.Substring(2, 2)
+                            + (columnIndex > 1 ? " " + int.Parse(zone.Substring(4, 3)) + " мин." : "") + " " + zone.Substring(7, 1);
                     }
                 }
             }
