@@ -160,19 +160,19 @@ namespace DalroVik.Forms
             {
                 for (int j = 0; j < 5; j++)
                 {
-                    string st1 = null;
-                    string st2 = null;
+                    string readText = null;
+                    string referenceText = null;
 
                     if (dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Value != null)
-                        st1 = dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Value.ToString();
+                        readText = dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Value.ToString();
 
                     if (dataGridView1.Rows[e.RowIndex].Cells["Column_T" + j].Value != null)
-                        st2 = dataGridView1.Rows[e.RowIndex].Cells["Column_T" + j].Value.ToString();
+                        referenceText = dataGridView1.Rows[e.RowIndex].Cells["Column_T" + j].Value.ToString();
                     
 
                     // The comparison uses the displayed text. Two empty cells count as equal, and
                     // a read cell is red when it is empty while its reference cell is not.
-                    if (st1 != st2)                   
+                    if (readText != referenceText)                   
                         dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Style.ForeColor = Color.Red;                                                
                     else
                         dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Style.ForeColor = Color.Black;
