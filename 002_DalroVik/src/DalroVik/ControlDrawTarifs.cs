@@ -71,7 +71,7 @@ namespace DalroVik
         /// Заполнить графический объект зонами 
         /// для заданного месяца и дня недели
         /// </summary>
-        public void FillCircle(int Month, int Day)
+        public void FillCircle(int month, int dayOfWeek)
         {
             // Cleared first, so a missing device, a missing schedule or no entry for this month
             // and weekday all end with an empty chart.
@@ -83,8 +83,8 @@ namespace DalroVik
                 // ignored.
                 for (int i = 0; i < device.shedule.Tarifs.Count && found == false; i++)
                 {
-                    if (device.shedule.Tarifs[i].DayOfWeek == Day &&
-                        device.shedule.Tarifs[i].Month == Month)
+                    if (device.shedule.Tarifs[i].DayOfWeek == dayOfWeek &&
+                        device.shedule.Tarifs[i].Month == month)
                     {
                         List<PG.Counter.Shedule.Zone> zones = device.shedule.Tarifs[i].zones;
                         GetCoordinat(zones);
