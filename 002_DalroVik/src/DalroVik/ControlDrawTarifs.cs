@@ -86,8 +86,7 @@ namespace DalroVik
                     if (device.shedule.Tarifs[i].DayOfWeek == dayOfWeek &&
                         device.shedule.Tarifs[i].Month == month)
                     {
-                        List<PG.Counter.Shedule.Zone> zones = device.shedule.Tarifs[i].zones;
-                        GetCoordinat(zones);
+                        GetCoordinat(device.shedule.Tarifs[i].zones);
                         found = true;
                     }
                 }
