@@ -15,7 +15,7 @@ namespace DalroVik
         PG.Counter.Manager manager;
         PG.Counter.Device device;
 
-        System.DateTime time = System.DateTime.UtcNow;
+        System.DateTime lastReadTime = System.DateTime.UtcNow;
         Font fontAllSum;
 
         /// <summary>
@@ -395,9 +395,9 @@ namespace DalroVik
 
         private void Read()
         {
-            // Requests are throttled to one per second. time is set at construction, so a click
+            // Requests are throttled to one per second. lastReadTime is set at construction, so a click
             // within the first second after opening does nothing.
-            if ((System.DateTime.UtcNow - time).TotalSeconds > 1)
+            if ((System.DateTime.UtcNow - lastReadTime).TotalSeconds > 1)
             {
                 // Pending packets are dropped so that this request is not queued behind older
                 // ones.
@@ -413,7 +413,7 @@ namespace DalroVik
                 if(manager.EvoTransceiver.States == PG.NetKernel.TransceiverStates.Idle)
                     manager.StartTransmit();
 
-                time = System.DateTime.UtcNow;
+                lastReadTime = System.DateTime.UtcNow;
             }
         }
 
