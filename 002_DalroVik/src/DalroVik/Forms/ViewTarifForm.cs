@@ -95,16 +95,16 @@ namespace DalroVik.Forms
         void View(System.Collections.Generic.List<string> lines, string column, int DayOfWeek, ref DataGridView grid)
         {
             // Line of month MM and day type d goes to row MM-1, zone z to column z.
-            foreach (string zon in lines)
+            foreach (string line in lines)
             {
                 int rowIndex = 0;
-                if (zon != null && zon.Length >= 43 && zon[2] - '0' == DayOfWeek && int.TryParse(zon.Substring(0, 2), out rowIndex) && 1 <= rowIndex && rowIndex <= 12)
+                if (line != null && line.Length >= 43 && line[2] - '0' == DayOfWeek && int.TryParse(line.Substring(0, 2), out rowIndex) && 1 <= rowIndex && rowIndex <= 12)
                 {
                     for (int columnIndex = 0; columnIndex < 5; columnIndex++)
                     {
-                        string p = zon.Substring(3 + columnIndex * 8, 8);
-                        grid.Rows[rowIndex - 1].Cells[column + columnIndex].Value = p.Substring(0, 2) + ":" + p.Substring(2, 2)
-                            + (columnIndex > 1 ? " " + int.Parse(p.Substring(4, 3)) + " мин." : "") + " " + p.Substring(7, 1);
+                        string zone = line.Substring(3 + columnIndex * 8, 8);
+                        grid.Rows[rowIndex - 1].Cells[column + columnIndex].Value = zone.Substring(0, 2) + ":" + zone.Substring(2, 2)
+                            + (columnIndex > 1 ? " " + int.Parse(zone.Substring(4, 3)) + " мин." : "") + " " + zone.Substring(7, 1);
                     }
                 }
             }
@@ -160,19 +160,19 @@ namespace DalroVik.Forms
             {
                 for (int j = 0; j < 5; j++)
                 {
-                    string st1 = null;
-                    string st2 = null;
+                    string readText = null;
+                    string referenceText = null;
 
                     if (dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Value != null)
-                        st1 = dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Value.ToString();
+                        readText = dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Value.ToString();
 
                     if (dataGridView1.Rows[e.RowIndex].Cells["Column_T" + j].Value != null)
-                        st2 = dataGridView1.Rows[e.RowIndex].Cells["Column_T" + j].Value.ToString();
+                        referenceText = dataGridView1.Rows[e.RowIndex].Cells["Column_T" + j].Value.ToString();
                     
 
                     // The comparison uses the displayed text. Two empty cells count as equal, and
                     // a read cell is red when it is empty while its reference cell is not.
-                    if (st1 != st2)                   
+                    if (readText != referenceText)                   
                         dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Style.ForeColor = Color.Red;                                                
                     else
                         dataGridView1.Rows[e.RowIndex].Cells["Column_C" + j].Style.ForeColor = Color.Black;
