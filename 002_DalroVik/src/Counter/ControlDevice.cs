@@ -287,9 +287,9 @@ namespace PG.Counter
         {
             // A foreground thread, so the process stays alive until IsProgramRunning is set to
             // false.
-            System.Threading.Thread v_Thread = new System.Threading.Thread(DoExecute);
-            v_Thread.Start();
-            worker = v_Thread;
+            System.Threading.Thread thread = new System.Threading.Thread(DoExecute);
+            thread.Start();
+            worker = thread;
         }
 
         /// <summary>Останавливает поток обработки и ждет его конца</summary>
@@ -395,12 +395,12 @@ namespace PG.Counter
                 // The first three characters of a field key are the device bus address.
                 // AddZeroToStr(n, 3) pads the address to three digits, for example 7 becomes
                 // "007". The loop below applies the result to every device with that address.
-                String m1 = key.Substring(0, 3);
+                String address = key.Substring(0, 3);
 
                 // Поиск счетчика
                 for (int i = 0; i < listOfDevice.Count; i++)
                 {
-                    if (listOfDevice[i].Address == m1)
+                    if (listOfDevice[i].Address == address)
                     {
                         // Счетчик не ответил
                         listOfDevice[i].IsConnected = field.Result != StatesResult.NoAnswer;
@@ -433,14 +433,14 @@ namespace PG.Counter
                             // Only the first read value is used as the new address.
                             // ChangeDeviceAddress then accepts it only when it has exactly three
                             // digits.
-                            String header = listOfDevice[i].newAddress.ListValueRead[0]; // один прочитали значит один всегда а не для всех
+                            String writtenAddress = listOfDevice[i].newAddress.ListValueRead[0]; // один прочитали значит один всегда а не для всех
                             int num = 0;
-                            if (int.TryParse(header, out num))
+                            if (int.TryParse(writtenAddress, out num))
                             {
                                 // Changing the address rebuilds this device's fields and the whole
                                 // field dictionary from inside the loop. The field passed in may
                                 // no longer be registered after this call.
-                                ChangeDeviceAddress(i, header);
+                                ChangeDeviceAddress(i, writtenAddress);
                                 // the new address clears the fields; the write's own result is still to be shown
                                 field.IsChange = true;
                             }
@@ -564,19 +564,19 @@ namespace PG.Counter
         public void AddDevice(String SerialNamber, String PasswordOpenChannel, String PasswordOpenChannelOpto,
             String PasswordWriteGroup, String Type, String Version)
         {
-            Device pack = new Device(SerialNamber, PasswordOpenChannel, PasswordOpenChannelOpto, PasswordWriteGroup, Type, Version);
+            Device device = new Device(SerialNamber, PasswordOpenChannel, PasswordOpenChannelOpto, PasswordWriteGroup, Type, Version);
 
             // установка параметра для тестирования
-            pack.IsConnected = true;
+            device.IsConnected = true;
 
             // поправляем параметры
             if (PasswordOpenChannel == "000000")
             {
-                pack.IsOpenWrite = true;
+                device.IsOpenWrite = true;
             }
             else
             {
-                pack.IsOpenWrite = false;
+                device.IsOpenWrite = false;
             }
             lock (sync)
             {
@@ -584,7 +584,7 @@ namespace PG.Counter
                 // поиск наличия этого счетчика в программе
                 for (; k < listOfDevice.Count; k++)
                 {
-                    if (listOfDevice[k].SerialNamber == pack.SerialNamber)
+                    if (listOfDevice[k].SerialNamber == device.SerialNamber)
                     {
                         break;
                     }
@@ -592,11 +592,11 @@ namespace PG.Counter
 
                 if (k < listOfDevice.Count)
                 {
-                    Logger.S.Report("Этот счетчик уже добавлен: " + pack.SerialNamber);
+                    Logger.S.Report("Этот счетчик уже добавлен: " + device.SerialNamber);
                     return;
                 }
-                listOfDevice.Add(pack);
-                Logger.S.Report(@"Добавлен новый счетчик: # " + listOfDevice.Count + "; " + pack.SerialNamber);
+                listOfDevice.Add(device);
+                Logger.S.Report(@"Добавлен новый счетчик: # " + listOfDevice.Count + "; " + device.SerialNamber);
             }
         }
         /// <summary>Список счетчиков в CSV: идентификатор;пароль канала;пароль группы;имя;заводской номер;тип;версия</summary>
@@ -794,9 +794,9 @@ namespace PG.Counter
         /// <param name="Small_Password">Пароль на мелкие группы. У стандартного - 000000</param>
         /// <param name="W_password">Пароль на открытие канала</param>
         /// <param name="G_Password">Пароль на изменение параметров</param>
-        /// <param name="n1">Адрес с которого начинаем поиск</param>
-        /// <param name="n2">Адрес по который продолжается поиск</param> 
-        public void SearchDevice(String Small_Password, String W_password, String G_Password, int n1, int n2)
+        /// <param name="firstAddress">Адрес с которого начинаем поиск</param>
+        /// <param name="endAddress">Адрес по который продолжается поиск</param> 
+        public void SearchDevice(String Small_Password, String W_password, String G_Password, int firstAddress, int endAddress)
         {
             lock (sync)
             {
@@ -805,19 +805,19 @@ namespace PG.Counter
                 // при поиске очищаем задачи по записи
                 listOfDevice.Clear();
             
-                String M = null;
+                String address = null;
                 // The group password travels in the third parameter and the channel password in the
                 // second.
                 String pass = G_Password;
-                // n1 sets the address of the shared version field. The per-address packets below carry
-                // their own addresses.
-                M = Utilites.AddZeroToStr(n1, 3);
-                String mp = M + Small_Password;
+                // firstAddress sets the address of the shared version field. The per-address
+                // packets below carry their own addresses.
+                address = Utilites.AddZeroToStr(firstAddress, 3);
+                String firstReadAddress = address + Small_Password;
                 version.ClearValueFromRead();
                 // для текущего адреса
                 version.EnableRead = true;
                 version.SetParameters(
-                    mp,// адрес
+                    firstReadAddress,// адрес
                     W_password,// пароль доступа к счетчику
                     pass,// пароль доступа
                     "Поиск", // имя поля данных
@@ -838,17 +838,17 @@ namespace PG.Counter
                 // The field dictionary must hold version before answers arrive. Otherwise
                 // FindAndComputing drops search answers.
                 SetDeviceField();
-                // n2 is exclusive. For example, n1 = 1 and n2 = 4 queues addresses "001", "002" and
-                // "003". If n2 <= n1, nothing is queued.
-                for (int i = n1; i < n2; i++)
+                // endAddress is exclusive. For example, firstAddress = 1 and endAddress = 4 queues
+                // addresses "001", "002" and "003". If endAddress <= firstAddress, nothing is queued.
+                for (int i = firstAddress; i < endAddress; i++)
                 {
-                    M = Utilites.AddZeroToStr(i, 3);
-                    String mp1 = M + Small_Password;
+                    address = Utilites.AddZeroToStr(i, 3);
+                    String readAddress = address + Small_Password;
                     Packet pack = new Packet();
                     // для текущего адреса
                     pack.EnableRead = true;
                     pack.SetParams(
-                        mp1,// адрес
+                        readAddress,// адрес
                         W_password,// пароль доступа к счетчику
                         pass,// пароль доступа
                         "Поиск", // имя поля данных
@@ -877,26 +877,26 @@ namespace PG.Counter
         /// <param name="Small_Password">Пароль на мелкие группы. У стандартного - 000000</param>
         /// <param name="W_password">Пароль на открытие канала</param>
         /// <param name="G_Password">Пароль на изменение параметров</param>
-        /// <param name="n1">Адрес с которого начинаем поиск</param>
-        public void TestConnectDevice(String Small_Password, String W_password, String G_Password, int n1)
+        /// <param name="deviceAddress">Адрес с которого начинаем поиск</param>
+        public void TestConnectDevice(String Small_Password, String W_password, String G_Password, int deviceAddress)
         {
             lock (sync)
             {
                 enableTestConnectDevice = true;
                 isConnectDevice = false;
-                String M = null;
+                String address = null;
                 String pass = G_Password;
                 // Any pending search or read packets are discarded, so only the test packet is sent.
                 SendQueuePacks.Clear();
-                M = Utilites.AddZeroToStr(n1, 3);
-                String mp = M + Small_Password;
+                address = Utilites.AddZeroToStr(deviceAddress, 3);
+                String readAddress = address + Small_Password;
                 // Only version is registered, so answers to other fields are ignored until
                 // SetDeviceField runs again.
                 listOfField.Clear();
                 version.ClearValueFromRead();
                 version.EnableRead = true;
                 version.SetParameters(
-                    mp,// адрес
+                    readAddress,// адрес
                     W_password,// пароль доступа к счетчику
                     pass,// пароль доступа
                     "Тест подключения", // имя поля данных
@@ -1027,9 +1027,9 @@ namespace PG.Counter
         {
             if (listOfDevice.Count > 0 && 0 <= index && index < listOfDevice.Count)
             {
-                int indexOfParam = 0;
+                int number = 0;
                 // переводим в целое
-                if (NewAddres != null && NewAddres.Length == 3 && int.TryParse(NewAddres, out indexOfParam))
+                if (NewAddres != null && NewAddres.Length == 3 && int.TryParse(NewAddres, out number))
                 {
                     // получаем серийный номер
                     String ser = listOfDevice[index].SerialNamber;
