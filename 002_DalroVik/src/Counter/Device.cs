@@ -147,11 +147,11 @@ namespace PG.Counter
             return Address + SerialNamber.Substring(0, 5) + name;
         }
 
-        public void Set_Adress(string a, string p1, string p2)
+        public void Set_Adress(string address, string passwordOpenChannel, string passwordWriteGroup)
         {
-            SerialNamber = Utilites.AddZeroToStr(a, 8);
-            PasswordOpenChannel = p1;
-            PasswordWriteGroup = p2;
+            SerialNamber = Utilites.AddZeroToStr(address, 8);
+            PasswordOpenChannel = passwordOpenChannel;
+            PasswordWriteGroup = passwordWriteGroup;
         }
 
         /// <summary>Очищает прочитанные значения всех полей</summary>
@@ -218,7 +218,7 @@ namespace PG.Counter
             Param(resetEnergy, FieldsName.ResetToZero, null, 0, "58");
             Param(fixedEnergy, FieldsName.FixedEnergy, null, 0, "59");
             Param(testPriborа, FieldsName.EnableTestDevice, "5A", 0, null);
-            Journal[] j = { journal_0, journal_1, journal_2, journal_3, journal_4, journal_5, journal_6, journal_7, journal_8, journal_9, journal_10, journal_11, journal_12, journal_13, journal_14, journal_15 };
+            Journal[] journals = { journal_0, journal_1, journal_2, journal_3, journal_4, journal_5, journal_6, journal_7, journal_8, journal_9, journal_10, journal_11, journal_12, journal_13, journal_14, journal_15 };
             FieldsName[] menu =
             {
                 FieldsName.DateTimeStartP, FieldsName.DateTimeStopP, FieldsName.DateTimeCommutatorOnStartReadPowerkWt, FieldsName.DateTimeCommutatorOnStopReadPowerkVArh,
@@ -228,8 +228,8 @@ namespace PG.Counter
             };
             for (int k = 0; k < 16; k++)
             {
-                j[k].IndexJournal = k;
-                Param(j[k], FieldsName.Journal0 + k, "60", 0, null, FieldsName.ReadEvent + k, menu[k]);
+                journals[k].IndexJournal = k;
+                Param(journals[k], FieldsName.Journal0 + k, "60", 0, null, FieldsName.ReadEvent + k, menu[k]);
             }
         }
 
@@ -326,9 +326,9 @@ namespace PG.Counter
                         while (str != "end" + device.weekend)
                         {
                             // Weekend lines are normalised through WeekDay in the same way.
-                            Weeekend.WeekDay zon = new Weeekend.WeekDay(str);
-                            device.weekend.AddValueToWrite(zon.ToString());
-                            device.weekend.AddHoliday(zon);
+                            Weeekend.WeekDay holiday = new Weeekend.WeekDay(str);
+                            device.weekend.AddValueToWrite(holiday.ToString());
+                            device.weekend.AddHoliday(holiday);
                             str = input.ReadLine();
                         }
                     }
