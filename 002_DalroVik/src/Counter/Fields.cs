@@ -801,18 +801,18 @@ namespace PG.Counter
             public void CalculateRevisedTariff()
             {
                 int shift = TarifSymbol == "B" ? 0 : TarifSymbol == "F" ? 2 : TarifSymbol == "L" ? 4 : -1;
-                string a = Owner != null ? Owner.TarifAssignment : null;
+                string assignment = Owner != null ? Owner.TarifAssignment : null;
                 if (shift < 0)
                 {
                     TarifType = 4;
                 }
-                else if (string.IsNullOrEmpty(a))
+                else if (string.IsNullOrEmpty(assignment))
                 {
                     TarifType = (shift / 2) + 1;
                 }
                 else
                 {
-                    TarifType = ((Utilites.HexToInt(a) >> shift) & 3) + 1;
+                    TarifType = ((Utilites.HexToInt(assignment) >> shift) & 3) + 1;
                 }
             }
 

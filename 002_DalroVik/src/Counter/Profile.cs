@@ -251,11 +251,11 @@ namespace PG.Counter
 
                 string temp = Answer.Substring(6, 21);
 
-                int st = 0;
+                int month = 0;
                 // The first hex digit of the record is its month number. A month of 0 is rejected
                 // by CompareMonth.
-                if (!int.TryParse(temp.Substring(0, 1), System.Globalization.NumberStyles.HexNumber, null, out st))
-                    st = 0;
+                if (!int.TryParse(temp.Substring(0, 1), System.Globalization.NumberStyles.HexNumber, null, out month))
+                    month = 0;
                //чтение с текущего мясяца
                 int mn;
                 // mn is the half-hour number that was requested, parsed from the packet data.
@@ -263,7 +263,7 @@ namespace PG.Counter
                 {
                     mn = 0;
                 }
-                if (CompareMonth(st, mn))
+                if (CompareMonth(month, mn))
                 {
 
 
@@ -300,9 +300,9 @@ namespace PG.Counter
                     {
                         mn = lastindex + 1;
                     }
-                    CurProfile cur = new CurProfile(st, mn, a, ia, r, ir, Result, format_I, format_P);
+                    CurProfile cur = new CurProfile(month, mn, a, ia, r, ir, Result, format_I, format_P);
 
-                    curMonth = st;
+                    curMonth = month;
                     // Dividing the half-hour number by 48 gives the day. For example, 100 / 48 =
                     // 2.
                     curDay = GetDayInHalf(mn) / 48;

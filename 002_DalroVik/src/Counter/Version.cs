@@ -22,9 +22,9 @@ namespace PG.Counter
                 string index = Answer.Substring(5, 1);
                 string speed = Answer.Substring(6, 1);
 
-                string version = Answer.Substring(1, 3);
+                string address = Answer.Substring(1, 3);
 
-                AddValueToRead(GetDefaultPack.Read_Address.Substring(3, 5) + version);
+                AddValueToRead(GetDefaultPack.Read_Address.Substring(3, 5) + address);
                 AddValueToRead(GetDefaultPack.Write_Address);
                 AddValueToRead(GetDefaultPack.Group_Address);
                 AddValueToRead(index);

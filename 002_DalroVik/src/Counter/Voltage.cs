@@ -19,14 +19,14 @@ namespace PG.Counter
                 // A single 6-digit hex word at offset 10 is divided by scale. For example,
                 // 0x119400 (1151999) / 5120 ≈ 225.
                 string temp = Answer.Substring(10, 6);
-                double i = 0;
+                double voltage = 0;
                 int k = 0;
 
                 if (!int.TryParse(temp, System.Globalization.NumberStyles.HexNumber, null, out k))
                     k = 0;
-                i = k / scale;
+                voltage = k / scale;
 
-                AddValueToRead(i.ToString(format));
+                AddValueToRead(voltage.ToString(format));
 
             }
         }
