@@ -26,10 +26,9 @@ namespace PG.Counter
             if (Result == StatesResult.Correct)
             {
 
-                string temp = Answer;
                 // There are six 6-digit hex words from offset 5: three currents, then three
                 // voltages.
-                string sub = temp.Substring(5, 6 * 6);
+                string sub = Answer.Substring(5, 6 * 6);
                 double l1i = 0;
                 double l2i = 0;
                 double l3i = 0;

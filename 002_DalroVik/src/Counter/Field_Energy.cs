@@ -465,8 +465,7 @@ namespace PG.Counter
             public int Tarif { get { return tarif; } }
             public override string ToString()
             {
-                string str = year + " " + month + " " + tarif + " " + A.ToString(format) + " " + R.ToString(format);
-                return str;
+                return year + " " + month + " " + tarif + " " + A.ToString(format) + " " + R.ToString(format);
             }
 
         }

@@ -480,8 +480,7 @@ namespace PG.Counter
             public StatesResult Result { get { return result; } }
             public override string ToString()
             {
-                string str = month+" "+index+" "+impulseA.ToString(fi)+" "+powerA.ToString(fp)+" "+impulseR.ToString(fi)+" "+powerR.ToString(fp)+" "+result.ToString();
-                return str;
+                return month+" "+index+" "+impulseA.ToString(fi)+" "+powerA.ToString(fp)+" "+impulseR.ToString(fi)+" "+powerR.ToString(fp)+" "+result.ToString();
             }
 
             public CurProfile(string sd)

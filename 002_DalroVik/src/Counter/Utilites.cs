@@ -72,8 +72,7 @@ namespace PG.Counter
                 h = 0;
             }
 
-            string s = h.ToString("00") + ":" + m.ToString("00");
-            return s;
+            return h.ToString("00") + ":" + m.ToString("00");
         }
 
         /// <summary>
@@ -250,9 +249,7 @@ namespace PG.Counter
         /// </summary>
         public static int HexToInt(string strHex)
         {
-            int i = 0;
-            i = int.Parse(strHex, System.Globalization.NumberStyles.HexNumber);
-            return i;
+            return int.Parse(strHex, System.Globalization.NumberStyles.HexNumber);
         }
 
         /// <summary>

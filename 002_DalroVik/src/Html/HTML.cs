@@ -74,8 +74,7 @@ namespace Html
 
 				using (StreamWriter hfstream = new StreamWriter(filename, false, win1251))
 				{
-					string content = htm.ToString();
-					hfstream.Write(content);
+					hfstream.Write(htm.ToString());
 				}
 				return true;
 			}
