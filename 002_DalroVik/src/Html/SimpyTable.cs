@@ -92,7 +92,7 @@ namespace Html
         {
             // The row style goes on the tr element itself and is also reused for cells when
             // per-column styles are not used.
-            Element tr = new Element("tr", style, (string)null);
+            Element tr = new Element("tr", style, null);
 
             if (enablePrintRowCount == true)
             {
@@ -127,7 +127,7 @@ namespace Html
                     }
                     else
                     {
-                        Element td = new Element("td", style, (string)null);
+                        Element td = new Element("td", style, null);
                         tr.Insert(td);
                     }
                 }
@@ -143,7 +143,7 @@ namespace Html
         /// <param name="style">Стиль таблицы</param>
         public SimpyTable(string style)
         {
-            this.table = new Element("table", style, (string)null);
+            this.table = new Element("table", style, null);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace Html
         /// <param name="enablePrintRowCount">Установить печатать счетчик строк <seealso cref="EnablePrintCount"/></param>
         public SimpyTable(string style, bool enablePrintRowCount)
         {
-            this.table = new Element("table", style, (string)null);
+            this.table = new Element("table", style, null);
             this.enablePrintRowCount = enablePrintRowCount;
         }
 
@@ -166,7 +166,7 @@ namespace Html
         /// <param name="data">Таблица данных</param>
         public SimpyTable(string style, bool enablePrintRowCount, string CaptionStyle, DataTable data)
         {
-            this.table = new Element("table", style, (string)null);
+            this.table = new Element("table", style, null);
             this.enablePrintRowCount = enablePrintRowCount;
             this.captionStyle = CaptionStyle;
             this.data = data;

@@ -9,7 +9,7 @@ namespace Html
         /// Fixed attributes give every report the same bordered, full-width, tightly padded grid.
         /// </summary>
         private const string style = "border=\"1\" width=\"100%\" cellspacing=\"0\" cellpadding=\"2\"";
-        private Element table = new Element("table", style, (string)null);
+        private Element table = new Element("table", style, null);
         private DataTable data;
 
         public DataTable Data
