@@ -259,7 +259,7 @@ namespace PG.Counter
         {
             int res = 0;
 
-            if ((int)d.DayOfWeek == 0)
+            if (d.DayOfWeek == DayOfWeek.Sunday)
             {
                 res = 0;
             }
