@@ -288,10 +288,10 @@ namespace PG.Counter
         /// <summary>
         /// Добавить значение в список чтения
         /// </summary>
-        /// <param name="o">Значени</param>
-        public void AddValueToRead(string o)
+        /// <param name="value">Значени</param>
+        public void AddValueToRead(string value)
         {
-            this.listFromRead.Add(o);
+            this.listFromRead.Add(value);
         }
         
         /// <summary>
@@ -305,10 +305,10 @@ namespace PG.Counter
         /// <summary>
         /// Добавить значение в список записи
         /// </summary>
-        /// <param name="o">Значени</param>
-        public void AddValueToWrite(string o)
+        /// <param name="value">Значени</param>
+        public void AddValueToWrite(string value)
         {
-            this.listFromWrite.Add(o);
+            this.listFromWrite.Add(value);
         }
         
         /// <summary>
