@@ -304,20 +304,20 @@ namespace PG.Counter
             sec = endTime.Second;
             min = endTime.Minute;
             hour = endTime.Hour;
-            int time1 = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
+            int endMs = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
 
             miliSec = startTime.Millisecond;
             sec = startTime.Second;
             min = startTime.Minute;
             hour = startTime.Hour;
-            int time0 = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
+            int startMs = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
 
-            int time2 = time1 - time0;
+            int elapsedMs = endMs - startMs;
 
-            hour = time2 / (60 * 60 * 1000); 
-            min = (time2 / (60 * 1000)) - (hour * 60);
-            sec = (time2 / 1000) - (hour * 60 * 60) - (min * 60);
-            miliSec = (time2) - ((time2 / 1000) * 1000);
+            hour = elapsedMs / (60 * 60 * 1000); 
+            min = (elapsedMs / (60 * 1000)) - (hour * 60);
+            sec = (elapsedMs / 1000) - (hour * 60 * 60) - (min * 60);
+            miliSec = (elapsedMs) - ((elapsedMs / 1000) * 1000);
 
 
             time = "время: " + hour +":"+ min+":"+sec+":"+miliSec;
@@ -477,33 +477,33 @@ namespace PG.Counter
         {
             if (!File.Exists(SettingsFile))
                 return;
-            Dictionary<string, string> v = new Dictionary<string, string>();
+            Dictionary<string, string> settings = new Dictionary<string, string>();
             foreach (string line in File.ReadAllLines(SettingsFile))
             {
                 int i = line.IndexOf('=');
                 if (i > 0)
-                    v[line.Substring(0, i)] = line.Substring(i + 1);
+                    settings[line.Substring(0, i)] = line.Substring(i + 1);
             }
             string s;
-            if (v.TryGetValue("TypeConnect", out s))
+            if (settings.TryGetValue("TypeConnect", out s))
                 Enum.TryParse(s, out stateConnect);
-            if (v.TryGetValue("SerialPort", out s))
+            if (settings.TryGetValue("SerialPort", out s))
                 serialPortName = s;
-            if (v.TryGetValue("TcpHost", out s))
+            if (settings.TryGetValue("TcpHost", out s))
                 TcpHost = s;
-            Get(v, "Baud", ref serialPortBoud);
-            Get(v, "TcpPort", ref TcpPort);
-            Get(v, "TimeOut", ref timeOut);
-            Get(v, "TimeOutFind", ref TimeOutFind);
-            Get(v, "TimeOutEnd", ref timeOutEnd);
-            Get(v, "TestDeviceTimeOut", ref TestDeviceTimeOut);
+            Get(settings, "Baud", ref serialPortBoud);
+            Get(settings, "TcpPort", ref TcpPort);
+            Get(settings, "TimeOut", ref timeOut);
+            Get(settings, "TimeOutFind", ref TimeOutFind);
+            Get(settings, "TimeOutEnd", ref timeOutEnd);
+            Get(settings, "TestDeviceTimeOut", ref TestDeviceTimeOut);
         }
 
-        private static void Get(Dictionary<string, string> v, string key, ref int value)
+        private static void Get(Dictionary<string, string> settings, string key, ref int value)
         {
             string s;
             int n;
-            if (v.TryGetValue(key, out s) && int.TryParse(s, out n))
+            if (settings.TryGetValue(key, out s) && int.TryParse(s, out n))
                 value = n;
         }
         /// <summary>
