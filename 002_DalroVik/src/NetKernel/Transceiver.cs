@@ -158,7 +158,7 @@ namespace PG.NetKernel
 
         private void Exchange(Packet p)
         {
-            string a = null;
+            string answer = null;
             p.Result = StatesResult.NoAnswer;
             try
             {
@@ -166,9 +166,9 @@ namespace PG.NetKernel
                 {
                     Log.Message(LogLevel.DEBUG, Channel.Name + " -> " + p.Frame);
                     Channel.Send(p.Frame);
-                    a = p.WaitAnswer ? Channel.Receive(setting.TimeOut) : "";
-                    p.Result = a == null ? StatesResult.NoAnswer : Check(p, a);
-                    Log.Message(LogLevel.DEBUG, Channel.Name + " <- " + a + " " + p.Result);
+                    answer = p.WaitAnswer ? Channel.Receive(setting.TimeOut) : "";
+                    p.Result = answer == null ? StatesResult.NoAnswer : Check(p, answer);
+                    Log.Message(LogLevel.DEBUG, Channel.Name + " <- " + answer + " " + p.Result);
                 }
             }
             catch (Exception e)
@@ -176,16 +176,16 @@ namespace PG.NetKernel
                 Log.Error(Channel.Name + ": " + e.Message);
             }
 
-            p.Answer = a ?? "";
+            p.Answer = answer ?? "";
         }
 
         /// <summary>An answer is correct when it ends in CR, has the expected length, its sum and the meter address (a group write's "N": not stored)</summary>
-        private static StatesResult Check(Packet p, string a)
+        private static StatesResult Check(Packet p, string answer)
         {
-            int n = a.Length;
-            bool ok = !p.WaitAnswer || (n > 6 && a[n - 1] == '\r' && (p.AnswerLength <= 0 || n == p.AnswerLength)
-                && Packet.Sum(a.Substring(0, n - 3)) == a.Substring(n - 3, 2) && p.Read_Address.StartsWith(a.Substring(1, 3))
-                && (p.EnableWrite || !p.EnableWriteGroup || a[n - 4] != 'N'));
+            int n = answer.Length;
+            bool ok = !p.WaitAnswer || (n > 6 && answer[n - 1] == '\r' && (p.AnswerLength <= 0 || n == p.AnswerLength)
+                && Packet.Sum(answer.Substring(0, n - 3)) == answer.Substring(n - 3, 2) && p.Read_Address.StartsWith(answer.Substring(1, 3))
+                && (p.EnableWrite || !p.EnableWriteGroup || answer[n - 4] != 'N'));
             return ok ? StatesResult.Correct : StatesResult.NotCorrect;
         }
 
