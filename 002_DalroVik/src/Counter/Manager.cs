@@ -141,7 +141,7 @@ namespace PG.Counter
         /// </summary>
         public Dictionary<string, string> nameCommand = new Dictionary<string, string>(100);
 
-        string isOpen = "Закрыт";
+        string channelState = "Закрыт";
         #endregion
 
         #region Singleton
@@ -399,7 +399,7 @@ namespace PG.Counter
         /// </summary>
         public string IsOpenChannelStr
         {
-            get { return isOpen; }
+            get { return channelState; }
         }
 
         /// <summary>
@@ -424,9 +424,9 @@ namespace PG.Counter
             SetCommands();
             startTime = DateTime.Now;
 
-            // Open writes its status text into isOpen, which IsOpenChannelStr shows.
+            // Open writes its status text into channelState, which IsOpenChannelStr shows.
             if (!channel.IsOpen)
-                channel.Open(out isOpen);
+                channel.Open(out channelState);
 
             // The check runs again because Open can fail. Then nothing starts and the commands
             // stay queued for the next StartTransmit.
@@ -453,7 +453,7 @@ namespace PG.Counter
             transceiver.Stop();
             control.StopFindAndComputing();
             if (channel != null && channel.IsOpen)
-                channel.Close(out isOpen);
+                channel.Close(out channelState);
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace PG.Counter
                         // The channel's IsOpen is checked again because stopping the transceiver
                         // may already have closed it.
                         if (channel.IsOpen)
-                            channel.Close(out isOpen);
+                            channel.Close(out channelState);
                     }
                 }
             }
