@@ -26,17 +26,17 @@ namespace PG.Counter
                 string key = temp.Substring(5, 1); //ключ
                 string typ = temp.Substring(6, 1); //тип    
 
-                string str1 = null;
-                string str2 = null;
+                string onOff = null;
+                string season = null;
                 if (key == "Y")
-                    str1 = "Вкл.";
+                    onOff = "Вкл.";
                 if (key == "N")
-                    str1 = "Выкл.";
+                    onOff = "Выкл.";
                 if (typ == "W")
-                    str2 = "Зима";
+                    season = "Зима";
                 if (typ == "S")
-                    str2 = "Лето";
-                AddValueToRead(str1 + " " + str2);
+                    season = "Лето";
+                AddValueToRead(onOff + " " + season);
             }
         }
         /// <summary>
