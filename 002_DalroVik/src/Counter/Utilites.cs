@@ -108,7 +108,7 @@ namespace PG.Counter
             "Ноябрь", 
             "Декабрь"
         };
-        public static readonly string[] Month2 =
+        public static readonly string[] MonthShort =
         {
         "Янв",
         "Фев",
