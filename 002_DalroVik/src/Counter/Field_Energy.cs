@@ -243,9 +243,9 @@ namespace PG.Counter
             base.Computing();
 
             //комнады по тарифам
-            int tar = 1;
+            int month = 1;
             int tarif = 0;
-            int n = 0;
+            int year = 0;
             int k = 0;
 
             string ct = GetDefaultPack.GetR_com_symbol;
@@ -259,18 +259,18 @@ namespace PG.Counter
                 tarif = 3;
             if (ct == "0E")// 14
                 tarif = 4;
-            // Request data is MMYY, as built in Read. The first two digits are the month (in tar)
-            // and the next two the year (in n).
+            // Request data is MMYY, as built in Read. The first two digits are the month and the
+            // next two the year.
             if (GetDefaultPack.GetData != null)
             {
                 if (int.TryParse(GetDefaultPack.GetData.Substring(0, 2), out k))
-                    tar = k;
+                    month = k;
                 else
-                    tar = 1;
+                    month = 1;
                 if (int.TryParse(GetDefaultPack.GetData.Substring(2, 2), out k))
-                    n = k;
+                    year = k;
                 else
-                    n = 0;
+                    year = 0;
             }
 
 
@@ -315,16 +315,16 @@ namespace PG.Counter
                 summaA += a;
                 summaR += r;
 
-                // The arguments line up as year=n, month=tar, tariff=tarif, which matches the
+                // The arguments line up as year, month, tariff, which matches the
                 // EM(year, month, index, ...) order.
-                EM em = new EM(n, tar, tarif, a, r, format);
+                EM em = new EM(year, month, tarif, a, r, format);
                 EnergyM.Add(em);
                 AddValueToRead(em.ToString());
                 return;
             }
             // A failed reply still adds a zero entry. This keeps EnergyM at 4 entries per month,
             // so the i+4 pairing in Calculate stays aligned.
-            EM empty = new EM(n, tar, tarif, 0, 0, format);
+            EM empty = new EM(year, month, tarif, 0, 0, format);
             EnergyM.Add(empty);
             AddValueToRead(empty.ToString());
         }
