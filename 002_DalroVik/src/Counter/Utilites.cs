@@ -72,8 +72,7 @@ namespace PG.Counter
                 h = 0;
             }
 
-            string s = h.ToString("00") + ":" + m.ToString("00");
-            return s;
+            return h.ToString("00") + ":" + m.ToString("00");
         }
 
         /// <summary>
@@ -109,7 +108,7 @@ namespace PG.Counter
             "Ноябрь", 
             "Декабрь"
         };
-        public static readonly string[] Month2 =
+        public static readonly string[] MonthShort =
         {
         "Янв",
         "Фев",
@@ -250,9 +249,7 @@ namespace PG.Counter
         /// </summary>
         public static int HexToInt(string strHex)
         {
-            int i = 0;
-            i = int.Parse(strHex, System.Globalization.NumberStyles.HexNumber);
-            return i;
+            return int.Parse(strHex, System.Globalization.NumberStyles.HexNumber);
         }
 
         /// <summary>
@@ -262,7 +259,7 @@ namespace PG.Counter
         {
             int res = 0;
 
-            if ((int)d.DayOfWeek == 0)
+            if (d.DayOfWeek == DayOfWeek.Sunday)
             {
                 res = 0;
             }

@@ -141,7 +141,7 @@ namespace PG.Counter
         /// </summary>
         public Dictionary<string, string> nameCommand = new Dictionary<string, string>(100);
 
-        string isOpen = "Закрыт";
+        string channelState = "Закрыт";
         #endregion
 
         #region Singleton
@@ -304,20 +304,20 @@ namespace PG.Counter
             sec = endTime.Second;
             min = endTime.Minute;
             hour = endTime.Hour;
-            int time1 = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
+            int endMs = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
 
             miliSec = startTime.Millisecond;
             sec = startTime.Second;
             min = startTime.Minute;
             hour = startTime.Hour;
-            int time0 = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
+            int startMs = miliSec + (1000 * sec) + (1000 * 60 * min) + (1000 * 60 * 60 * hour);
 
-            int time2 = time1 - time0;
+            int elapsedMs = endMs - startMs;
 
-            hour = time2 / (60 * 60 * 1000); 
-            min = (time2 / (60 * 1000)) - (hour * 60);
-            sec = (time2 / 1000) - (hour * 60 * 60) - (min * 60);
-            miliSec = (time2) - ((time2 / 1000) * 1000);
+            hour = elapsedMs / (60 * 60 * 1000); 
+            min = (elapsedMs / (60 * 1000)) - (hour * 60);
+            sec = (elapsedMs / 1000) - (hour * 60 * 60) - (min * 60);
+            miliSec = (elapsedMs) - ((elapsedMs / 1000) * 1000);
 
 
             time = "время: " + hour +":"+ min+":"+sec+":"+miliSec;
@@ -399,7 +399,7 @@ namespace PG.Counter
         /// </summary>
         public string IsOpenChannelStr
         {
-            get { return isOpen; }
+            get { return channelState; }
         }
 
         /// <summary>
@@ -424,9 +424,9 @@ namespace PG.Counter
             SetCommands();
             startTime = DateTime.Now;
 
-            // Open writes its status text into isOpen, which IsOpenChannelStr shows.
+            // Open writes its status text into channelState, which IsOpenChannelStr shows.
             if (!channel.IsOpen)
-                channel.Open(out isOpen);
+                channel.Open(out channelState);
 
             // The check runs again because Open can fail. Then nothing starts and the commands
             // stay queued for the next StartTransmit.
@@ -453,7 +453,7 @@ namespace PG.Counter
             transceiver.Stop();
             control.StopFindAndComputing();
             if (channel != null && channel.IsOpen)
-                channel.Close(out isOpen);
+                channel.Close(out channelState);
         }
 
         /// <summary>
@@ -477,33 +477,33 @@ namespace PG.Counter
         {
             if (!File.Exists(SettingsFile))
                 return;
-            Dictionary<string, string> v = new Dictionary<string, string>();
+            Dictionary<string, string> settings = new Dictionary<string, string>();
             foreach (string line in File.ReadAllLines(SettingsFile))
             {
                 int i = line.IndexOf('=');
                 if (i > 0)
-                    v[line.Substring(0, i)] = line.Substring(i + 1);
+                    settings[line.Substring(0, i)] = line.Substring(i + 1);
             }
             string s;
-            if (v.TryGetValue("TypeConnect", out s))
+            if (settings.TryGetValue("TypeConnect", out s))
                 Enum.TryParse(s, out stateConnect);
-            if (v.TryGetValue("SerialPort", out s))
+            if (settings.TryGetValue("SerialPort", out s))
                 serialPortName = s;
-            if (v.TryGetValue("TcpHost", out s))
+            if (settings.TryGetValue("TcpHost", out s))
                 TcpHost = s;
-            Get(v, "Baud", ref serialPortBoud);
-            Get(v, "TcpPort", ref TcpPort);
-            Get(v, "TimeOut", ref timeOut);
-            Get(v, "TimeOutFind", ref TimeOutFind);
-            Get(v, "TimeOutEnd", ref timeOutEnd);
-            Get(v, "TestDeviceTimeOut", ref TestDeviceTimeOut);
+            Get(settings, "Baud", ref serialPortBoud);
+            Get(settings, "TcpPort", ref TcpPort);
+            Get(settings, "TimeOut", ref timeOut);
+            Get(settings, "TimeOutFind", ref TimeOutFind);
+            Get(settings, "TimeOutEnd", ref timeOutEnd);
+            Get(settings, "TestDeviceTimeOut", ref TestDeviceTimeOut);
         }
 
-        private static void Get(Dictionary<string, string> v, string key, ref int value)
+        private static void Get(Dictionary<string, string> settings, string key, ref int value)
         {
             string s;
             int n;
-            if (v.TryGetValue(key, out s) && int.TryParse(s, out n))
+            if (settings.TryGetValue(key, out s) && int.TryParse(s, out n))
                 value = n;
         }
         /// <summary>
@@ -549,7 +549,7 @@ namespace PG.Counter
                         // The channel's IsOpen is checked again because stopping the transceiver
                         // may already have closed it.
                         if (channel.IsOpen)
-                            channel.Close(out isOpen);
+                            channel.Close(out channelState);
                     }
                 }
             }
