@@ -144,7 +144,7 @@ namespace PG.Counter
         string channelState = "Закрыт";
         #endregion
 
-        #region Singleton
+        #region Constructor
 
 
         /// <summary>

@@ -60,8 +60,7 @@ namespace PG.Counter
 
         /// <summary>
         /// Minutes from midnight to "HH:mm". Any hour above 23 becomes 0 while the minutes are
-        /// kept, so 1440 gives "00:00" and 1500 gives "00:60"... no: 1500 gives "01:00" only if
-        /// below a day; here 1500 is 25 h 0 min and shows "00:00".
+        /// kept, so 1440 (24 h) gives "00:00" and 1500 (25 h) gives "00:00" too.
         /// </summary>
         public static string MinutesToHour(int min)
         {
