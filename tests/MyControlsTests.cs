@@ -7,7 +7,7 @@ public class MyControlsTests
     [Fact]
     public void WriteTabControlsGiveTheValuesTheWindowSends()
     {
-        // Set up in the order of MainForm.3.cs: the value comes before its mask.
+        // Set up in the order of MainForm.Designer.ClockAndMenu.cs: the value comes before its mask.
         var plantNumber = new ControlMaskBox { DataSource = "00000000", Mask = "00000000" };
         var address = new ControlPassword { Mask = "AAAAA000", PasswordNew = "ABCDE123" };
         var clock = new ControlDataTime { CustomFormat = "HH:mm:ss", DataSource = new DateTime(2010, 7, 14, 14, 5, 39), UseSytemTime = true };
