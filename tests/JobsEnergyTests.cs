@@ -9,7 +9,7 @@ using DalroVik.Forms;
 using Meter;
 using Xunit;
 
-/// <summary>Jobs J11–J18 of the main window (reading cells, energies, power, diagrams) on the stand-in line</summary>
+/// <summary>Jobs of the main window (reading cells, energies, power, diagrams) on the stand-in line</summary>
 public partial class MainFormTests
 {
     /// <summary>Active register of tariff t of line meter i at time at, kWh</summary>
@@ -37,7 +37,7 @@ public partial class MainFormTests
         return All(window).OfType<DataGridView>().First();
     }
 
-    /// <summary>J11: a double-click reads the cell's field of its meter, a column header of all meters, a row header every field of the grid</summary>
+    /// <summary>A double-click reads the cell's field of its meter, a column header of all meters, a row header every field of the grid</summary>
     [Fact]
     public void DoubleClickReadsTheCellColumnOrRowItShows()
     {
@@ -63,7 +63,7 @@ public partial class MainFormTests
         Assert.Equal(requests, line.Requests);
     }
 
-    /// <summary>J12 current energy on the energy page, J15 its table window (the row's button), J13 day starts shown there</summary>
+    /// <summary>Current energy on the energy page, its table window (the row's button), day starts shown there</summary>
     [Fact]
     public void EnergyPageAndItsTableWindowShowTheReadings()
     {
@@ -96,7 +96,7 @@ public partial class MainFormTests
         Assert.Equal(Kwh(1, 2, today.AddDays(-1)), CellNumber(WindowGrid(window), "Column_beginday1", 2), 4);
     }
 
-    /// <summary>J14: month starts (24 months) through "all energy readings", then from a chosen month; Cancel in its dialog reads nothing</summary>
+    /// <summary>Month starts (24 months) through "all energy readings", then from a chosen month; Cancel in its dialog reads nothing</summary>
     [Fact]
     public void MonthStartsAreReadBackFromThisOrAChosenMonth()
     {
@@ -140,7 +140,7 @@ public partial class MainFormTests
         Assert.True(headers);
     }
 
-    /// <summary>J16: Энергия по фазам; its "Прочитать" reads the selected meter by phase and tariff, "Экспорт в файл" writes the table</summary>
+    /// <summary>Энергия по фазам; its "Прочитать" reads the selected meter by phase and tariff, "Экспорт в файл" writes the table</summary>
     [Fact]
     public void EnergyByPhaseWindowReadsTheSelectedMeterAndExportsIt()
     {
@@ -175,7 +175,7 @@ public partial class MainFormTests
         Assert.Equal(2, dates.Items.Count);
     }
 
-    /// <summary>J17 power, voltage, current and frequency into the fourth page; J18 the diagrams window draws them</summary>
+    /// <summary>Power, voltage, current and frequency into the fourth page; the diagrams window draws them</summary>
     [Fact]
     public void PowerVoltageCurrentAreShownAndDrawn()
     {

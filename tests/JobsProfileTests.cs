@@ -9,7 +9,7 @@ using Meter;
 using PG.Counter;
 using Xunit;
 
-/// <summary>J19-J27 of the main window: the power profile, exports, event journals, views of a meter's settings, the test against the reference data</summary>
+/// <summary>Jobs of the main window: the power profile, exports, event journals, views of a meter's settings, the test against the reference data</summary>
 public partial class MainFormTests
 {
     /// <summary>A step: set the profile dialog's period (and "all meters") and press OK</summary>
@@ -35,8 +35,8 @@ public partial class MainFormTests
         return Enumerable.Range(0, image.Width * image.Height / 16).Count(k => image.GetPixel(k * 4 % image.Width, k * 4 / image.Width * 4).ToArgb() == color.ToArgb());
     }
 
-    /// <summary>J19 read the profile of both meters and show the selected one's, J20 page it (day, track bar, picker), hide a series (hidden on another meter too);
-    /// J21 the printed page, J22 its csv in Data; a period over 60 days or three months is refused; one across a 30-day month end (odd or even month) is read whole</summary>
+    /// <summary>Read the profile of both meters and show the selected one's, page it (day, track bar, picker), hide a series (hidden on another meter too);
+    /// the printed page, its csv in Data; a period over 60 days or three months is refused; one across a 30-day month end (odd or even month) is read whole</summary>
     [Fact]
     public void ProfileOfTheSelectedMeterIsReadDrawnPagedPrintedAndExported()
     {
@@ -146,7 +146,7 @@ public partial class MainFormTests
         }
     }
 
-    /// <summary>J23: Экспорт данных → Энергетические показания writes each meter's info and energy table to a csv in Data (nothing without meters)</summary>
+    /// <summary>Экспорт данных → Энергетические показания writes each meter's info and energy table to a csv in Data (nothing without meters)</summary>
     [Fact]
     public void EnergyReadingsOfEveryMeterAreExportedToCsv()
     {
@@ -173,7 +173,7 @@ public partial class MainFormTests
         }
     }
 
-    /// <summary>J24: Журналы событий reads the 16 journals of every meter and shows the selected one's; its "Ж" button reads the selected meter's again</summary>
+    /// <summary>Журналы событий reads the 16 journals of every meter and shows the selected one's; its "Ж" button reads the selected meter's again</summary>
     [Fact]
     public void EventJournalsOfTheSelectedMeterAreShown()
     {
@@ -198,7 +198,7 @@ public partial class MainFormTests
         Assert.All(j.Rows[0].Cells.Cast<DataGridViewCell>(), c => Assert.NotNull(c.Value));
     }
 
-    /// <summary>J25: the "Просмотр" cells of the settings grid show the selected meter's indication, tariff schedule and holidays</summary>
+    /// <summary>The "Просмотр" cells of the settings grid show the selected meter's indication, tariff schedule and holidays</summary>
     [Fact]
     public void SelectedMetersIndicationScheduleAndHolidaysAreShownInTheirWindows()
     {
@@ -234,7 +234,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { 9, "Февраль" }, first("formWeekend").Cells.Cast<DataGridViewCell>().Take(2).Select(c => c.Value));
     }
 
-    /// <summary>J26: Чтение → Тест compares both meters with the template ("Верно" green, "Ложно" red), a result cell opens the comparison;
+    /// <summary>Чтение → Тест compares both meters with the template ("Верно" green, "Ложно" red), a result cell opens the comparison;
     /// the file source without a file asks for one and runs nothing when declined; user data is tested as typed</summary>
     [Fact]
     public void MetersAreTestedAgainstTheTemplate()
@@ -307,7 +307,7 @@ public partial class MainFormTests
         Assert.Equal("02", category.DataSource);
     }
 
-    /// <summary>J27: the reference data on the write tab: user values are editable and saved to a file in Data, the template is read-only,
+    /// <summary>The reference data on the write tab: user values are editable and saved to a file in Data, the template is read-only,
     /// the file source asks for a file, loads the saved one and keeps it when one that is not reference data is refused</summary>
     [Fact]
     public void ReferenceDataIsChosenSavedAndLoaded()

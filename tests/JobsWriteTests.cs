@@ -9,7 +9,7 @@ using PG.Counter;
 using PG.NetKernel;
 using Xunit;
 
-/// <summary>J28–J39: the write jobs and the program's own windows, through the real main window on the stand-in line</summary>
+/// <summary>The write jobs and the program's own windows, through the real main window on the stand-in line</summary>
 public partial class MainFormTests
 {
     /// <summary>Ticks the meters (rows of the write grid) a write goes to</summary>
@@ -39,7 +39,7 @@ public partial class MainFormTests
         return g.Columns.Contains(field) ? g[field, row].Value : null;
     }
 
-    /// <summary>J28 the tariff template edited on tab Тарификация (locked while the template is the source; a night zone within the day drawn on the circle), J32 written part by part through the split button's menu</summary>
+    /// <summary>The tariff template edited on tab Тарификация (locked while the template is the source; a night zone within the day drawn on the circle), written part by part through the split button's menu</summary>
     [Fact]
     public void TariffTemplateIsEditedAndWrittenPartByPart()
     {
@@ -121,7 +121,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "Correct", null }, new[] { 0, 1 }.Select(r => Status(r, "Schedule")));
     }
 
-    /// <summary>J29 all parameters: to the ticked meters (none ticked: a warning; the second meter refuses the default channel password), to every meter (its channel password stored), by group writes; the status window</summary>
+    /// <summary>All parameters: to the ticked meters (none ticked: a warning; the second meter refuses the default channel password), to every meter (its channel password stored), by group writes; the status window</summary>
     [Fact]
     public void AllParametersAreWrittenByTheThreeMenus()
     {
@@ -166,7 +166,7 @@ public partial class MainFormTests
         Assert.True(Get<Form>("statusWindow").Visible);
     }
 
-    /// <summary>J30 the set-points to the ticked meter (a 3-digit power limit is refused with a message; a 1-digit category too, and nothing is sent)</summary>
+    /// <summary>The set-points to the ticked meter (a 3-digit power limit is refused with a message; a 1-digit category too, and nothing is sent)</summary>
     [Fact]
     public void SetPointsAreWrittenToTheTickedMeter()
     {
@@ -198,7 +198,7 @@ public partial class MainFormTests
         Assert.Equal("Correct", Status(0, "Location"));
     }
 
-    /// <summary>J31 the indication modes (a list ticked whole, one cleared) and the indication time (one digit is refused: nothing is sent)</summary>
+    /// <summary>The indication modes (a list ticked whole, one cleared) and the indication time (one digit is refused: nothing is sent)</summary>
     [Fact]
     public void IndicationModesAndTimeAreWritten()
     {
@@ -221,7 +221,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "Ошибка ввода данных: время индикации", "25", requests }, new object[] { said.Last(), m.IndicationTime, line.Requests });
     }
 
-    /// <summary>J33 the clock read and compared, corrected once a day (a second correction is refused), time, date and DST set (a time the meter refuses is shown so)</summary>
+    /// <summary>The clock read and compared, corrected once a day (a second correction is refused), time, date and DST set (a time the meter refuses is shown so)</summary>
     [Fact]
     public void ClockIsReadCorrectedAndSet()
     {
@@ -259,7 +259,7 @@ public partial class MainFormTests
         Assert.Equal("Correct", Status(0, "Season"));
     }
 
-    /// <summary>J34 the service commands to the selected or ticked meter: clock calibration (signed), energy fixing and reset (a reset the meter refuses is shown so), self-test, manufacture date, type, plant number (7 digits: refused)</summary>
+    /// <summary>The service commands to the selected or ticked meter: clock calibration (signed), energy fixing and reset (a reset the meter refuses is shown so), self-test, manufacture date, type, plant number (7 digits: refused)</summary>
     [Fact]
     public void ServiceCommandsReachTheMeter()
     {
@@ -292,7 +292,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "NotCorrect", 987654321L }, new object[] { Status(1, "ResetToZero"), line.Meters[1].A0[0] });
     }
 
-    /// <summary>J35 address (7 characters: refused, nothing sent), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>
+    /// <summary>Address (7 characters: refused, nothing sent), group and channel passwords of the selected meter, answer delay and baud rate of the ticked one</summary>
     [Fact]
     public void AccessIsChangedOnTheMeter()
     {
@@ -323,7 +323,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { "PCH-3ART.07.132 № 20200001", "Correct" }, new[] { All(Get<Form>("statusWindow")).OfType<DataGridView>().Single().Rows[0].HeaderCell.Value, Status(0, "Devicespeed") });
     }
 
-    /// <summary>J36 the write channel opened with the meter's stored password; header click ticks all; three wrong passwords count down and lock the meter</summary>
+    /// <summary>The write channel opened with the meter's stored password; header click ticks all; three wrong passwords count down and lock the meter</summary>
     [Fact]
     public void WriteChannelIsOpenedAndLockedAfterThreeWrongPasswords()
     {
@@ -357,7 +357,7 @@ public partial class MainFormTests
         Assert.Equal(new object[] { false, false }, Column(grid, "Column_CustomDevice"));
     }
 
-    /// <summary>J37 a running read aborted by the status label and by Esc (the rest is dropped); the port closed and opened by its status label</summary>
+    /// <summary>A running read aborted by the status label and by Esc (the rest is dropped); the port closed and opened by its status label</summary>
     [Fact]
     public void TransferIsAbortedAndThePortClosedAndOpened()
     {
@@ -395,7 +395,7 @@ public partial class MainFormTests
         Assert.Null(manager.EvoTransceiver.Channel);
     }
 
-    /// <summary>J38 Сетевые параметры (OK saves the settings file), Настройки, Связь через коммуникаторы, Протокол обмена</summary>
+    /// <summary>Сетевые параметры (OK saves the settings file), Настройки, Связь через коммуникаторы, Протокол обмена</summary>
     [Fact]
     public void SetUpWindowsAreShownAndSaved()
     {
@@ -412,7 +412,7 @@ public partial class MainFormTests
         Assert.True(new[] { "setingForm", "communicatorWindow", "logForm" }.All(w => Get<Form>(w).Visible));
     }
 
-    /// <summary>J39 the bottom bar and the write menu switch the tabs, the bar's hover image, About, Exit (No stays, Yes stops the service)</summary>
+    /// <summary>The bottom bar and the write menu switch the tabs, the bar's hover image, About, Exit (No stays, Yes stops the service)</summary>
     [Fact]
     public void TabsAreSwitchedAboutIsShownAndExitAsks()
     {

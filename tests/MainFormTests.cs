@@ -225,7 +225,7 @@ public partial class MainFormTests : IDisposable
         return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray();
     }
 
-    /// <summary>J1: Счетчики → Поиск; OK in "Желаете остановить поиск?" once the line's two meters with the read password 00000 answered</summary>
+    /// <summary>Счетчики → Поиск; OK in "Желаете остановить поиск?" once the line's two meters with the read password 00000 answered</summary>
     void Search()
     {
         Answer(Press("OK", () => Control.CountDevice == 2));
@@ -246,7 +246,7 @@ public partial class MainFormTests : IDisposable
         Assert.Equal(new object[] { "1.05", "1.05" }, Column(grid, "Column_SoftVersion"));
     }
 
-    /// <summary>J1 with the line down: "Нет связи", and the channel's error shows in the error window at the bottom</summary>
+    /// <summary>The search with the line down: "Нет связи", and the channel's error shows in the error window at the bottom</summary>
     [Fact]
     public void SearchWithoutTheLineSaysSoAndShowsTheChannelError()
     {
@@ -261,7 +261,7 @@ public partial class MainFormTests : IDisposable
         Assert.Equal(0, Control.CountDevice);
     }
 
-    /// <summary>J2 add a meter, J7 read its main data, J4 its stored access data, J6 select, J5 save/load the list, J3 remove</summary>
+    /// <summary>Add a meter, read its main data, its stored access data, select, save/load the list, remove</summary>
     [Fact]
     public void MeterListIsAddedReadSavedLoadedAndRemoved()
     {
@@ -344,7 +344,7 @@ public partial class MainFormTests : IDisposable
         Assert.Equal("20200001", Grid("dataGridView1")["Column_PlantNamber", 2].Value);
     }
 
-    /// <summary>J8 current values, J9 settings, J10 tariff schedule: the read menus fill the columns of tabs 01-04</summary>
+    /// <summary>Current values, settings, tariff schedule: the read menus fill the columns of tabs 01-04</summary>
     [Fact]
     public void ReadMenusFillCurrentValuesSettingsAndTariffColumns()
     {
