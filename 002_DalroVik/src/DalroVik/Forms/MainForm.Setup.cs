@@ -181,8 +181,8 @@ namespace DalroVik.Forms
             // dropped.
             if (TrasiverMessage.Count > 20)
                 {
-                string d;
-                TrasiverMessage.Fetch(out d);
+                string oldest;
+                TrasiverMessage.Fetch(out oldest);
                 }
 
             }
@@ -605,16 +605,16 @@ namespace DalroVik.Forms
             // and 3, the maximum-power values, are drawn with an arrow and priority 1.
             for (int i = 0; i < 48; i++)
                 {
-                ItemSeries item_48 = new ItemSeries(i);
-                item_48.AddValueY(0, null, checkBox6.BackColor, checkBox6.Checked);
-                item_48.AddValueY(0, null, checkBox7.BackColor, checkBox7.Checked);
-                item_48.AddValueY(0, null, checkBox8.BackColor, checkBox8.Checked);
-                item_48.AddValueY(0, null, checkBox9.BackColor, checkBox9.Checked);
-                item_48.GetMPoint(1).enableArrow = true;
-                item_48.GetMPoint(1).priorety    = 1;
-                item_48.GetMPoint(3).enableArrow = true;
-                item_48.GetMPoint(3).priorety    = 1;
-                profileMultiSeries.ListOfPoint.Add(item_48);
+                ItemSeries item = new ItemSeries(i);
+                item.AddValueY(0, null, checkBox6.BackColor, checkBox6.Checked);
+                item.AddValueY(0, null, checkBox7.BackColor, checkBox7.Checked);
+                item.AddValueY(0, null, checkBox8.BackColor, checkBox8.Checked);
+                item.AddValueY(0, null, checkBox9.BackColor, checkBox9.Checked);
+                item.GetMPoint(1).enableArrow = true;
+                item.GetMPoint(1).priorety    = 1;
+                item.GetMPoint(3).enableArrow = true;
+                item.GetMPoint(3).priorety    = 1;
+                profileMultiSeries.ListOfPoint.Add(item);
                 }
             DrawProfile();
             }
@@ -831,7 +831,7 @@ namespace DalroVik.Forms
                 int i = 0;
                 // Linear search for the row whose Tag equals the device index. If none matches, or
                 // the grid is empty, it returns row 0.
-                for (bool flag = false; (i < data.Rows.Count) && !flag; i++)
+                for (bool found = false; (i < data.Rows.Count) && !found; i++)
                     {
                     if (data.Rows[i].Tag != null)
                         {
@@ -839,7 +839,7 @@ namespace DalroVik.Forms
 
                         if (index == deviceIndex)
                             {
-                            flag = true;
+                            found = true;
                             res = i;
                             }
                         }
@@ -853,7 +853,7 @@ namespace DalroVik.Forms
             if ((data != null) && (data.Rows != null) && (data.Rows.Count > 0))
                 {
                 int i = 0;
-                for (bool flag = false; (i < data.Rows.Count) && !flag; i++)
+                for (bool found = false; (i < data.Rows.Count) && !found; i++)
                     {
                     if (data.Rows[i].Tag != null)
                         {
@@ -862,7 +862,7 @@ namespace DalroVik.Forms
 
                         if (index == deviceIndex)
                             {
-                            flag = true;
+                            found = true;
                             res = i;
                             }
                         }
@@ -883,31 +883,31 @@ namespace DalroVik.Forms
             return cell;
             }
 
-        private void EnableInputValue(bool result)
+        private void EnableInputValue(bool readOnly)
             {
-            // result = true makes the input controls read-only. The enableInputValue flag stores
+            // readOnly = true makes the input controls read-only. The enableInputValue flag stores
             // the inverse.
-            this.enableInputValue = !result;
-            this.sebIndicationControl1.Enabled = !result;
-            this.controlCategory.ReadOnlyData = result;
-            this.controlLimitEnergy.ReadOnlyData = result;
-            this.controlLimitPower.ReadOnlyData = result;
-            this.controlLoading.ReadOnlyData = result;
-            this.controlLocation.ReadOnlyData = result;
-            this.controlSezontime.ReadOnlyData = result;
-            this.controlIndicationTime.ReadOnlyData = result;
-            this.Indication_box0.Enabled = !result;
-            this.Indication_box1.Enabled = !result;
-            this.Indication_box2.Enabled = !result;
-            this.Indication_box3.Enabled = !result;
-            this.Indication_box4.Enabled = !result;
-            this.checkBox1.Enabled = !result;
-            this.checkBox2.Enabled = !result;
-            this.checkBox3.Enabled = !result;
-            this.checkBox4.Enabled = !result;
-            this.checkBox5.Enabled = !result;
-            this.groupBox9.Enabled = !result;
-            this.groupBoxAsTarif.Enabled = !result;
+            this.enableInputValue = !readOnly;
+            this.sebIndicationControl1.Enabled = !readOnly;
+            this.controlCategory.ReadOnlyData = readOnly;
+            this.controlLimitEnergy.ReadOnlyData = readOnly;
+            this.controlLimitPower.ReadOnlyData = readOnly;
+            this.controlLoading.ReadOnlyData = readOnly;
+            this.controlLocation.ReadOnlyData = readOnly;
+            this.controlSezontime.ReadOnlyData = readOnly;
+            this.controlIndicationTime.ReadOnlyData = readOnly;
+            this.Indication_box0.Enabled = !readOnly;
+            this.Indication_box1.Enabled = !readOnly;
+            this.Indication_box2.Enabled = !readOnly;
+            this.Indication_box3.Enabled = !readOnly;
+            this.Indication_box4.Enabled = !readOnly;
+            this.checkBox1.Enabled = !readOnly;
+            this.checkBox2.Enabled = !readOnly;
+            this.checkBox3.Enabled = !readOnly;
+            this.checkBox4.Enabled = !readOnly;
+            this.checkBox5.Enabled = !readOnly;
+            this.groupBox9.Enabled = !readOnly;
+            this.groupBoxAsTarif.Enabled = !readOnly;
             }
         }
 
