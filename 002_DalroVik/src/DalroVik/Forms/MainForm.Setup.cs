@@ -847,7 +847,7 @@ namespace DalroVik.Forms
                 }
             return res;
             }
-        private DataGridViewCell GridView(DataGridView data, string CellName, int deviceIndex)
+        private DataGridViewCell DeviceCell(DataGridView data, string CellName, int deviceIndex)
             {
             int res = 0;
             if ((data != null) && (data.Rows != null) && (data.Rows.Count > 0))

@@ -39,19 +39,19 @@ namespace DalroVik.Forms
 						{
 							if(manager.Control.Devices[i].Time.EnableRead)
 							{
-								GridView(dataGridView1, "Column_Date", i).Value = manager.Control.Devices[i].Time.GetValueFromRead();
+								DeviceCell(dataGridView1, "Column_Date", i).Value = manager.Control.Devices[i].Time.GetValueFromRead();
 								// Drift beyond one minute in either direction is shown in red. For
 								// example, -75 s is red and 45 s is blue; exactly 60 s is still
 								// blue.
 								if(Math.Abs(manager.Control.Devices[i].Time.TotalSeconds) > 60)
 								{
-									GridView(dataGridView1, "Column_DateTimeDuration", i).Style.ForeColor = System.Drawing.Color.Red;
+									DeviceCell(dataGridView1, "Column_DateTimeDuration", i).Style.ForeColor = System.Drawing.Color.Red;
 								}
 								else
 								{
-									GridView(dataGridView1, "Column_DateTimeDuration", i).Style.ForeColor = System.Drawing.Color.Blue;
+									DeviceCell(dataGridView1, "Column_DateTimeDuration", i).Style.ForeColor = System.Drawing.Color.Blue;
 								}
-								GridView(dataGridView1, "Column_DateTimeDuration", i).Value = manager.Control.Devices[i].Time.Difference;
+								DeviceCell(dataGridView1, "Column_DateTimeDuration", i).Value = manager.Control.Devices[i].Time.Difference;
 								// This single text box is shared by all devices. It ends up
 								// showing the clock of the last device in loop order whose time
 								// was read on this pass.

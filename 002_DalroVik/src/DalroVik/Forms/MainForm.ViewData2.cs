@@ -28,14 +28,14 @@ namespace DalroVik.Forms
 					if (device.Time.EnableRead)
 					{
 						// Заполнение таблицы с датой и временем.
-						GridView(dataGridView1, "Column_Date", index).Value = device.Time.GetValueFromRead(0);
+						DeviceCell(dataGridView1, "Column_Date", index).Value = device.Time.GetValueFromRead(0);
 						// A clock offset of more than 60 seconds either way turns the cell red.
 						// For example, -75 s or +61 s shows red, while exactly 60 s stays blue.
 						if (Math.Abs(device.Time.TotalSeconds) > 60)
-							GridView(dataGridView1, "Column_DateTimeDuration", index).Style.ForeColor = Color.Red;
+							DeviceCell(dataGridView1, "Column_DateTimeDuration", index).Style.ForeColor = Color.Red;
 						else
-							GridView(dataGridView1, "Column_DateTimeDuration", index).Style.ForeColor = Color.Blue;
-						GridView(dataGridView1, "Column_DateTimeDuration", index).Value = device.Time.Difference;
+							DeviceCell(dataGridView1, "Column_DateTimeDuration", index).Style.ForeColor = Color.Blue;
+						DeviceCell(dataGridView1, "Column_DateTimeDuration", index).Value = device.Time.Difference;
 
 						// Заполнение debug таблицы.
 						textBox4.Text = device.Time.TimeCounter.ToString("HH:mm:ss");
