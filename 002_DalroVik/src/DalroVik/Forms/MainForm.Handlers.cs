@@ -763,10 +763,10 @@ namespace DalroVik.Forms
 
 		private void checkBoxTemplate_CheckStateChanged(object sender, EventArgs e)
 		{
-			MethodSelectTemplate();
+			SelectTemplateSource();
 		}
 
-		private void MethodSelectTemplate()
+		private void SelectTemplateSource()
 		{
 			if (checkBoxTemplate.CheckState == CheckState.Checked)
 			{

@@ -515,7 +515,7 @@ namespace DalroVik.Forms
 
             controlDrawTarifs1.Device = manager.Control.StdDevice;
             SetTemplate();
-            MethodSelectTemplate();
+            SelectTemplateSource();
             }
 
 

@@ -242,7 +242,7 @@ namespace DalroVik.Forms
 			if (countRow > profile.List.Count) countRow = profile.List.Count;
 			for (int i = index; i < countRow; i++)
 			{
-				ViewProfileMethod1(profile.List[i], count);
+				ViewProfileColumn(profile.List[i], count);
 				ViewGraphProfile(profile.List[i], count);
 				count++;
 			}
@@ -251,7 +251,7 @@ namespace DalroVik.Forms
 			{
 				for (int i = count; i < countColumnInGrid; i++)
 				{
-					ViewProfileMethod2(i);
+					ClearProfileColumn(i);
 					ViewGraphProfileNull(i);
 				}
 			}
@@ -259,7 +259,7 @@ namespace DalroVik.Forms
 			DrawProfile();
 		}
 
-		private void ViewProfileMethod1(ItemProfile item, int index)
+		private void ViewProfileColumn(ItemProfile item, int index)
 		{
 			int column = index + 1;
 			if (column < dataGridViewProfile.Columns.Count)
@@ -274,7 +274,7 @@ namespace DalroVik.Forms
 				dataGridViewProfile.Rows[3].Cells[column].Value = item.Result_PowerR;
 			}
 		}
-		private void ViewProfileMethod2(int index)
+		private void ClearProfileColumn(int index)
 		{
 			int column = index + 1;
 			if (column < dataGridViewProfile.Columns.Count)
