@@ -61,10 +61,6 @@ namespace DalroVik.Forms
 				{
 					if (device.identity.EnableRead)
 					{
-						string identity;
-
-						identity = device.identity.GetValueFromRead(0);
-
 						// Успешное чтение идентификатора.
 						if (device.identity.Result == StatesResult.Read)
 						{
@@ -79,8 +75,7 @@ namespace DalroVik.Forms
 								modeAccess0 = "Полный доступ";
 							if (device.IsOpenWrite == false)
 								modeAccess0 = "Только чтение";
-							DataGridViewCell viewCell0 = dataGridViewWriteData.Rows[index].Cells["Column_Counter2"];
-							viewCell0.Value = device.identity.GetValueFromRead(0) + " " + Environment.NewLine + device.SerialNumber + " " + Environment.NewLine + modeAccess0;
+							dataGridViewWriteData.Rows[index].Cells["Column_Counter2"].Value = device.identity.GetValueFromRead(0) + " " + Environment.NewLine + device.SerialNumber + " " + Environment.NewLine + modeAccess0;
 
 							// Заполнение таблицы Просмотр Тарифного расписания.
 							dataGridView3.Rows[index].Cells["Column_Counter3"].Value = device.identity.GetValueFromRead(0);
@@ -123,8 +118,7 @@ namespace DalroVik.Forms
 							modeAccess = "Только чтение";
 						// The identity, serial number and access mode are written as three lines
 						// in one cell. This runs even when the identity read failed.
-						DataGridViewCell viewCell = dataGridViewWriteData.Rows[index].Cells["Column_Counter2"];
-						viewCell.Value = device.identity.GetValueFromRead(0) + " " + Environment.NewLine + device.SerialNumber + " " + Environment.NewLine + modeAccess;
+						dataGridViewWriteData.Rows[index].Cells["Column_Counter2"].Value = device.identity.GetValueFromRead(0) + " " + Environment.NewLine + device.SerialNumber + " " + Environment.NewLine + modeAccess;
 
 						// Заполнение таблицы Просмотр Тарифного расписания.
 						dataGridView3.Rows[index].Cells["Column_PlantNamber3"].Value = device.SerialNumber;
@@ -235,17 +229,17 @@ namespace DalroVik.Forms
 				device.fieldSerialNumber.IsChange = false;
 				try
 				{
-					String sNumber = null;
+					String plantNumber = null;
 
 					// This uses the same plant-number rule as the identity block, so either field
 					// changing refreshes the number in every grid.
 					if (device.IsART() || device.identity.Result == StatesResult.Read)		// Если устройство в категории ART
-						sNumber = device.SerialNumber;
+						plantNumber = device.SerialNumber;
 					else
-						sNumber = ResultToString(device.identity.Result);
+						plantNumber = ResultToString(device.identity.Result);
 
 					// Заполнение таблицы Главные данные.
-					dataGridView1.Rows[index].Cells["Column_PlantNamber"].Value = sNumber;
+					dataGridView1.Rows[index].Cells["Column_PlantNamber"].Value = plantNumber;
 
 					// Заполнение таблицы Главные данные.
 					String modeAccess = "Полный доступ";
@@ -253,8 +247,7 @@ namespace DalroVik.Forms
 						modeAccess = "Полный доступ";
 					if (device.IsOpenWrite == false)
 						modeAccess = "Только чтение";
-					DataGridViewCell viewCell = dataGridViewWriteData.Rows[index].Cells["Column_Counter2"];
-					viewCell.Value = device.identity.GetValueFromRead(0) + " " + Environment.NewLine + device.SerialNumber + " " + Environment.NewLine + modeAccess;
+					dataGridViewWriteData.Rows[index].Cells["Column_Counter2"].Value = device.identity.GetValueFromRead(0) + " " + Environment.NewLine + device.SerialNumber + " " + Environment.NewLine + modeAccess;
 
 					// Заполнение таблицы Просмотр Тарифного расписания.
 					dataGridView3.Rows[index].Cells["Column_PlantNamber3"].Value = device.SerialNumber;
@@ -784,7 +777,7 @@ namespace DalroVik.Forms
 				try
 				{
 					String yn = device.openChannel.GetValueFromRead(0);
-					String doc = null;
+					String accessState = null;
 
 					// "Y" means write access was opened, which resets the failed-attempt counter.
 					// Any other answer counts as a failure. After the 1st failure the message says
@@ -792,12 +785,12 @@ namespace DalroVik.Forms
 					// only the 24-hour lock warning is shown.
 					if (yn == "Y")
 					{
-						doc = "Доступ открыт";
+						accessState = "Доступ открыт";
 						device.openChannel.CountRetry = 0;
 					}
 					else
 					{
-						doc = "Доступ закрыт";
+						accessState = "Доступ закрыт";
 						device.openChannel.CountRetry += 1;
 
 						if (device.openChannel.CountRetry <= 3)
@@ -813,7 +806,7 @@ namespace DalroVik.Forms
 					DataGridViewCell viewCell = dataGridViewWriteData.Rows[index].Cells["Column_Counter2"];
 					// The cell is built from DeviceName and the access state, replacing the
 					// identity-based text set earlier.
-					viewCell.Value = device.DeviceName + " " + Environment.NewLine + device.SerialNumber + " " + Environment.NewLine + doc;
+					viewCell.Value = device.DeviceName + " " + Environment.NewLine + device.SerialNumber + " " + Environment.NewLine + accessState;
 
 					statusWindow.UpdateView(device, device.openChannel);
 				}
@@ -901,13 +894,13 @@ namespace DalroVik.Forms
 				// second character leaves the label unchanged.
 				if (yn.Substring(0, 1) == "Y")
 				{
-					String uy = yn.Substring(1, 1);
-					if (uy == "1")
+					String correction = yn.Substring(1, 1);
+					if (correction == "1")
 					{
 						label33.ForeColor = Color.Green;
 						label33.Text = "Данные записаны, коррекция отложнена!";
 					}
-					if (uy == "0")
+					if (correction == "0")
 					{
 						label33.ForeColor = Color.Green;
 						label33.Text = "Данные записаны, коррекция произведена!";
@@ -1029,7 +1022,7 @@ namespace DalroVik.Forms
 				{
 					if (device.tarifChange.EnableRead)
 					{
-						String text_T = "Полупиковая по: " + device.tarifChange.Полупиковая + " " + Environment.NewLine +
+						String switchDates = "Полупиковая по: " + device.tarifChange.Полупиковая + " " + Environment.NewLine +
 										"Ночная по: " + device.tarifChange.Ночная + " " + Environment.NewLine +
 										"Пиковая по: " + device.tarifChange.Пиковая;
 
@@ -1037,7 +1030,7 @@ namespace DalroVik.Forms
 						// Otherwise the cell shows the read result as text.
 						if (device.tarifChange.Result == StatesResult.Read)
 						{
-							dataGridView3.Rows[index].Cells["Column_TarifsCorrection"].Value = text_T;
+							dataGridView3.Rows[index].Cells["Column_TarifsCorrection"].Value = switchDates;
 						}
 						else
 						{
