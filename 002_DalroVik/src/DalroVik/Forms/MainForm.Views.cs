@@ -35,14 +35,14 @@ namespace DalroVik.Forms
 		{
 			// While the test is running, the cell shows the progress as read count over total.
 			// Otherwise it shows the result.
-			string str = "Верно";
+			string verdict = "Верно";
 			if (!field.IsProgressTest)
 			{
-				if (field.IsTest) str = "Верно";
-				else str = "Ложно";
+				if (field.IsTest) verdict = "Верно";
+				else verdict = "Ложно";
 			}
 			else
-				str = "обрабатывается " + field.CountRead + "/" + field.CountIsReading;
+				verdict = "обрабатывается " + field.CountRead + "/" + field.CountIsReading;
 
 			int i = 0;
 			bool isFind = false;
@@ -54,7 +54,7 @@ namespace DalroVik.Forms
 				{
 					if (((FieldsName)(dataGridViewTestResult.Columns[i].Tag)) == field.Name)
 					{
-						dataGridViewTestResult.Rows[index].Cells[i].Value = str;
+						dataGridViewTestResult.Rows[index].Cells[i].Value = verdict;
 						isFind = true;
 					}
 				}
@@ -266,8 +266,7 @@ namespace DalroVik.Forms
 			{
 				// The header reads the date, then the time span from Lasttime to Time. Example:
 				// "05/03/24", a new line, then "13:30-14:00".
-				string dateTime = item.Lasttime.ToString("dd/MM/yy") + System.Environment.NewLine + item.Lasttime.ToString("HH:mm") + item.Time.ToString("-HH:mm");
-				dataGridViewProfile.Columns[column].HeaderText = dateTime;
+				dataGridViewProfile.Columns[column].HeaderText = item.Lasttime.ToString("dd/MM/yy") + System.Environment.NewLine + item.Lasttime.ToString("HH:mm") + item.Time.ToString("-HH:mm");
 				dataGridViewProfile.Rows[0].Cells[column].Value = item.Result_ImpulseA;
 				dataGridViewProfile.Rows[1].Cells[column].Value = item.Result_PowerA;
 				dataGridViewProfile.Rows[2].Cells[column].Value = item.Result_ImpulseR;
@@ -291,13 +290,13 @@ namespace DalroVik.Forms
 		{
 			if (index < profileMultiSeries.ListOfPoint.Count)
 			{
-				string str = item.Time.ToString("HH:mm");
+				string timeLabel = item.Time.ToString("HH:mm");
 				float value = 0;
 				float valuePow = 0;
 				// X positions start at 1. Series 0 and 2 plot twice the impulse count for A and R,
 				// and series 1 and 3 plot the power.
 				profileMultiSeries.ListOfPoint[index].rX = index + 1;
-				profileMultiSeries.ListOfPoint[index].valueX = str;
+				profileMultiSeries.ListOfPoint[index].valueX = timeLabel;
 
 				valuePow = (float)item.PowerA;
 				value = (float)(2 * item.ImpulseA);
@@ -389,8 +388,7 @@ namespace DalroVik.Forms
 				}
 				if (device.limitPowerOne.CountWrite > 0)
 				{
-					string str = device.limitPowerOne.ListValueWrite[0];
-					controlLimitPower.DataSource = str;
+					controlLimitPower.DataSource = device.limitPowerOne.ListValueWrite[0];
 				}
 				if (device.limitEnergy.CountWrite > 0) controlLimitEnergy.DataSource = device.limitEnergy.ListValueWrite[0];
 				if (device.category.CountWrite > 0) controlCategory.DataSource = device.category.ListValueWrite[0];
@@ -576,7 +574,6 @@ namespace DalroVik.Forms
 			// Handlers are detached so the Checked changes below do not fire
 			// TarifAssignmentChanged while the boxes are being set up.
 			DeleteEvents();
-			string str = GetNameTarif();
 			if (isChange)
 			{
 				flowLayoutPanel1.Enabled = true;
@@ -600,12 +597,11 @@ namespace DalroVik.Forms
 				// Из 16 - тиричного кода в двоичный код берется не 4 бита Нужен 8-и битный
 
 				int n = Utilites.HexToInt(value);
-				string str1 = Utilites.IntToBin(n, 8);
+				string bits = Utilites.IntToBin(n, 8);
 				// первые 2 бита не используются
-				n = Utilites.BinToInt(str1.Substring(0, 2)) + 1;
-				n = Utilites.BinToInt(str1.Substring(2, 2)) + 1;
-				int F_3 = n;
-				switch (F_3)
+				n = Utilites.BinToInt(bits.Substring(0, 2)) + 1;
+				n = Utilites.BinToInt(bits.Substring(2, 2)) + 1;
+				switch (n)
 				{
 					case 1:
 						chT31.Checked = true;
@@ -621,9 +617,8 @@ namespace DalroVik.Forms
 						break;
 				}
 				// для получения значение тарифа нужно взять вторые 2 бита - их значение tarif - 1
-				n = Utilites.BinToInt(str1.Substring(4, 2)) + 1;
-				int F_2 = n;
-				switch (F_2)
+				n = Utilites.BinToInt(bits.Substring(4, 2)) + 1;
+				switch (n)
 				{
 					case 1:
 						chT21.Checked = true;
@@ -639,9 +634,8 @@ namespace DalroVik.Forms
 						break;
 				}
 				// для получения значение тарифа нужно взять третьи 2 бита - их значение tarif - 1
-				n = Utilites.BinToInt(str1.Substring(6, 2)) + 1;
-				int F_1 = n;
-				switch (F_1)
+				n = Utilites.BinToInt(bits.Substring(6, 2)) + 1;
+				switch (n)
 				{
 					case 1:
 						chT11.Checked = true;
@@ -720,20 +714,20 @@ namespace DalroVik.Forms
 						dataGridViewShedule.Columns[i].MinimumWidth = 74;
 						dataGridViewShedule.Columns[i].Width = 74;
 					}
-					string str = dataGridViewShedule.Columns[i].HeaderText;
-					if (str == "T1")
+					string header = dataGridViewShedule.Columns[i].HeaderText;
+					if (header == "T1")
 					{
 						dataGridViewShedule.Columns[i].HeaderText = "Начало - окончание ночной зоны";
 						dataGridViewShedule.Columns[i].MinimumWidth = 90;
 						dataGridViewShedule.Columns[i].Width = 90;
 					}
-					if ((str == "T2") || (str == "T3") || (str == "T4") || (str == "T5"))
+					if ((header == "T2") || (header == "T3") || (header == "T4") || (header == "T5"))
 					{
 						dataGridViewShedule.Columns[i].HeaderText = "Начало - окончание пиковой зоны";
 						dataGridViewShedule.Columns[i].MinimumWidth = 90;
 						dataGridViewShedule.Columns[i].Width = 90;
 					}
-					if ((str == "D1") || (str == "D2") || (str == "D3") || (str == "D4") || (str == "D5"))
+					if ((header == "D1") || (header == "D2") || (header == "D3") || (header == "D4") || (header == "D5"))
 					{
 						dataGridViewShedule.Columns[i].HeaderText = "Тариф";
 						dataGridViewShedule.Columns[i].MinimumWidth = 44;
