@@ -198,8 +198,7 @@ namespace DalroVik.Forms
 		{
 			string dataAndTime = null;
 			device.dateCreate.ClearValueFromWrite();
-			DateTime getDateTime = controlDataTimeCreate.DataSource;
-			string strTime = getDateTime.ToString("HHmmss");
+			string strTime = controlDataTimeCreate.DataSource.ToString("HHmmss");
 			string strData = (int)controlDataTimeCreate.DataSource.DayOfWeek + controlDataTimeCreate.DataSource.ToString("ddMMyy");
 			dataAndTime = strTime + strData;
 			device.dateCreate.AddValueToWrite(dataAndTime);
@@ -281,8 +280,7 @@ namespace DalroVik.Forms
 		{
 			device.locationDevice.ClearValueFromWrite();
 			// The location is padded with spaces to 20 characters.
-			string strLocation = Utilites.AddSpaceToStr(controlLocation.DataSource, 20);
-			device.locationDevice.AddValueToWrite(strLocation);
+			device.locationDevice.AddValueToWrite(Utilites.AddSpaceToStr(controlLocation.DataSource, 20));
 		}
 
 		private void SetDataPlantNumber(PG.Counter.Device device)
@@ -339,8 +337,8 @@ namespace DalroVik.Forms
 					else
 						view += "0";
 				}
-				int asd = Utilites.BinToInt(view);
-				view = asd.ToString("X4");
+				int mask = Utilites.BinToInt(view);
+				view = mask.ToString("X4");
 				device.Indication.ListResult.Add(new ItemIndication(numberFild + view, StatesResult.Ok));
 				device.Indication.ListValueWrite.Add(numberFild + view);
 
@@ -356,8 +354,8 @@ namespace DalroVik.Forms
 					else
 						view += "0";
 				}
-				asd = Utilites.BinToInt(view);
-				view = asd.ToString("X4");
+				mask = Utilites.BinToInt(view);
+				view = mask.ToString("X4");
 				device.Indication.ListResult.Add(new ItemIndication(numberFild + view, StatesResult.Ok));
 				device.Indication.ListValueWrite.Add(numberFild + view);
 
@@ -373,8 +371,8 @@ namespace DalroVik.Forms
 					else
 						view += "0";
 				}
-				asd = Utilites.BinToInt(view);
-				view = asd.ToString("X4");
+				mask = Utilites.BinToInt(view);
+				view = mask.ToString("X4");
 				device.Indication.ListResult.Add(new ItemIndication(numberFild + view, StatesResult.Ok));
 				device.Indication.ListValueWrite.Add(numberFild + view);
 
@@ -390,8 +388,8 @@ namespace DalroVik.Forms
 					else
 						view += "0";
 				}
-				asd = Utilites.BinToInt(view);
-				view = asd.ToString("X4");
+				mask = Utilites.BinToInt(view);
+				view = mask.ToString("X4");
 				device.Indication.ListResult.Add(new ItemIndication(numberFild + view, StatesResult.Ok));
 				device.Indication.ListValueWrite.Add(numberFild + view);
 
@@ -407,8 +405,8 @@ namespace DalroVik.Forms
 					else
 						view += "0";
 				}
-				asd = Utilites.BinToInt(view);
-				view = asd.ToString("X4");
+				mask = Utilites.BinToInt(view);
+				view = mask.ToString("X4");
 				device.Indication.ListResult.Add(new ItemIndication(numberFild + view, StatesResult.Ok));
 				device.Indication.ListValueWrite.Add(numberFild + view);
 			}
