@@ -25,17 +25,17 @@ namespace DalroVik.Forms
                 SetAllDataToDevice(); //Заполнить данными на запись все поля для выбранного прибора
               
                 //Запись времени
-                string st = controlDeviceTime.DataSource.ToString("HHmmss");
+                string clock = controlDeviceTime.DataSource.ToString("HHmmss");
                 manager.Control.SelectDevice.Time.ClearValueFromWrite();
-                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, st, false);
+                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, clock, false);
                 //Запись даты
-                st = (int)controlDeviceData.DataSource.DayOfWeek + controlDeviceData.DataSource.ToString("ddMMyy");
+                clock = (int)controlDeviceData.DataSource.DayOfWeek + controlDeviceData.DataSource.ToString("ddMMyy");
                 // The pending time value is cleared again so the date string does not collect
                 // alongside the time string queued above.
                 manager.Control.SelectDevice.Time.ClearValueFromWrite(); 
                 // The time and the date both go under FieldsName.Time and differ only in the
                 // string format and the last argument.
-                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, st, true);          
+                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, clock, true);          
                 //Категория потребления
                 manager.Control.SetWritingField(FieldsName.Devicetype);
                 //Лимит ограничения мощности
@@ -287,9 +287,9 @@ namespace DalroVik.Forms
             if (manager.Control.SelectDevice != null)
             {
                 Stop();
-                string st = controlDeviceTime.DataSource.ToString("HHmmss");
+                string time = controlDeviceTime.DataSource.ToString("HHmmss");
                 manager.Control.SelectDevice.Time.ClearValueFromWrite();
-                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, st, false);
+                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, time, false);
                 WriteStart(); //Запуск обработки
             }
         }
@@ -299,9 +299,9 @@ namespace DalroVik.Forms
             if (manager.Control.SelectDevice != null)
             {
                 Stop();
-                string st = (int)controlDeviceData.DataSource.DayOfWeek + controlDeviceData.DataSource.ToString("ddMMyy");
+                string date = (int)controlDeviceData.DataSource.DayOfWeek + controlDeviceData.DataSource.ToString("ddMMyy");
                 manager.Control.SelectDevice.Time.ClearValueFromWrite();
-                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, st, false);           
+                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, date, false);           
                 WriteStart(); //Запуск обработки
             }
         }
@@ -416,18 +416,18 @@ namespace DalroVik.Forms
             if (manager.Control.CountDevice > 0)
             {
                 int index = manager.Control.SelectDeviceIndex;
-                int val = (int)numericUpDown2.Value;
-                string temp = "00";
-                if (val >= 0)
+                int seconds = (int)numericUpDown2.Value;
+                string correction = "00";
+                if (seconds >= 0)
                 {
-                    temp = "+" + val.ToString("00");
+                    correction = "+" + seconds.ToString("00");
                 }
                 else
                 {
-                    val = Math.Abs(val);
-                    temp = "-" + val.ToString("00");
+                    seconds = Math.Abs(seconds);
+                    correction = "-" + seconds.ToString("00");
                 }
-                manager.Control.SetWritingField(FieldsName.Timezonecorection, index,temp, true);
+                manager.Control.SetWritingField(FieldsName.Timezonecorection, index,correction, true);
                 StartTransmit(); //Запуск обработки
             }
             // The button is disabled even when nothing was queued.
@@ -992,11 +992,11 @@ namespace DalroVik.Forms
 
         private void TarifAssignmentChanged(object sender, EventArgs e)
         {
-            string st = GetNameTarif(); //Получить расписание назначения тарифа
-            label57.Text = "Значение = " + st;
+            string assignment = GetNameTarif(); //Получить расписание назначения тарифа
+            label57.Text = "Значение = " + assignment;
             // The revised schedule depends on the assignment, so it is recalculated after each
             // change, before the grid is redrawn.
-            manager.Control.StdDevice.shedule.TarifAssignment = st;
+            manager.Control.StdDevice.shedule.TarifAssignment = assignment;
             manager.Control.StdDevice.shedule.CalculateRevisedTarif(); //Рассчитать переназначенное расписание
             if (listBoxMonths.SelectedIndex > -1)
             {
