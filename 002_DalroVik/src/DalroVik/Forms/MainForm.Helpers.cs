@@ -104,8 +104,7 @@ namespace DalroVik.Forms
                     // choice.
                     if (dataGridViewWriteData.Rows[i].Cells["Column_CustomDevice"].Value != null && dataGridViewWriteData.Rows[i].Cells["Column_CustomDevice"].Value is bool)
                     {
-                        bool check = (bool)dataGridViewWriteData.Rows[i].Cells["Column_CustomDevice"].Value;
-                        if (check)
+                        if ((bool)dataGridViewWriteData.Rows[i].Cells["Column_CustomDevice"].Value)
                         {
                             manager.Control.CustomDevice.Add(i);
                         }
