@@ -209,9 +209,7 @@ namespace DalroVik.Forms
 							// For a single meter the read is queued only when SetDateTime accepts
 							// the interval; on false nothing is queued, but StartTransmit below
 							// still runs.
-							bool f1 = manager.Control.SelectDevice.profile.SetDateTime(manager.TimeStart, manager.TimeEnd);
-
-							if (f1)
+							if (manager.Control.SelectDevice.profile.SetDateTime(manager.TimeStart, manager.TimeEnd))
 								manager.Control.SetReadingField(FieldsName.Profile, manager.Control.SelectDeviceIndex);
 						}
 						StartTransmit();
@@ -389,16 +387,15 @@ namespace DalroVik.Forms
 			dialog.AddExtension = true;
 			dialog.Filter = "Файл данных(csv)|*.csv";
 
-			string fileName;
 			// The Data folder under the program directory is created on demand, so the dialog
 			// opens in it; when it cannot be made, the error is shown and the dialog opens all the same.
-			string profileDir = AppDomain.CurrentDomain.BaseDirectory + "Data";
+			string dataDir = AppDomain.CurrentDomain.BaseDirectory + "Data";
 
 			try
 			{
-				if (!Directory.Exists(profileDir))
+				if (!Directory.Exists(dataDir))
 				{
-					Directory.CreateDirectory(profileDir);
+					Directory.CreateDirectory(dataDir);
 				}
 			}
 			catch (Exception ex)
@@ -406,13 +403,12 @@ namespace DalroVik.Forms
 				MessageBox.Show(TopWindow(), "При сохранении данных произошла ошибка: " + ex.Message);
 			}
 
-			dialog.InitialDirectory = profileDir;
+			dialog.InitialDirectory = dataDir;
 
 			DialogResult result = dialog.ShowDialog(TopWindow());
 
 			if (result == DialogResult.OK)
 			{
-				fileName = dialog.FileName;
 				// The chosen name becomes the current meter list file, even when saving fails.
 				manager.DevicesFileName = dialog.FileName;
 				if (manager.Control.SaveDevicesToFile(manager.DevicesFileName))
@@ -436,14 +432,13 @@ namespace DalroVik.Forms
 			dialog.AddExtension = true;
 			dialog.Filter = "Файл данных(csv)|*.csv";
 
-			string fileName;
-			string profileDir = AppDomain.CurrentDomain.BaseDirectory + "Data";
+			string dataDir = AppDomain.CurrentDomain.BaseDirectory + "Data";
 
 			try
 			{
-				if (!Directory.Exists(profileDir))
+				if (!Directory.Exists(dataDir))
 				{
-					Directory.CreateDirectory(profileDir);
+					Directory.CreateDirectory(dataDir);
 				}
 			}
 			catch (Exception ex)
@@ -451,7 +446,7 @@ namespace DalroVik.Forms
 				MessageBox.Show(TopWindow(), "При загрузке данных произошла ошибка: " + ex.Message);
 			}
 
-			dialog.InitialDirectory = profileDir;
+			dialog.InitialDirectory = dataDir;
 
 			DialogResult result = dialog.ShowDialog(TopWindow());
 
@@ -463,8 +458,6 @@ namespace DalroVik.Forms
 				countDevice = 0;
 
 				manager.Control.Devices.Clear();
-
-				fileName = dialog.FileName;
 
 				manager.DevicesFileName = dialog.FileName;
 
@@ -987,13 +980,13 @@ namespace DalroVik.Forms
 				// Time string format: the day-of-week digit and ddMMyy from the date control,
 				// followed by HHmmss from the time control. For example, a Tuesday 5 March 2024 at
 				// 14:07:09 gives "2050324140709".
-				string strDataTimeS = ((int)controlDeviceData.DataSource.DayOfWeek).ToString("0") +
+				string dateTime = ((int)controlDeviceData.DataSource.DayOfWeek).ToString("0") +
 									controlDeviceData.DataSource.ToString("ddMMyy") + controlDeviceTime.DataSource.ToString("HHmmss");
 
 				// Time, address and the other writes given the selected index go only to that
 				// meter. Calls with only a field name take no index and are queued without one.
 				// The order here is the order in which the fields are queued.
-				manager.Control.SetWritingField(FieldsName.WriteTime, manager.Control.SelectDeviceIndex, strDataTimeS, false);
+				manager.Control.SetWritingField(FieldsName.WriteTime, manager.Control.SelectDeviceIndex, dateTime, false);
 
 				manager.Control.SetWritingField(FieldsName.WriteIndication);
 				manager.Control.SetWritingField(FieldsName.WriteAddress, manager.Control.SelectDeviceIndex, null, false);
@@ -1065,7 +1058,7 @@ namespace DalroVik.Forms
 		{
 			for (int i = 0; i < profileMultiSeries.ListOfPoint.Count; i++)
 			{
-				MPoint point = (MPoint)profileMultiSeries.ListOfPoint[i].GetMPoint(index);
+				MPoint point = profileMultiSeries.ListOfPoint[i].GetMPoint(index);
 				if (point != null)
 					point.enableDraw = Check;
 			}
