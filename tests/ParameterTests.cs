@@ -299,7 +299,7 @@ public class ParameterTests : LineTest
         Assert.InRange(dev.energy.GetSummaA, 0, 0.01);
         Assert.Equal("записано", dev.fixedEnergy.AnswerWrite);
         Assert.NotEqual(default(DateTime), line.Meters[0].Fixed);
-        Assert.Equal("00000000", dev.testPriborа.GetValueFromRead(0));
+        Assert.Equal("00000000", dev.testPribora.GetValueFromRead(0));
     }
 
     [Fact]

@@ -71,7 +71,7 @@ namespace PG.Counter
         public Field changePasswordGroup = new Written();
         public OpenChannel openChannel = new OpenChannel();
         public Field calibrationClock = new TextField();
-        public Field testPriborа = new TextField();
+        public Field testPribora = new TextField();
         public Field resetEnergy = new TextField();
         public Field fixedEnergy = new TextField();
         public Field timeCorrecture = new TextField();
@@ -217,7 +217,7 @@ namespace PG.Counter
             Param(timeCorrecture, FieldsName.Timezonecorection, null, 0, "57");
             Param(resetEnergy, FieldsName.ResetToZero, null, 0, "58");
             Param(fixedEnergy, FieldsName.FixedEnergy, null, 0, "59");
-            Param(testPriborа, FieldsName.EnableTestDevice, "5A", 0, null);
+            Param(testPribora, FieldsName.EnableTestDevice, "5A", 0, null);
             Journal[] journals = { journal_0, journal_1, journal_2, journal_3, journal_4, journal_5, journal_6, journal_7, journal_8, journal_9, journal_10, journal_11, journal_12, journal_13, journal_14, journal_15 };
             FieldsName[] menu =
             {

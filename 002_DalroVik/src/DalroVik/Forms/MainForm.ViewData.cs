@@ -784,18 +784,18 @@ namespace DalroVik.Forms
 					// above and whether or not any flag changed.
 					ViewAllJournal(i);
 
-					if(manager.Control.Devices[i].testPriborа.IsChange)
+					if(manager.Control.Devices[i].testPribora.IsChange)
 					{
-						manager.Control.Devices[i].testPriborа.IsChange = false;
+						manager.Control.Devices[i].testPribora.IsChange = false;
 
 						// The transceiver timeout is set back to the channel's own setting once
 						// the device test reports.
 						manager.EvoTransceiver.CurrentSetting.TimeOut = manager.Channel.Setting.TimeOut;
 						try
 						{
-							if(manager.Control.Devices[i].testPriborа.EnableRead)
+							if(manager.Control.Devices[i].testPribora.EnableRead)
 							{
-								controlTestDevice.DataSource = manager.Control.Devices[i].testPriborа.GetValueFromRead();
+								controlTestDevice.DataSource = manager.Control.Devices[i].testPribora.GetValueFromRead();
 							}
 						}
 						catch(Exception exp)

@@ -834,19 +834,19 @@ namespace DalroVik.Forms
 			// The selected meter's journals are checked on every call, whatever the state of the flags.
 			if (device == manager.Control.SelectDevice) ViewAllJournal(index);
 			#endregion
-			#region testPriborа
-			if (device.testPriborа.IsChange)
+			#region testPribora
+			if (device.testPribora.IsChange)
 			{
-				device.testPriborа.IsChange = false;
+				device.testPribora.IsChange = false;
 				// The transceiver timeout is reset to the channel's configured value once a device
 				// test result arrives.
 				manager.EvoTransceiver.CurrentSetting.TimeOut = manager.Channel.Setting.TimeOut;
 
 				try
 				{
-					if (device.testPriborа.EnableRead)
+					if (device.testPribora.EnableRead)
 					{
-						controlTestDevice.DataSource = device.testPriborа.GetValueFromRead(0);
+						controlTestDevice.DataSource = device.testPribora.GetValueFromRead(0);
 					}
 				}
 				catch (Exception ex)
