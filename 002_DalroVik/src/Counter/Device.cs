@@ -147,9 +147,9 @@ namespace PG.Counter
             return Address + SerialNamber.Substring(0, 5) + name;
         }
 
-        public void Set_Adress(string address, string passwordOpenChannel, string passwordWriteGroup)
+        public void Set_Adress(string passwordAndAddress, string passwordOpenChannel, string passwordWriteGroup)
         {
-            SerialNamber = Utilites.AddZeroToStr(address, 8);
+            SerialNamber = Utilites.AddZeroToStr(passwordAndAddress, 8);
             PasswordOpenChannel = passwordOpenChannel;
             PasswordWriteGroup = passwordWriteGroup;
         }
