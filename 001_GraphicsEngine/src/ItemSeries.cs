@@ -138,7 +138,7 @@ namespace GraphicsEngine
                 {
                     if (index == listY[i].indexDraw)
                     {
-                        // Only rY changes here; Y keeps its old screen value until the next Zoom.
+                        // Only rY changes here; listY[i].Y keeps its old screen value until the next Zoom.
                         listY[i].rY = Y;
                     }
                 }
