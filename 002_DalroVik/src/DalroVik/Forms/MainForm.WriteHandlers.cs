@@ -25,17 +25,17 @@ namespace DalroVik.Forms
                 SetAllDataToDevice(); //Заполнить данными на запись все поля для выбранного прибора
               
                 //Запись времени
-                string clock = controlDeviceTime.DataSource.ToString("HHmmss");
+                string time = controlDeviceTime.DataSource.ToString("HHmmss");
                 manager.Control.SelectDevice.Time.ClearValueFromWrite();
-                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, clock, false);
+                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, time, false);
                 //Запись даты
-                clock = (int)controlDeviceData.DataSource.DayOfWeek + controlDeviceData.DataSource.ToString("ddMMyy");
+                string date = (int)controlDeviceData.DataSource.DayOfWeek + controlDeviceData.DataSource.ToString("ddMMyy");
                 // The pending time value is cleared again so the date string does not collect
                 // alongside the time string queued above.
                 manager.Control.SelectDevice.Time.ClearValueFromWrite(); 
                 // The time and the date both go under FieldsName.Time and differ only in the
                 // string format and the last argument.
-                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, clock, true);          
+                manager.Control.SetWritingField(FieldsName.Time, manager.Control.SelectDeviceIndex, date, true);          
                 //Категория потребления
                 manager.Control.SetWritingField(FieldsName.Devicetype);
                 //Лимит ограничения мощности
