@@ -877,7 +877,7 @@ namespace PG.Counter
         /// <param name="Small_Password">Пароль на мелкие группы. У стандартного - 000000</param>
         /// <param name="W_password">Пароль на открытие канала</param>
         /// <param name="G_Password">Пароль на изменение параметров</param>
-        /// <param name="deviceAddress">Адрес с которого начинаем поиск</param>
+        /// <param name="deviceAddress">Адрес проверяемого счетчика</param>
         public void TestConnectDevice(String Small_Password, String W_password, String G_Password, int deviceAddress)
         {
             lock (sync)
