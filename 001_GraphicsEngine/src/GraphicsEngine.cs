@@ -182,20 +182,20 @@ namespace GraphicsEngine
 					blackPen.StartCap=LineCap.Square;
 					blackPen.EndCap=LineCap.ArrowAnchor;
 					// This local holds the x position of the vertical axis.
-					int centerX=location_X0;
+					int axisX=location_X0;
 					// The origin y is counted up from the bottom of the image.
 					int screenCenterY=imageHeight-location_Y0;
 					graphics.DrawLine(blackPen,
 					     imageRectangleMin.X+locationImageX,screenCenterY,
 					     imageRectangleMin.Right-locationImageX,screenCenterY);
-					graphics.DrawLine(blackPen,centerX,imageRectangleMin.Bottom-locationImageY,
-					                  centerX,imageRectangleMin.Y+locationImageY);
+					graphics.DrawLine(blackPen,axisX,imageRectangleMin.Bottom-locationImageY,
+					                  axisX,imageRectangleMin.Y+locationImageY);
 					if (enableDrawAxesLabel)
 					{
 						if (labelX!=null)
 							graphics.DrawString(labelX,font4,brushRed,imageRectangleMin.Right-locationImageX-16,screenCenterY+4);
 						if (labelY!=null)
-							graphics.DrawString(labelY,font4,brushRed,centerX+4,imageRectangleMin.Y+locationImageY);
+							graphics.DrawString(labelY,font4,brushRed,axisX+4,imageRectangleMin.Y+locationImageY);
 						int countLine=12;
 						int wight=imageRectangleMin.Right-location_X0-2*locationImageX;
 						Pen pen=new Pen(Color.FromArgb(25,0,0,0),0.01f);
@@ -207,7 +207,7 @@ namespace GraphicsEngine
 							// Ticks run from -11/12 to +11/12 of maxX. Only even steps are
 							// labelled, and steps left of locationImageX are skipped.
 							float tm=maxX/countLine*i;
-							float posX=centerX+step*i;//x позиция метки
+							float posX=axisX+step*i;//x позиция метки
 							if (posX>=locationImageX && i%2==0)
 							{
 								graphics.DrawString(tm.ToString("N1"),font2,brushTickLabel,posX,screenCenterY+4);
@@ -227,8 +227,8 @@ namespace GraphicsEngine
 								if (posY<screenRectangle.Bottom)
 									if (tm!=0 && i%2==0)
 								{
-									graphics.DrawString(tm.ToString("N2"),font3,brushTickLabel,centerX-30,posY-10);
-									graphics.DrawLine(pen,centerX-10,posY,imageRectangleMin.Right,posY);
+									graphics.DrawString(tm.ToString("N2"),font3,brushTickLabel,axisX-30,posY-10);
+									graphics.DrawLine(pen,axisX-10,posY,imageRectangleMin.Right,posY);
 								}
 							}
 						}
